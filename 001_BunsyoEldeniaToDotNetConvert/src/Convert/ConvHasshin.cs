@@ -1,0 +1,297 @@
+using JbaFileLib.CSV;
+using System;
+using System.Collections;
+using System.Data.SQLite;
+using System.Text;
+using System.Windows.Forms;
+using BunsyoEldeniaToDotNetConvert.Lib;
+using BunsyoEldeniaToDotNetConvert.Cls;
+
+namespace BunsyoEldeniaToDotNetConvert.Convert
+{
+    /// <summary>
+    /// 発信人クラス
+    /// </summary>
+    public class ConvHasshin
+    {
+        private bool _doConvert;
+        private BunsyoEldeniaToDotNetConvert.Ini.ClsIniSettings _appSettings;
+        private string _csvPathAndFileName;
+        private ArrayList _dataList;
+        private ClsKekka _objKekka = new ClsKekka();
+        private int _insertCnt;
+        private int _eldeniaInputCount;
+        private FormMain _parentForm;
+        private ProgressBarControl _prg;
+        /// <summary>
+        /// The table name is fixed here instead of coming from a parameter object, so all three SQL
+        /// statements in this class use it.
+        /// </summary>
+        private string _dbName = "Mhsn100";
+
+        public FormMain ParentForm
+        {
+            get { return _parentForm; }
+        }
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public ConvHasshin(BunsyoEldeniaToDotNetConvert.Ini.ClsIniSettings appSettings, bool doConvert, string csvPathAndFileName, FormMain parentForm)
+		{
+			_appSettings = appSettings;
+			_doConvert = doConvert;
+            _csvPathAndFileName = csvPathAndFileName;
+            _parentForm = parentForm;
+		}
+
+        /// <summary>
+        /// 発信人ファイルの取込み
+        /// </summary>
+        /// <returns></returns>
+        public ClsKekka EldeniaToDotNetConvert()
+        {
+
+            _objKekka.DoConvert = _doConvert;
+            _objKekka.TableNameAlias = "発信人";
+
+            if (_doConvert == false)
+            { return _objKekka; }
+
+            // 発信人CSVデータ取得
+            CsvReader();
+            // One row of the file is not counted as a target record. With only that row, the
+            // import ends before anything is deleted.
+            _eldeniaInputCount = _dataList.Count - 1;
+
+            if (_eldeniaInputCount == 0)
+            { return _objKekka; }
+
+            // データベースの発信人データ削除
+            if (DBDelete() == false)
+            {
+                _objKekka.StrKekka = "失敗";
+                return _objKekka;
+            }
+
+            // 対象件数
+            _objKekka.TaisyoCnt = _eldeniaInputCount;
+
+            // プログレスバー表示
+            _prg = new ProgressBarControl();
+            _prg.Maximum = _eldeniaInputCount;
+            _prg.Show(this._parentForm);
+
+            _prg.Message = "発信人をコンバートしています。";
+
+            // データベースに挿入する
+            DBInsert();
+
+            return _objKekka;
+		}
+
+        /// <summary>
+        /// 発信人ファイル(CSV形式)からデータを読み取る
+        /// </summary>
+        private void CsvReader()
+        {
+            _dataList = ClsCsv.FileReadEx(_csvPathAndFileName);
+        }
+
+        /// <summary>
+        /// データベースに登録
+        /// </summary>
+        /// <returns></returns>
+        private bool DBInsert()
+        {
+			SQLiteConnection pConn = default(SQLiteConnection);
+			BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+
+            string tmpStr = "";
+
+            bool c = true;
+			try
+			{
+				pConn = new SQLiteConnection();
+
+				pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql("");
+
+				pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
+				pDB.pConn = pConn;
+				pDB.pConn.Open();
+				
+				_insertCnt =  0;
+				
+				StringBuilder sbSQL = new StringBuilder();
+
+                // The CSV rows are used directly as string arrays. Column 0 must be the number and
+                // column 1 must be the name.
+                foreach (string[] data in _dataList)
+                {
+                    tmpStr = CreateMsg(data);
+
+                    sbSQL.Clear();
+
+                    sbSQL.Append("Insert into " + _dbName + " ( ");
+                    
+                    sbSQL.Append(" no ");
+                    sbSQL.Append(" ,name ");
+
+                    sbSQL.Append("    )Values( ");
+
+                    //【注意】 CSVをデータベース挿入用パラメータにコンバートする処理はしていないので、
+                    //         相手側のCSV列の順番に合致してしていることを条件にデータをINSERTする
+
+                    sbSQL.Append(SqlNumber(data[0])); //番号
+                    // The name is always escaped as text, while the number goes through SqlNumber.
+                    sbSQL.Append("," + ClsDbSql.SqlEescape(data[1])); //発信人
+                    
+                    sbSQL.Append(")");
+
+                    pDB.Set(sbSQL.ToString());
+
+                    _insertCnt = pDB.UPDATE("");
+
+					_objKekka.KekkaCnt += _insertCnt;
+
+					// The progress value is assigned here, not added to.
+					if (_prg != null) { _prg.Value = _insertCnt; }
+				}
+				
+				_objKekka.StrKekka = "成功";
+
+			}
+			catch (Exception E) 
+			{
+				_objKekka.StrKekka = "失敗";
+				// The log result is not stored in LogExists, and the message does not mention a
+				// log file.
+				BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+                MessageBox.Show("発信人コンバートにエラーが発生しました\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+			}
+			finally
+			{
+				if (pDB.pConn.State == System.Data.ConnectionState.Open) {pDB.Close();}
+				if (_prg != null) 	{ _prg.Close(); }
+				// Total is built in finally, so it is set on both success and failure, for example
+				// "40/40".
+				_objKekka.Total = _objKekka.KekkaCnt.ToString() + "/" + _objKekka.TaisyoCnt.ToString();
+                pConn.Dispose();
+			}
+
+			return c;
+
+        }
+
+        /// <summary>
+        /// 数値項目をSQLに埋め込める形にする
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        private static string SqlNumber(string value)
+        {
+            long num;
+            if (long.TryParse(value, out num)) { return value; }
+            if (string.Equals(value, "NULL", StringComparison.OrdinalIgnoreCase)) { return "NULL"; }
+            return ClsDbSql.SqlEescape(value);
+        }
+
+        /// <summary>
+        /// エラー対象データのメッセージを作成する
+        /// </summary>
+        /// <param name="obj"></param>
+        /// <returns></returns>
+        private string CreateMsg(string[] obj)
+		{
+			StringBuilder sbMsg = new StringBuilder();
+
+            // Only the first two fields are read, so each row needs at least two columns, or
+            // indexing throws.
+            string[] strColumns = new string[] { "番号", 
+                                                "発信人"};
+
+			for (int i = 0; i < strColumns.Length; i++)
+			{
+				sbMsg.Append(strColumns[i] + "：" + obj[i] + "。");
+			}
+
+			return sbMsg.ToString();
+		}
+
+        /// <summary>
+        /// データベースの件数を調べる
+        /// </summary>
+        /// <returns></returns>
+        private int DBCount()
+        {
+            string SQL;
+            SQLiteConnection pConn = default(SQLiteConnection);
+            int cnt = 0;
+            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+
+            try
+            {
+                SQL = "select * from " + _dbName;
+
+                pConn = new SQLiteConnection();
+
+                pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
+
+                pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(SQL);
+
+                pDB.pConn = pConn;
+
+                try
+                {
+                    pDB.read();
+                    
+                    cnt = pDB.pTable.Rows.Count;
+                }
+                catch (Exception E)
+                {
+                    MessageBox.Show(E.Message + "\nデータベースにある発信人データの件数確認中にエラーが発生しました。エラー", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+
+                // A read error is shown to the user but not logged, and the method returns 0.
+                return cnt;
+            }
+            finally
+            {
+                pConn.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// データベースの削除を行う
+        /// </summary>
+        /// <returns></returns>
+        private bool DBDelete()
+        {
+            string strSQL = "Delete from " + _dbName;
+            bool ret = true;
+
+            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(strSQL);
+            using (SQLiteConnection pConn = new SQLiteConnection())
+            {
+
+                try
+                {
+                    pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
+                    pDB.pConn = pConn;
+                    pDB.pConn.Open();
+                    pDB.UPDATE("");
+                }
+                catch
+                {
+                    ret = false;
+                }
+                finally
+                {
+                    if (pDB.pConn.State == System.Data.ConnectionState.Open) { pDB.Close(); }
+                }
+
+                return ret;
+            }
+        }
+    }
+}

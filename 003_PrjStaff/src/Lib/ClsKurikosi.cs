@@ -1,0 +1,117 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+using RenvaRel.SYS;
+using RenvaRel.YMD;
+
+namespace PrjStaff.Lib {
+    /// <summary>
+    /// 人事予算管理 - 繰越日数取込p07 保存クラス
+    /// </summary>
+    public class ClsKurikosi {
+        private RenvaRel.YMD.ClsWagoBList cWagoList = new RenvaRel.YMD.ClsWagoBList();
+        private RenvaRel.YMD.ClsYMD cYmd = new RenvaRel.YMD.ClsYMD();
+
+        /// <summary>
+        /// 項目配列
+        /// </summary>
+        public string[] strDat = new string[30];
+
+        /// <summary>
+        /// 最初に初期化
+        /// </summary>
+        public void Init()
+        {
+            for (int i = 0; i < strDat.Length; i++)
+            {
+                strDat[i] = "";
+            }
+        }
+        public void Set(string str)
+        {
+            strDat = str.Split(',');
+        }
+        /// <summary>
+        /// Copies up to 30 fields, then recalculates the date, service-year and carry-over columns;
+        /// index 4 is left as given.
+        /// </summary>
+        public void Set(string[] str)
+        {
+            int DatCnt = str.Length;
+            if (DatCnt > 30) DatCnt = 30;
+            String S;
+            int iDIF;
+            int Yrs;
+            int Y1;
+            int Y2;
+            for (int i = 0; i < DatCnt; i++)
+            {
+                strDat[i] = str[i];
+            }
+
+            cWagoList.Init();
+
+            ///和暦入力して西暦表示
+            strDat[5] = cWagoList.GetSeireki( strDat[5] );
+
+            ///和暦入力して西暦表示
+            strDat[7] = cWagoList.GetSeirekiB(strDat[7]);//5J
+
+            //勤続年数計算
+            S = strDat[5];
+            String S2;
+            // Service years are counted up to 1 April of the year in index 7.
+            S2 = strDat[7] + "/04/01";
+            iDIF = cYmd.GetElapsedYears(S, S2);
+            strDat[8] = iDIF.ToString();
+
+            //前回繰越日数計算
+            int DatY = ClsValue.StrToInt( strDat[10] );
+            Y1 = ClsValue.StrToInt(strDat[11]);
+            Y2 = ClsValue.StrToInt(strDat[12]);
+            Yrs = ClsValue.StrToInt(strDat[13]);
+            // Index 12 becomes index 10 minus index 11, capped at 20; index 13 is 20 plus that.
+            Y2 = DatY - Y1;
+            if (Y2 > 20) Y2 = 20;
+            strDat[12] = Y2.ToString();///前回使用日数を上回る場合は２０日とする
+            Yrs = 20 + Y2;
+            strDat[13] = Yrs.ToString();
+        }
+        #region データ(子)をセット
+        /// <summary>
+        /// データGridViewの内容をセットする
+        /// </summary>
+        /// <param name="DgvDat"></param>
+        public void Set(System.Windows.Forms.DataGridViewRow DgvDat)
+        {
+            int N;
+            N = DgvDat.Cells.Count;
+            for (int i = 0; i < N; i++)
+            {
+                // Throws if the grid has more than 30 cells or any cell value is null.
+                strDat[i] = DgvDat.Cells[i].Value.ToString();
+            }
+        }
+        /// <summary>
+        /// 任意のデータをセットする
+        /// </summary>
+        public void Set(int no, string str)
+        {
+            strDat[no] = str;
+        }
+        #endregion
+
+        //オブジェクトを配列に返す
+        public ArrayList GetDataList()
+        {
+            ArrayList rDat = new ArrayList();
+            foreach (string dat in strDat)
+            {
+                rDat.Add(dat);
+            }
+            return rDat;
+        }
+
+    }
+}

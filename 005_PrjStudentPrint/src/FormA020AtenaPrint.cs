@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SQLite;
+using PrjStudent.Ini;
+using PrjStudent.Lib;
+
+namespace PrjStudent.Print
+{
+    public partial class FormA020AtenaPrint : Form
+    {
+        private ClsDbSql2 cDbW = new ClsDbSql2();
+        private DataTable wTable = new DataTable();
+        private string strSql;
+        public FormA020AtenaPrint()
+        {
+            InitializeComponent();
+        }
+
+        private void FormAtenaS02Print_Load(object sender, EventArgs e)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection())
+            {
+                conn.ConnectionString = "Data Source = " + StaticDB.DBPathName;
+                conn.Open();
+
+                // The constant 0 gives every row an unticked ckk column for the grid's check box
+                // to bind to.
+                strSql = "select 0 as ckk, Gakka,Gakunen,Class,SyssekiNo,SeitoCode,Name,NameKana,Sex";
+                strSql += ",SeirekiBirthDay,ParentName,PostNo,ParentAddress";
+                strSql += " from SeitoDaicyo";
+                strSql += " where ZaigakuCD = '在学'";
+                strSql += ClsGlobalVar._sortSqlKey;
+
+                cDbW = new ClsDbSql2(strSql);
+                cDbW.pConn = conn;
+                cDbW.read();
+
+                wTable = cDbW.pTable.Copy();
+                dataGridView1.DataSource = wTable;
+
+                dataGridView1.Columns[11].Visible = false;  //郵便番号非表示
+                dataGridView1.Columns[12].Visible = false;  //保護者住所非表示
+            }
+        }
+
+        private void btnKensaku_Click(object sender, EventArgs e)
+        {
+            var wList = from x in wTable.AsEnumerable()
+                        where x.Field<long>("ckk") == 1
+                        select x;
+
+            // CopyToDataTable throws on an empty sequence, so this check must stay first.
+            if (wList.Count() == 0)
+            {
+                //印刷データチェック
+                MessageBox.Show("データが選択されていません", "選択エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else
+            {
+                var dt = wList.CopyToDataTable();
+
+                var frm = new FormA021AtenaF01(dt);
+                frm.ShowDialog();
+            }
+        }
+
+        private void btnEnd_Click(object sender, EventArgs e)
+        {
+            Dispose();
+        }
+    }
+}
