@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-namespace PrjStaff2.Ini
+namespace PrjStaff.Ini
 {
     public class ClsIni
     {
