@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
+
+// Forms share one display and one message loop: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
