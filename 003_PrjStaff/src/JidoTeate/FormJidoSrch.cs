@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using RenvaRel;
 using PrjStaff.Lib;
 using System.Data.SQLite;
 using PrjStaff.Ini;
@@ -1485,7 +1484,7 @@ namespace PrjStaff.JidoTeate
             DialogResult result = openFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                ArrayList dList = ClsSystem.GetStringData(0, openFileDialog1.FileName);
+                ArrayList dList = new ArrayList(ClsSystem.GetStringData(0, openFileDialog1.FileName));
                 CsvLoad(dList);
             }
         }

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
-using RenvaRel.DBA;
 using RenvaRel.SYS;
-using RenvaRel.SYO;
-using RenvaRel.SCH;
 
 
 namespace PrjStaff.Lib

@@ -2,8 +2,6 @@ using System;
 using System.Data.SQLite;
 using System.Collections;
 using System.Windows.Forms;
-using RenvaRel.SYO;
-using RenvaRel.SCH;
 using RenvaRel.YMD;
 using PrjStaff.Ini;
 

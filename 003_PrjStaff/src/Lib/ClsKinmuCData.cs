@@ -4,8 +4,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using PrjStaff.Ini;
-using RenvaRel.SYO;
-using RenvaRel.SCH;
 using RenvaRel.YMD;
 
 namespace PrjStaff.Lib

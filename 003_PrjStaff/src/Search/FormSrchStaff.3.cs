@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using RenvaRel;
-using RenvaRel.DB;
 using RenvaRel.SYS;
 using RenvaRel.Log;
 using RenvaRel.YMD;

@@ -1055,7 +1055,7 @@ namespace PrjStaff.Search
             openFileDialog1.FileName = "*.csv";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                ArrayList dList = GetStringData(0, openFileDialog1.FileName);
+                ArrayList dList = new ArrayList(GetStringData(0, openFileDialog1.FileName));
 
                 CsvLoad(dList);
             }

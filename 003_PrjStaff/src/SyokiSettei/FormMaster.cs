@@ -5,11 +5,8 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using RenvaRel;
-using RenvaRel.Fnc;
 using RenvaRel.SYS;
 using RenvaRel.Ctl;
-using RenvaRel.Data;
 using PrjStaff.Lib;
 
 namespace PrjStaff.SyokiSettei {
@@ -222,7 +219,7 @@ namespace PrjStaff.SyokiSettei {
       openFileDialog1.FileName = "*.csv";
       if (openFileDialog1.ShowDialog() == DialogResult.OK) {
         // ファイル読込
-        ArrayList arrList = ClsSystem.GetStringData(0, openFileDialog1.FileName);
+        ArrayList arrList = new ArrayList(ClsSystem.GetStringData(0, openFileDialog1.FileName));
         int cnt = 0;
         foreach (String strBuff in arrList) {
           // The first line of the file is treated as a header and skipped.

@@ -1,6 +1,4 @@
 using RenvaRel.Ctl;
-using RenvaRel.Odbc;
-using RenvaRel.SQLite;
 using RenvaRel.SYS;
 using System.Data.SQLite;
 using System.IO;
