@@ -293,7 +293,7 @@ namespace PrjStaff.Maintenanse
                 "19,Month05,\t\t    ５月,\t\t    40,Right,\tInteger,",
                 "20,Month06,\t\t    ６月,\t\t    40,Right,\tInteger,",
                 "21,Month07,\t\t    ７月,\t\t    40,Right,\tInteger,",
-                "22,Month09,\t\t    ８月,\t\t    40,Right,\tInteger,",
+                "22,Month08,\t\t    ８月,\t\t    40,Right,\tInteger,",
                 "23,Month09,\t\t    ９月,\t\t    40,Right,\tInteger,",
                 "24,Month10,\t\t    １０月,\t\t    40,Right,\tInteger,",
                 "25,Month11,\t\t    １１月,\t\t    40,Right,\tInteger,",

@@ -57,6 +57,7 @@ namespace PrjStaff.Maintenanse
             this.TbFunc.Size = new System.Drawing.Size(45, 15);
             this.TbFunc.TabIndex = 115;
             this.TbFunc.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.TbFunc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TbFunc_KeyPress);
             // 
             // CmdEND
             // 

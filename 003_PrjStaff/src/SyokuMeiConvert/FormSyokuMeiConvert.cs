@@ -36,8 +36,8 @@ namespace PrjStaff.SyokuMeiConvert
             ClsIni ini = new ClsIni(System.IO.Path.Combine(_AppPath, "Sp.config"));
             // These static paths feed every connection string on this form, so they must be set
             // before SubDisp and before any conversion runs.
-            ClsStaticDB.StaticDB = appSettings.GetDataSource();
-            ClsStaticDB.StaticKihonDB = appSettings.GetKihonDataSource();
+            StaticDB.DBPathName = appSettings.GetDataSource();
+            StaticDB.KihonDBPathName = appSettings.GetKihonDataSource();
             CreateList();
             DG_Style();
             SubDisp(tbDb.Text);
@@ -64,7 +64,7 @@ namespace PrjStaff.SyokuMeiConvert
             this._backupFileName = "コンバート前DBBackup" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".bak";
             this._strFlnm = System.IO.Path.Combine(_backupFolder, this._backupFileName);
 
-            DBBackup cDBBackup = new DBBackup(ClsStaticDB.StaticDB);
+            DBBackup cDBBackup = new DBBackup(StaticDB.DBPathName);
             // A failed backup ends the run before any table is touched.
             if (!cDBBackup.BackUp(this._strFlnm))
             {
@@ -309,7 +309,7 @@ namespace PrjStaff.SyokuMeiConvert
             // that was already filled, so the grid binding stays valid.
             using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
             {
-                conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                 cDbSql.pConn = conn;
                 cDbSql.read();
                 dtDtTable = cDbSql.pTable;
@@ -345,7 +345,7 @@ namespace PrjStaff.SyokuMeiConvert
                 cDbSql = new ClsDbSql(strSQL);
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
                 {
-                    conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                    conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                     cDbSql.pConn = conn;
                     cDbSql.read();
                     dtDtTableTmp = cDbSql.pTable;
@@ -412,7 +412,7 @@ namespace PrjStaff.SyokuMeiConvert
                 cDbSql = new ClsDbSql(strSQL);
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
                 {
-                    conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                    conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                     cDbSql.pConn = conn;
                     cDbSql.read();
                     dtDtTableTmp = cDbSql.pTable;
@@ -478,7 +478,7 @@ namespace PrjStaff.SyokuMeiConvert
                 cDbSql = new ClsDbSql(strSQL);
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
                 {
-                    conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                    conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                     cDbSql.pConn = conn;
                     cDbSql.read();
                     dtDtTableTmp = cDbSql.pTable;
@@ -554,7 +554,7 @@ namespace PrjStaff.SyokuMeiConvert
                 cDbSql = new ClsDbSql(strSQL);
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
                 {
-                    conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                    conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                     cDbSql.pConn = conn;
                     cDbSql.read();
                     dtDtTableTmp = cDbSql.pTable;
@@ -627,7 +627,7 @@ namespace PrjStaff.SyokuMeiConvert
                 cDbSql = new ClsDbSql(strSQL);
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
                 {
-                    conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                    conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                     cDbSql.pConn = conn;
                     cDbSql.read();
                     dtDtTableTmp = cDbSql.pTable;
@@ -678,7 +678,7 @@ namespace PrjStaff.SyokuMeiConvert
                 cDbSql = new ClsDbSql(strSQL);
                 using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection())
                 {
-                    conn.ConnectionString = "Data Source=" + ClsStaticDB.StaticDB;
+                    conn.ConnectionString = "Data Source=" + StaticDB.DBPathName;
                     cDbSql.pConn = conn;
                     cDbSql.read();
                     dtDtTableTmp = cDbSql.pTable;
