@@ -1,0 +1,170 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PrjStaff;
+using PrjStaff.Ini;
+using PrjStaff.Maintenanse;
+using PrjStaff.SyokiSettei;
+using PrjStaff.SyokuMeiConvert;
+using RenvaRel.Log;
+using Xunit;
+
+namespace Tests
+{
+    // PrjStaff: the menu and the forms it opens for 初期設定, 職名変更 and 年度更新 (issue 4).
+    public class StaffMainTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        // Typing a number + Enter in a form's TbFunc box, as the user does.
+        static void Type(Form f, string text)
+        {
+            TextBox tb = Get<TextBox>(f, "TbFunc");
+            tb.Text = text;
+            typeof(Control).GetMethod("OnKeyPress", Any).Invoke(tb, new object[] { new KeyPressEventArgs('\r') });
+        }
+
+        // A new staff database made from db/DbStaff.sql, with the given rows.
+        static string NewDb(string rows = "")
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string db = Path.Combine(dir, "DbStaff.db");
+            Sql(db, File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql")) + rows);
+            return db;
+        }
+
+        static object Sql(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            using (var cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                return sql.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase) ? cmd.ExecuteScalar() : cmd.ExecuteNonQuery();
+            }
+        }
+
+        static ClsIniSettings Settings(string db) => new ClsIniSettings
+        {
+            xmlDBPath = Path.GetDirectoryName(db), xmlDBName = Path.GetFileName(db),
+            xmlKihonDBPath = Path.GetDirectoryName(db), xmlKihonDBName = "Kihon.db", flg = true
+        };
+
+        [Fact]
+        public void MenuOpensMasterByTypedNumberWithSettingsHandedOn()
+        {
+            string db = NewDb("insert into Gakka values (1, '普通科');");
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Sp.config"),
+                "<?xml version=\"1.0\"?><ClsIniSettings><xmlDBName>DbStaff.db</xmlDBName><xmlDBPath>" + Path.GetDirectoryName(db)
+                + "</xmlDBPath><xmlKihonDBName>Kihon.db</xmlKihonDBName><xmlKihonDBPath>" + Path.GetDirectoryName(db) + "</xmlKihonDBPath></ClsIniSettings>");
+            using (var main = new FormStaffMain())
+            {
+                main.Show();
+                FormMaster opened = null;
+                Ui.Answer(() => { Type(main, "21"); return 0; }, box => { opened = box as FormMaster; box.Close(); });
+
+                Assert.NotNull(opened);
+                Assert.Equal(1, opened.TableNo);
+                Assert.Equal(Path.GetDirectoryName(db) + @"\DbStaff.db", opened.strDataSource);
+                Assert.Same(main.cLog, opened.cLog);
+                Assert.True(File.Exists(main.cLog.strFlnmLog));
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void MasterSavesEditedRow()
+        {
+            string db = NewDb("insert into Gakka values (1, '普通科'); insert into Gakka values (2, '商業科');");
+            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = new ClsLog() })
+            {
+                f.Show();
+                Get<DataGridView>(f, "dataGridViewEx1").Rows[1].Cells[1].Value = "工業科";
+                Ui.Answer(() => Call(f, "MenuUpDate_Click", f, EventArgs.Empty), box => box.Close());
+            }
+            Assert.Equal("工業科", Sql(db, "select Name from Gakka where Code = 2"));
+            Assert.Equal(2L, Sql(db, "select count(*) from Gakka"));
+        }
+
+        [Fact]
+        public void MasterReadsCsvSkippingHeaderLine()
+        {
+            string db = NewDb("insert into Gakka values (1, '普通科');");
+            string csv = Path.Combine(Path.GetDirectoryName(db), "gakka.csv");
+            File.WriteAllLines(csv, new[] { "Code,Name", "7,電子科" });
+            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = new ClsLog() })
+            {
+                f.Show();
+                Ui.Answer(() => Call(f, "MenuCsvLoad_Click", f, EventArgs.Empty), box => ChooseFile(box, csv));
+                var table = Get<System.Data.DataTable>(f, "dtTable");
+                Assert.Equal(2, table.Rows.Count);
+                Assert.Equal("電子科", table.Rows[1]["Name"]);
+            }
+        }
+
+        // Mono's file dialog: the file name typed into its box, then its OK button.
+        static void ChooseFile(Form box, string file)
+        {
+            var all = box.Controls.Cast<Control>().SelectMany(Flatten).ToList();
+            all.OfType<ComboBox>().First(c => c.Name == "fileNameComboBox" || c.Parent == box).Text = file;
+            all.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "Open" || b.Text == "開く").PerformClick();
+        }
+        static System.Collections.Generic.IEnumerable<Control> Flatten(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Flatten));
+
+        [Fact]
+        public void MaintenanceDeletesOnlyYearsUpToCutoff()
+        {
+            int cut = DateTime.Today.AddYears(DateTime.Today.Month < 4 ? -7 : -6).Year;
+            string db = NewDb(string.Format("insert into KinmuJyokyoC (Year, Month, SyokuNo) values ({0}, 4, '001');"
+                + "insert into KinmuJyokyoC (Year, Month, SyokuNo) values ({1}, 4, '001');", cut, cut + 1));
+            using (var menu = new FormMaintenaseMain { appSettings = Settings(db) })
+            {
+                menu.Show();
+                FormDelete del = null;
+                Ui.Answer(() => { Type(menu, "11"); return 0; }, box =>
+                {
+                    if (box is FormDelete d && del == null)
+                    {
+                        del = d;
+                        Call(d, "CmdDEL_Click", d, EventArgs.Empty);
+                        Call(d, "MenuUpdate_Click", d, EventArgs.Empty);
+                        Call(d, "MenuEND_Click", d, EventArgs.Empty);
+                    }
+                    else if (!(box is FormDelete)) box.Close();
+                });
+                Assert.Equal(1, del.SwMode);
+            }
+            Assert.Equal(1L, Sql(db, "select count(*) from KinmuJyokyoC"));
+            Assert.Equal((long)(cut + 1), Sql(db, "select Year from KinmuJyokyoC"));
+        }
+
+        [Fact]
+        public void SyokuMeiConvertCarriesNewSyokuIntoTablesAndLeavesBackup()
+        {
+            string db = NewDb("insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, SainenWago, SainenYMD, Address)"
+                + " values (1, 2, '教諭', '001', '山田', 'H10/04/01', '1998/04/01', '市内');"
+                + "insert into FuyouDaichoC (No, SyokuinNo, SyokuinName, SyokuCD) values (1, '001', '山田', 1);"
+                + "insert into KinmuJyokyoC (Year, Month, SyokuNo, SyokuCD, SyokuMei, SyokuinName) values (2020, 4, '001', 1, '講師', '山田');");
+            string stubs = Path.GetFullPath(Path.Combine("..", "..", "..", "stubs", "notepad"));
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            string backup = Path.Combine(Application.StartupPath, "Backup");
+            int before = Directory.Exists(backup) ? Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length : 0;
+            string seen = "";
+            using (var f = new FormSyokuMeiConvert { appSettings = Settings(db), cLog = new ClsLog() })
+            {
+                f.Show();
+                Ui.Answer(() => Call(f, "CmdExe_Click", f, EventArgs.Empty), box => box.Close(), text => seen += text);
+            }
+            Assert.Contains("正常に終了しました", seen);
+            Assert.Equal(2L, Sql(db, "select SyokuCD from FuyouDaichoC"));
+            Assert.Equal("教諭", Sql(db, "select SyokuMei from KinmuJyokyoC"));
+            Assert.Equal(before + 1, Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length);
+            Assert.Contains("職員番号=001 の職CD=1を2に変更", File.ReadAllText("ConvertLog.txt"));
+        }
+    }
+}
