@@ -2,23 +2,23 @@
 -- with the columns its SQL and column lists name. INTEGER where the code reads the value as a
 -- number (Field<long>, Int64), TEXT elsewhere.
 
--- 初期設定 masters (FormMaster TableNo 0-15)
-CREATE TABLE Syokumei (Code INTEGER, SyokuCD INTEGER, SyokuMei TEXT, Ryakusyo TEXT);
-CREATE TABLE Gakka (Code INTEGER, Name TEXT);
-CREATE TABLE Kyouka (Code INTEGER, Name TEXT);
-CREATE TABLE Zokugara (Code INTEGER, Name TEXT);
-CREATE TABLE KoumuBunsyou (Code INTEGER, Name TEXT);
-CREATE TABLE KinmuSeirisya (No TEXT, CD TEXT, Name TEXT);
-CREATE TABLE KinmuJyokyo (SyokuCD INTEGER, SyokuMei TEXT);
-CREATE TABLE SinsaiHoliday (Month INTEGER, Nitisu TEXT);
-CREATE TABLE JikankyuDayKansan (No TEXT, TimeHour TEXT, TimeMinute TEXT);
-CREATE TABLE JidoTeateSikyuGakuSet (No TEXT, A TEXT, B TEXT, C TEXT, D TEXT, E TEXT);
-CREATE TABLE Kukan (No INTEGER, Name TEXT);
-CREATE TABLE Teikiken (No INTEGER, Name TEXT);
-CREATE TABLE Tuukin (No INTEGER, Name TEXT);
-CREATE TABLE Katei (Code INTEGER, Name TEXT);
-CREATE TABLE Class (CD INTEGER, Name TEXT);
-CREATE TABLE Kessaisya (CD INTEGER, Name TEXT);
+-- 初期設定 masters (FormMaster TableNo 0-15); FormMaster saves them by their key (first) column
+CREATE TABLE Syokumei (Code INTEGER PRIMARY KEY, SyokuCD INTEGER, SyokuMei TEXT, Ryakusyo TEXT);
+CREATE TABLE Gakka (Code INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Kyouka (Code INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Zokugara (Code INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE KoumuBunsyou (Code INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE KinmuSeirisya (No TEXT PRIMARY KEY, CD TEXT, Name TEXT);
+CREATE TABLE KinmuJyokyo (SyokuCD INTEGER PRIMARY KEY, SyokuMei TEXT);
+CREATE TABLE SinsaiHoliday (Month INTEGER PRIMARY KEY, Nitisu TEXT);
+CREATE TABLE JikankyuDayKansan (No TEXT PRIMARY KEY, TimeHour TEXT, TimeMinute TEXT);
+CREATE TABLE JidoTeateSikyuGakuSet (No TEXT PRIMARY KEY, A TEXT, B TEXT, C TEXT, D TEXT, E TEXT);
+CREATE TABLE Kukan (No INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Teikiken (No INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Tuukin (No INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Katei (Code INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Class (CD INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE Kessaisya (CD INTEGER PRIMARY KEY, Name TEXT);
 
 -- 職員台帳
 CREATE TABLE SyokuinDaichoC (

@@ -49,6 +49,14 @@ namespace Tests
             }
         }
 
+        // The log as FormStaffMain hands it on: Init-ed in a folder.
+        static ClsLog Log()
+        {
+            var log = new ClsLog();
+            log.Init(Path.GetTempPath());
+            return log;
+        }
+
         static ClsIniSettings Settings(string db) => new ClsIniSettings
         {
             xmlDBPath = Path.GetDirectoryName(db), xmlDBName = Path.GetFileName(db),
@@ -81,7 +89,7 @@ namespace Tests
         public void MasterSavesEditedRow()
         {
             string db = NewDb("insert into Gakka values (1, '普通科'); insert into Gakka values (2, '商業科');");
-            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = new ClsLog() })
+            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = Log() })
             {
                 f.Show();
                 Get<DataGridView>(f, "dataGridViewEx1").Rows[1].Cells[1].Value = "工業科";
@@ -97,7 +105,7 @@ namespace Tests
             string db = NewDb("insert into Gakka values (1, '普通科');");
             string csv = Path.Combine(Path.GetDirectoryName(db), "gakka.csv");
             File.WriteAllLines(csv, new[] { "Code,Name", "7,電子科" });
-            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = new ClsLog() })
+            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = Log() })
             {
                 f.Show();
                 Ui.Answer(() => Call(f, "MenuCsvLoad_Click", f, EventArgs.Empty), box => ChooseFile(box, csv));
@@ -107,12 +115,12 @@ namespace Tests
             }
         }
 
-        // Mono's file dialog: the file name typed into its box, then its OK button.
+        // Mono's file dialog: the file name typed over the "*.csv" the form set, then Open.
         static void ChooseFile(Form box, string file)
         {
-            var all = box.Controls.Cast<Control>().SelectMany(Flatten).ToList();
-            all.OfType<ComboBox>().First(c => c.Name == "fileNameComboBox" || c.Parent == box).Text = file;
-            all.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "Open" || b.Text == "開く").PerformClick();
+            var all = Flatten(box).ToList();
+            all.OfType<ComboBox>().First(c => c.Text == "*.csv").Text = file;
+            all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
         }
         static System.Collections.Generic.IEnumerable<Control> Flatten(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Flatten));
 
@@ -126,17 +134,19 @@ namespace Tests
             {
                 menu.Show();
                 FormDelete del = null;
+                string seen = "";
                 Ui.Answer(() => { Type(menu, "11"); return 0; }, box =>
                 {
                     if (box is FormDelete d && del == null)
                     {
                         del = d;
                         Call(d, "CmdDEL_Click", d, EventArgs.Empty);
-                        Call(d, "MenuUpdate_Click", d, EventArgs.Empty);
+                        Ui.Answer(() => Call(d, "MenuUpdate_Click", d, EventArgs.Empty), b => b.Close());
                         Call(d, "MenuEND_Click", d, EventArgs.Empty);
                     }
-                    else if (!(box is FormDelete)) box.Close();
+                    else if (!(box is FormDelete)) { seen += box.Text; box.Close(); }
                 });
+                Assert.True(del != null, seen);
                 Assert.Equal(1, del.SwMode);
             }
             Assert.Equal(1L, Sql(db, "select count(*) from KinmuJyokyoC"));
@@ -155,12 +165,12 @@ namespace Tests
             string backup = Path.Combine(Application.StartupPath, "Backup");
             int before = Directory.Exists(backup) ? Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length : 0;
             string seen = "";
-            using (var f = new FormSyokuMeiConvert { appSettings = Settings(db), cLog = new ClsLog() })
+            using (var f = new FormSyokuMeiConvert { appSettings = Settings(db), cLog = Log() })
             {
                 f.Show();
                 Ui.Answer(() => Call(f, "CmdExe_Click", f, EventArgs.Empty), box => box.Close(), text => seen += text);
             }
-            Assert.Contains("正常に終了しました", seen);
+            Assert.Equal("コンバート処理 OK", seen);
             Assert.Equal(2L, Sql(db, "select SyokuCD from FuyouDaichoC"));
             Assert.Equal("教諭", Sql(db, "select SyokuMei from KinmuJyokyoC"));
             Assert.Equal(before + 1, Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length);
