@@ -115,6 +115,29 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void MasterTakesHeadersFromColumnFileAndKeepsWidthsOnClose()
+        {
+            string db = NewDb("insert into Katei values (1, '全日制');");
+            string dat = Path.Combine(Application.StartupPath, "課程Columuns.DAT");
+            File.WriteAllLines(dat, new[] { "見出し,幅,位置,", "課程CD,60,Left,", "課程名,120,Left," });
+            try
+            {
+                using (var f = new FormMaster { TableNo = 13, strDataSource = db, cLog = Log() })
+                {
+                    f.Show();
+                    DataGridView grid = Get<DataGridView>(f, "dataGridViewEx1");
+                    Assert.Equal(new[] { "課程CD", "課程名" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    grid.Columns[0].Width = 100;
+                    grid.Columns[1].Width = 150;
+                    Call(f, "MenuEND_Click", f, EventArgs.Empty);
+                    Assert.True(f.IsDisposed);
+                }
+                Assert.Equal(new[] { "見出し,幅,位置,", "課程CD,100,Left,", "課程名,150,Left," }, File.ReadAllLines(dat));
+            }
+            finally { File.Delete(dat); }
+        }
+
         // Mono's file dialog: the file name typed over the "*.csv" the form set, then Open.
         static void ChooseFile(Form box, string file)
         {
@@ -160,7 +183,7 @@ namespace Tests
                 + " values (1, 2, '教諭', '001', '山田', 'H10/04/01', '1998/04/01', '市内');"
                 + "insert into FuyouDaichoC (No, SyokuinNo, SyokuinName, SyokuCD) values (1, '001', '山田', 1);"
                 + "insert into KinmuJyokyoC (Year, Month, SyokuNo, SyokuCD, SyokuMei, SyokuinName) values (2020, 4, '001', 1, '講師', '山田');");
-            string stubs = Path.GetFullPath(Path.Combine("..", "..", "..", "stubs", "notepad"));
+            string stubs = Path.GetFullPath(Path.Combine("..", "..", "..", "bin", "notepad"));
             Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             string backup = Path.Combine(Application.StartupPath, "Backup");
             int before = Directory.Exists(backup) ? Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length : 0;

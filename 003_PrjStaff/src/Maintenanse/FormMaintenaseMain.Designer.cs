@@ -55,7 +55,7 @@ namespace PrjStaff.Maintenanse
             this.TbFunc.Location = new System.Drawing.Point(394, 246);
             this.TbFunc.Name = "TbFunc";
             this.TbFunc.Size = new System.Drawing.Size(45, 15);
-            this.TbFunc.TabIndex = 115;
+            this.TbFunc.TabIndex = 0;
             this.TbFunc.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.TbFunc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TbFunc_KeyPress);
             // 
