@@ -573,7 +573,7 @@ namespace PrjStaff.Search
 			PrintStaffSyokuinNoB(1);
 		}
 
-		private void PrintStaffSyokuinNoB(int Sw)
+		private void PrintStaffSyokuinNoB(int Sw, string strSort = "Syokunenkubun ASC, SyokuinNo ASC", string strJyun = "職員番号順")
 		{
 			dataGridViewEx1.EndEdit();
 
@@ -583,7 +583,7 @@ namespace PrjStaff.Search
 
 			// The sort has no SyokuCD key, so the 事務長 code from Sw changes the printed data but
 			// not the row order.
-			dv.Sort = "Syokunenkubun ASC, SyokuinNo ASC";
+			dv.Sort = strSort;
 
 			dataGridViewEx2.DataSource = dv;
 
@@ -601,7 +601,7 @@ namespace PrjStaff.Search
 			this.Hide();
 
 			string wYmd = GetBaseYmd();
-			cPrint.Exec(strAppPath, wYmd, cKihonDb.SchoolName, "職員番号順");
+			cPrint.Exec(strAppPath, wYmd, cKihonDb.SchoolName, strJyun);
 			this.Show();
 			this.Cursor = System.Windows.Forms.Cursors.Arrow;
 		}

@@ -1043,9 +1043,23 @@ namespace PrjStaff.Search
             openFileDialog1.FileName = "*.csv";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                // The rows read here are not used. This handler loads the file without adding
-                // anything to the grid.
-                GetStringData(0, openFileDialog1.FileName);
+                // 桐の行を職員台帳の行にして追加する（CsvLoad と同じく１行目と先頭が空の行は読まない）
+                PrjStaff.Eldenia.ClsEldeniaStaffList cList = new PrjStaff.Eldenia.ClsEldeniaStaffList();
+                cList.Load(openFileDialog1.FileName);
+                for (int ii = 1; ii < cList.Count; ii++)
+                {
+                    PrjStaff.Eldenia.ClsEldeniaStaff cEld = (PrjStaff.Eldenia.ClsEldeniaStaff)cList[ii];
+                    if (cEld.strDat[0].Length > 0)
+                    {
+                        PrjStaff.Lib.ClsStaff uSt = cEld.ConvertEldenia2Staff();
+                        DataRow dtRow = dtDtTable.NewRow();
+                        for (int jj = 0; jj < dtDtTable.Columns.Count - 1; jj++)
+                        {
+                            dtRow[jj] = uSt.strDat[jj];
+                        }
+                        dtDtTable.Rows.Add(dtRow);
+                    }
+                }
             }
         }
 
