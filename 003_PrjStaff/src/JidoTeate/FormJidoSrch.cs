@@ -746,7 +746,7 @@ namespace PrjStaff.JidoTeate
                 string strBuff = GetRowData(Line, Line.Cells["Birthday"].Value.ToString(), intSu, strMonth);
                 RetArray.Add(strBuff);
             }
-            ClsJidoCalcPrint cJCP = new ClsJidoCalcPrint();
+            ClsJidoPrint cJCP = new ClsJidoPrint();
             cJCP.RowsClear();
             cJCP.ReportName = "児童手当計算表.rrpt";
             string strTitle = dataGridViewEx2.GetDataPropertyName();

@@ -4,7 +4,6 @@ using System.Data;
 using jp.co.systembase.report;
 using jp.co.systembase.report.data;
 using jp.co.systembase.report.renderer.gdi;
-using PrjStaff.Data.CmnDataSetTableAdapters;
 using PrjStaff.KinmuJyokyo;
 using System.IO;
 using jp.co.systembase.json;

@@ -7,7 +7,6 @@ using jp.co.systembase.report.renderer.gdi;
 using jp.co.systembase.json;
 using System.IO;
 using PrjStaff.KyukaSyukkin;
-using RenvaRel.YMD.ItnLib;
 using RenvaRel.YMD;
 
 namespace PrjStaff.Print

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using RenvaRelB;
 using jp.co.systembase.report;
 using jp.co.systembase.report.data;
 using jp.co.systembase.report.renderer.gdi;
