@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using PrjStaff.Ini;
 using PrjStaff.Maintenanse;
+using PrjStaff.Search;
 using PrjStaff.SyokiSettei;
 using PrjStaff.SyokuMeiConvert;
 using RenvaRel.Log;
@@ -81,6 +82,11 @@ namespace PrjStaff
         // 1～4：職員台帳・扶養台帳・勤務状況・年次休暇繰越（FormSrchStaff、TableNo 0～3）
         private void SrchStaffStart(int tableNo)
         {
+            FormSrchStaff f = new FormSrchStaff();
+            f.TableNo = tableNo;
+            f.appSettings = appSettings;
+            f.cLog = cLog;
+            ShowForm(f);
         }
         // 5：児童手当（FormJidoSrch）
         private void JidoStart()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
@@ -53,7 +54,8 @@ namespace PrjStaff.Search
         private ClsCodeList YsckoList = new ClsCodeList();
         private ClsCodeList UmudtList = new ClsCodeList();
         private ClsCodeList KinmSeirisya = new ClsCodeList();
-        private ClsCodeList KessaisyaList = new ClsCodeList();
+        // 決裁者の名称
+        private ArrayList KessaisyaList = new ArrayList();
 
         public FormSrchStaff()
         {
@@ -92,7 +94,12 @@ namespace PrjStaff.Search
             YsckoList.Load(appSettings, 15);
             UmudtList.Load(appSettings, 16);
             KinmSeirisya.Load(appSettings, "KinmuSeirisya order by No");
-            KessaisyaList.Load(appSettings, "Kessaisya order by CD");
+            ClsCodeList cKessaisya = new ClsCodeList();
+            cKessaisya.Load(appSettings, "Kessaisya order by CD");
+            foreach (ClsCode cls in cKessaisya)
+            {
+                KessaisyaList.Add(cls.GetData(1));
+            }
             dJimucyo = ClsValue.StrToInt(SyokuMeiList.ChkData12("教頭").Split(':')[0]);
 
             // 課程のメニューに課程の名称
