@@ -28,6 +28,65 @@ namespace RenvaRel.Ctl
             return base.ProcessDataGridViewKey(e);
         }
 
+        // 検証中の EndEdit で検証をもう一度しない（.NET と同じ。Mono では CellValidating の中の EndEdit が検証を繰り返す）
+        private bool blnValidating = false;
+
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            if (blnValidating)
+            {
+                return;
+            }
+            blnValidating = true;
+            try
+            {
+                base.OnCellValidating(e);
+            }
+            finally
+            {
+                blnValidating = false;
+            }
+        }
+
+        // 編集中のセルを確定し、今の行の編集も表に入れる（Mono では行を離れるまで表の行が変更にならない）
+        public new bool EndEdit()
+        {
+            bool blnRet = base.EndEdit();
+            if (blnRet && DataSource != null && CurrentRow != null && !CurrentRow.IsNewRow)
+            {
+                BindingContext[DataSource, DataMember].EndCurrentEdit();
+            }
+            return blnRet;
+        }
+
+        // 表に結び付いた行を消すと表の行も削除にする（.NET と同じ。Mono は画面の行だけ消す）
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new RowCollection(this);
+        }
+
+        private class RowCollection : DataGridViewRowCollection
+        {
+            public RowCollection(DataGridView dgv) : base(dgv)
+            {
+            }
+
+            public override void RemoveAt(int index)
+            {
+                if (this[index].DataBoundItem is DataRowView drv)
+                {
+                    drv.Delete();
+                    return;
+                }
+                base.RemoveAt(index);
+            }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
+            {
+                RemoveAt(dataGridViewRow.Index);
+            }
+        }
+
         // 職年区分が空の行に、同じ職員番号の行の職年区分を入れる（並べ替えで職員の行が離れないように）
         public void ChkSyokunenKubun()
         {

@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PrjStaff.Ini;
+using PrjStaff.Search;
+using RenvaRel.Log;
+using Xunit;
+
+namespace Tests
+{
+    // 職員台帳 (FormSrchStaff TableNo 0) on a fresh DbStaff.db / Kihon.db made from db/*.sql.
+    public class SrchStaffTests : IDisposable
+    {
+        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly ClsIniSettings settings;
+        private FormSrchStaff form;
+
+        public SrchStaffTests()
+        {
+            settings = new ClsIniSettings { xmlDBPath = dir, xmlDBName = "DbStaff.db", xmlKihonDBPath = dir, xmlKihonDBName = "Kihon.db" };
+            Sql("DbStaff.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql"))
+                + "insert into Syokumei values (1, 1, '校長', ''), (2, 2, '教頭', ''), (3, 3, '教諭', '');"
+                + "insert into KoumuBunsyou values (1, '教務');");
+            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql"))
+                + "insert into kihon (keyno, schoolname, headmastername) values (1, '県立東高校', '校長　太郎');");
+        }
+
+        public void Dispose()
+        {
+            form?.Dispose();
+        }
+
+        private DataTable Sql(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, db)))
+            {
+                var dt = new DataTable();
+                new SQLiteDataAdapter(sql, conn).Fill(dt);
+                return dt;
+            }
+        }
+
+        private void Staff(string no, string name, int nenrei, string birthday = "")
+        {
+            Sql("DbStaff.db", "insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, Syokunenkubun, BirthdayYMD, Nenrei,"
+                + " KyoukaCD, BunsyouCD, KinzokuNensu, GenzaiKonensu, GakkaCD, KateiCD)"
+                + $" values (1, 3, '教諭', '{no}', '{name}', '1', '{birthday}', {nenrei}, 0, 0, 0, 0, 0, 0)");
+        }
+
+        private string[] Names()
+        {
+            return Sql("DbStaff.db", "select SyokuinName from SyokuinDaichoC order by SyokuinNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        // Opens the form as FormStaffMain does for 職員台帳.
+        private void Open()
+        {
+            var log = new ClsLog();
+            log.Init(dir);
+            form = new FormSrchStaff { TableNo = 0, appSettings = settings, cLog = log };
+            form.Show();
+        }
+
+        private object Call(string name, params object[] args)
+        {
+            return typeof(FormSrchStaff).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(FormSrchStaff).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private DataGridView Grid => Field<DataGridView>("dataGridViewEx1");
+
+        // Calls a handler; every message box it opens is closed and its text added to the result.
+        private string Menu(string handler, Action<Form> answer = null)
+        {
+            string seen = "";
+            Ui.Answer(() => Call(handler, form, EventArgs.Empty), box =>
+            {
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    seen += text.GetValue(box) + "\n";
+                }
+                (answer ?? (b => b.Close()))(box);
+            });
+            return seen;
+        }
+
+        // Types text into a cell as the user does (EditOnEnter).
+        private void Type(int row, string column, string text)
+        {
+            Grid.CurrentCell = Grid.Rows[row].Cells[column];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+            Grid.NotifyCurrentCellDirty(true);
+        }
+
+        private void Select(int row, int col)
+        {
+            Call("dataGridViewEx1_CellClick", Grid, new DataGridViewCellEventArgs(col, row));
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        private static void Press(Form box, string text)
+        {
+            All(box).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        // Answers Mono's file dialog with the path, and closes the message that follows.
+        private static Action<Form> FileThenClose(string path)
+        {
+            return box =>
+            {
+                ComboBox name = All(box).OfType<ComboBox>().FirstOrDefault(c => c.Text == "*.csv");
+                if (name == null)
+                {
+                    box.Close();
+                    return;
+                }
+                name.Text = path;
+                All(box).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        [Fact]
+        public void AddThroughSyokuinDaichyoThenSaveEdit()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Open();
+            Assert.True(Field<ToolStripMenuItem>("MenuPrintA").Visible);
+            Assert.False(Field<ToolStripMenuItem>("MenuPrintC").Visible);
+
+            Select(0, 4);
+            Menu("MenuEditAdd_Click", box =>
+            {
+                DataGridView fields = box.Controls.OfType<DataGridView>().First();
+                fields.Rows[3].Cells[1].Value = "1002";
+                fields.Rows[4].Cells[1].Value = "佐藤　花子";
+                Press(box, "登録");
+            });
+            Assert.Equal(new[] { "山田　一郎", "佐藤　花子" }, Names());
+            Assert.Equal(2, Grid.Rows.Count);
+
+            Type(1, "Address", "東町1-2");
+            Assert.Contains("更新しました", Menu("MenuUpdateB_Click"));
+            Assert.Equal("東町1-2", Sql("DbStaff.db", "select Address from SyokuinDaichoC where SyokuinNo = '1002'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void CodePickedInFormSelectFillsBothCells()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Open();
+            object shown = null;
+            Ui.Answer(() => Call("dataGridViewEx1_CellDoubleClick", Grid, new DataGridViewCellEventArgs(2, 0)), box =>
+            {
+                ListBox list = box.Controls.OfType<ListBox>().First();
+                shown = list.SelectedItem;
+                list.SelectedItem = "1:校長";
+                Press(box, "選択");
+            });
+            Assert.Equal("3:教諭", shown);
+            Assert.Equal("1", Grid.Rows[0].Cells["SyokuCD"].Value.ToString());
+            Assert.Equal("校長", Grid.Rows[0].Cells["SyokuMei"].Value.ToString());
+        }
+
+        [Fact]
+        public void TypedNamesAreCheckedAgainstTheMasters()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Open();
+            Type(0, "SyokuMei", "教頭");
+            Assert.True((bool)Call("ChkData"));
+            Assert.Equal("2", Grid.Rows[0].Cells["SyokuCD"].Value.ToString());
+
+            Type(0, "Bunsyou", "総務");
+            Assert.True((bool)Call("ChkData"));
+            Assert.Equal("0", Grid.Rows[0].Cells["BunsyouCD"].Value.ToString());
+            Assert.Equal("", Grid.Rows[0].Cells["Bunsyou"].Value.ToString());
+        }
+
+        [Fact]
+        public void DeleteThenSaveRemovesTheRow()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Staff("1002", "佐藤　花子", 30);
+            Open();
+            Select(0, 4);
+            Menu("MenuEditDel_Click", box => box.DialogResult = DialogResult.Yes);
+            string seen = Menu("MenuUpdateB_Click");
+            Assert.Contains("1件削除 しました", seen);
+            Assert.Equal(new[] { "佐藤　花子" }, Names());
+        }
+
+        [Fact]
+        public void AgeSearchKeepsOnlyMatchingRowsUntilCleared()
+        {
+            Staff("1001", "山田　一郎", 25);
+            Staff("1002", "佐藤　花子", 40);
+            Staff("1003", "鈴木　次郎", 60);
+            Open();
+            Menu("MenuSrchNenrei_Click", box =>
+            {
+                box.Controls.OfType<TextBox>().First().Text = box.Controls.OfType<Label>().First().Text.Contains("下限") ? "30" : "50";
+                Press(box, "OK");
+            });
+            Assert.Equal(1, Grid.Rows.Count);
+            Assert.Equal("佐藤　花子", Grid.Rows[0].Cells["SyokuinName"].Value);
+
+            Menu("MenuSrchClear_Click");
+            Assert.Equal(3, Grid.Rows.Count);
+        }
+
+        [Fact]
+        public void AgesAreCountedAsOfTheChosenDay()
+        {
+            Staff("1001", "山田　一郎", 0, "1980/04/10");
+            Open();
+            Menu("MenuCalcDay_Click", box =>
+            {
+                box.Controls.OfType<DateTimePicker>().First().Value = new DateTime(2020, 4, 9);
+                Press(box, "OK");
+            });
+            Assert.Equal(39L, Grid.Rows[0].Cells["Nenrei"].Value);
+            Assert.Equal("年齢計算基準日=令和02年04月09日", Field<StatusStrip>("statusStrip1").Items[8].Text);
+        }
+
+        [Fact]
+        public void StaffListPrintsTheTickedRowsInItsPreview()
+        {
+            string report = Path.Combine(Application.StartupPath, "report");
+            Directory.CreateDirectory(report);
+            File.WriteAllText(Path.Combine(report, "職員名票（職員番号順）.rrpt"), "{ \"title\": \"職員名票（職員番号順）\" }");
+            Staff("1001", "山田　一郎", 40);
+            Staff("1002", "佐藤　花子", 30);
+            Open();
+
+            string seen = Menu("MenuPrintStaff_Click");
+            Assert.Contains("印刷データがありません", seen);
+
+            Call("CmdAllON_Click", form, EventArgs.Empty);
+            string title = null;
+            int rows = -1;
+            Menu("MenuPrintStaff_Click", box =>
+            {
+                title = box.Text;
+                rows = box.Controls.OfType<DataGridView>().First().Rows.Count;
+                box.Close();
+            });
+            Assert.Equal("職員名票（職員番号順）", title);
+            Assert.Equal(2, rows);
+        }
+
+        [Fact]
+        public void CsvOutThenInAddsTheRows()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Staff("1002", "佐藤　花子", 30);
+            Open();
+            string csv = Path.Combine(dir, "staff.csv");
+            Menu("MenuCsvSave_Click", FileThenClose(csv));
+            Assert.Equal(3, File.ReadAllLines(csv).Length);
+
+            Menu("MenuCsvLoad_Click", FileThenClose(csv));
+            Assert.Equal(4, Grid.Rows.Count);
+            string seen = Menu("MenuUpdateB_Click");
+            Assert.Contains("2件登録しました", seen);
+            Assert.Equal(4, Names().Length);
+        }
+
+        [Fact]
+        public void KiriDataLoadAddsItsStaffRows()
+        {
+            string[] line = Enumerable.Repeat("0", 65).ToArray();
+            line[3] = "2001";
+            line[4] = "鈴木　次郎";
+            line[11] = "1985/05/05";
+            string file = Path.Combine(dir, "kiri.csv");
+            File.WriteAllLines(file, new[] { "項目", string.Join(",", line) });
+            Open();
+
+            Menu("MenuEldeniaCsvLoad_Click", FileThenClose(file));
+            Assert.Equal(1, Grid.Rows.Count);
+            Assert.Equal("鈴木　次郎", Grid.Rows[0].Cells["SyokuinName"].Value);
+            Assert.Equal("1985/05/05", Grid.Rows[0].Cells["BirthdayYMD"].Value);
+            Assert.Equal(DataRowState.Added, Field<DataTable>("dtDtTable").Rows[0].RowState);
+        }
+
+        [Fact]
+        public void EndAsksWhenChangedAndCancelKeepsTheForm()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Open();
+            Type(0, "Address", "東町1-2");
+            string seen = Menu("MenuEND_Click");
+            Assert.Contains("データの更新をせずに終了しますか?", seen);
+            Assert.False(form.IsDisposed);
+        }
+    }
+}
