@@ -9,50 +9,6 @@ using System.Windows.Forms;
 namespace PrjStaff.SyokuMeiConvert
 {
     /// <summary>
-    /// コンバート処理の結果を格納するクラス
-    /// </summary>
-    public class ClsKekka
-    {
-        /// <summary>
-        /// DataGridViewExの対象数
-        /// </summary>
-        public int TaisyoCnt { get; set; }
-
-        /// <summary>   
-        ///コンバート件数
-        /// </summary>
-        public int KekkaCnt { get; set; }
-        /// <summary>
-        /// コンバート結果
-        /// </summary>
-        public string StrKekka { get; set; }
-        /// <summary>
-        /// DataGridViewExのインデックス
-        /// </summary>
-        public int Index { get; set; }
-        /// <summary>
-        /// リターンする件数
-        /// </summary>
-        public string Total { get; set; }
-        /// <summary>
-        /// ログメッセージの文字列
-        /// </summary>
-        public string LogMsg { get; set; }
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        public ClsKekka()
-        {
-            TaisyoCnt = 0;
-            KekkaCnt = 0;
-            StrKekka = "成功";
-            Total = "";
-            LogMsg = "";
-        }
-    }
-
-    /// <summary>
     /// 職名CDと職名の変換のキーとなるクラス
     /// </summary>
     public class ClsNoCdName
@@ -183,76 +139,5 @@ namespace PrjStaff.SyokuMeiConvert
         /// そのテーブルの件数取得用
         /// </summary>
         public string Kensuu { get; set; } = "";
-    }
-
-    /// <summary>
-    /// データベースのバックアップ&リストア
-    /// </summary>
-    public class DBBackup
-    {
-        string _dbFileName;
-        public DBBackup(string dbFileName)
-        {
-            _dbFileName = dbFileName;
-        }
-
-        public bool BackUp(string strFlnm)
-        {
-            bool flag = true;
-            try
-            {
-                if (File.Exists(strFlnm))
-                {
-                    // If the user answers No, the file is kept and the Copy below throws because
-                    // the target exists. The catch then reports it and returns false.
-                    if (true == (MessageBox.Show(strFlnm + "が既に存在します。上書きしますか?", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes))
-                    {
-                        File.Delete(strFlnm);
-                    }
-                }
-                // The copy is made without overwrite, so it needs the target to be absent at this
-                // point.
-                File.Copy(_dbFileName, strFlnm);
-            }
-            catch (System.Exception ex)
-            {
-                // Every failure, including a declined overwrite, ends here with a message and
-                // false.
-                MessageBox.Show("DBバックアップ中にエラーが発生しました。エラー詳細：\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return flag = false;
-            }
-
-            return flag;
-        }
-
-        public bool Restore(string strFlnm)
-        {
-            bool flag = true;
-            // The current database is deleted before the copy. If strFlnm is missing or the copy
-            // fails, no database file is left, and nothing here catches that exception.
-            if (File.Exists(_dbFileName))
-            {
-                if (MessageBox.Show("現在のデータは全て消去されます。よろしいですか?", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
-                {
-                    File.Delete(_dbFileName);
-                }
-                else
-                {
-                    // flag false means the user cancelled; the database is left untouched and
-                    // false is returned.
-                    flag = false;
-                }
-            }
-            if (flag)
-            {
-                File.Copy(strFlnm, _dbFileName);
-                MessageBox.Show("リストアは終了しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            else
-            {
-                MessageBox.Show("リストアを中断しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            return flag;
-        }
     }
 }
