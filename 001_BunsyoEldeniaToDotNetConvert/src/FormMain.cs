@@ -6,8 +6,8 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BunsyoEldeniaToDotNetConvert.Convert;
 using BunsyoEldeniaToDotNetConvert.Cls;
-using BunsyoEldeniaToDotNetConvert.Ini;
-using BunsyoEldeniaToDotNetConvert.Lib;
+using PrjStaff.Ini;
+using PrjStaff.SyokuMeiConvert;
 
 namespace BunsyoEldeniaToDotNetConvert
 {

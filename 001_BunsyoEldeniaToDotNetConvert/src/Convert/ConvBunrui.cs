@@ -4,7 +4,8 @@ using System.Collections;
 using System.Data.SQLite;
 using System.Text;
 using System.Windows.Forms;
-using BunsyoEldeniaToDotNetConvert.Lib;
+using PrjStaff.Lib;
+using PrjStaff.SyokuMeiConvert;
 using BunsyoEldeniaToDotNetConvert.Cls;
 
 namespace BunsyoEldeniaToDotNetConvert.Convert
@@ -19,7 +20,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// from the CSV in a different way.
         /// </summary>
         private bool _doConvert;
-        private BunsyoEldeniaToDotNetConvert.Ini.ClsIniSettings _appSettings;
+        private PrjStaff.Ini.ClsIniSettings _appSettings;
         private string _csvPathAndFileName;
         private ArrayList _dataList;
         private ClsKekka _objKekka = new ClsKekka();
@@ -116,7 +117,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private bool DBInsert()
         {
 			SQLiteConnection pConn = default(SQLiteConnection);
-			BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+			PrjStaff.Lib.ClsDbSql pDB = null;
 			string tmpStr = "";
 
             bool c = true;
@@ -124,7 +125,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			{
 				pConn = new SQLiteConnection();
 
-				pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql("");
+				pDB = new PrjStaff.Lib.ClsDbSql("");
 
 				pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
 				pDB.pConn = pConn;
@@ -249,7 +250,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string SQL;
             SQLiteConnection pConn = default(SQLiteConnection);
 			int cnt = 0;
-			BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+			PrjStaff.Lib.ClsDbSql pDB = null;
 
 			try
 			{
@@ -258,7 +259,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				pConn = new SQLiteConnection();
 
 				pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
-				pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(SQL);
+				pDB = new PrjStaff.Lib.ClsDbSql(SQL);
 				pDB.pConn = pConn;
 				try
 				{
@@ -291,7 +292,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string strSQL = "Delete from " + _tableName;
             bool ret = true;
 
-            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(strSQL);
+            PrjStaff.Lib.ClsDbSql pDB = new PrjStaff.Lib.ClsDbSql(strSQL);
             using (SQLiteConnection pConn = new SQLiteConnection())
             {
 

@@ -5,7 +5,8 @@ using System.Collections;
 using System.Data.SQLite;
 using System.Text;
 using System.Windows.Forms;
-using BunsyoEldeniaToDotNetConvert.Lib;
+using PrjStaff.Lib;
+using PrjStaff.SyokuMeiConvert;
 using BunsyoEldeniaToDotNetConvert.Cls;
 
 namespace BunsyoEldeniaToDotNetConvert.Convert
@@ -16,7 +17,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 	public class ConvBunsyo
 	{
         private bool _doConvert;
-        private BunsyoEldeniaToDotNetConvert.Ini.ClsIniSettings _appSettings;
+        private PrjStaff.Ini.ClsIniSettings _appSettings;
         private string _csvPathAndFileName;
         private ArrayList _dataList;
         private ClsKekka _objKekka = new ClsKekka();
@@ -124,7 +125,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private bool DBInsert(ClsDbDataList cDBList, long maxSEQ)
         {
 			SQLiteConnection		pConn = default(SQLiteConnection);
-			BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql	pDB = null;
+			PrjStaff.Lib.ClsDbSql	pDB = null;
 			string tmpStr = "";
 
 
@@ -133,7 +134,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			{
 				pConn = new SQLiteConnection();
 
-				pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql("");
+				pDB = new PrjStaff.Lib.ClsDbSql("");
 
 				pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
 				pDB.pConn = pConn;
@@ -324,7 +325,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string SQL;
             SQLiteConnection pConn = default(SQLiteConnection);
 			int cnt = 0;
-			BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+			PrjStaff.Lib.ClsDbSql pDB = null;
 
 			try
 			{
@@ -333,7 +334,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				pConn = new SQLiteConnection();
 
 				pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
-				pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(SQL);
+				pDB = new PrjStaff.Lib.ClsDbSql(SQL);
 				pDB.pConn = pConn;
 				try
 				{
@@ -371,7 +372,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string strSQL = "Delete from " + _tableName;
             bool ret = true;
 
-            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(strSQL);
+            PrjStaff.Lib.ClsDbSql pDB = new PrjStaff.Lib.ClsDbSql(strSQL);
             using (SQLiteConnection pConn = new SQLiteConnection())
             {
 
@@ -407,7 +408,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string SQL;
             SQLiteConnection pConn = default(SQLiteConnection);
             long maxseq = 0;
-            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+            PrjStaff.Lib.ClsDbSql pDB = null;
 
             try
             {
@@ -418,7 +419,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn = new SQLiteConnection();
 
                 pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
-                pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(SQL);
+                pDB = new PrjStaff.Lib.ClsDbSql(SQL);
                 pDB.pConn = pConn;
                 try
                 {

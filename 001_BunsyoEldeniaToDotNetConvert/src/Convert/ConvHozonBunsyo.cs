@@ -7,8 +7,9 @@ using JbaFileLib.CSV;
 
 using BunsyoEldeniaToDotNetConvert.Eldenia;
 using BunsyoEldeniaToDotNetConvert.Cls;
-using BunsyoEldeniaToDotNetConvert.Lib;
-using BunsyoEldeniaToDotNetConvert.Ini;
+using PrjStaff.Lib;
+using PrjStaff.Ini;
+using PrjStaff.SyokuMeiConvert;
 
 using System.Data.SQLite;
 
@@ -472,7 +473,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private bool DBDelete()
         {
 
-            string strToday = ClsCommon.GetTodaySeirekiNendo(true);
+            ClsCommon.GetTodaySeirekiNendo(true);
             string strSQL = "Delete from " + this._tableName;
 
             bool ret = true;

@@ -6,8 +6,9 @@ using JbaFileLib.CSV;
 
 using BunsyoEldeniaToDotNetConvert.Eldenia;
 using BunsyoEldeniaToDotNetConvert.Cls;
-using BunsyoEldeniaToDotNetConvert.Lib;
-using BunsyoEldeniaToDotNetConvert.Ini;
+using PrjStaff.Lib;
+using PrjStaff.Ini;
+using PrjStaff.SyokuMeiConvert;
 
 using System.Data.SQLite;
 
@@ -253,11 +254,10 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 catch (Exception ex)
                 {
 
-                    // Unlike ConvHozonBunsyo, the progress bar stays open until the finally block,
-                    // and LogExists is not updated.
+                    // Unlike ConvHozonBunsyo, the progress bar stays open until the finally block.
                     _objKekka.StrKekka = "失敗";
 
-                    ClsLog.WriteTraceLog("エラー対象データ" + errMsg, ex);
+                    _objKekka.LogExists = ClsLog.WriteTraceLog("エラー対象データ" + errMsg, ex);
 
                     System.Windows.Forms.MessageBox.Show(_objKekka.TableNameAlias + "コンバートにエラーが発生しました\n" + ex.Message,
                                                          "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);

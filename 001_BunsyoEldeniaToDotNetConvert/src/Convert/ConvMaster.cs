@@ -1,21 +1,23 @@
 using JbaFileLib.CSV;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Text;
 using System.Windows.Forms;
-using BunsyoEldeniaToDotNetConvert.Lib;
+using PrjStaff.Lib;
+using PrjStaff.SyokuMeiConvert;
 using BunsyoEldeniaToDotNetConvert.Cls;
 
 namespace BunsyoEldeniaToDotNetConvert.Convert
 {
     /// <summary>
-    /// 発信人クラス
+    /// マスタ(発信人・受信人・用務地・用務場所・配布先)クラス
     /// </summary>
-    public class ConvHasshin
+    public class ConvMaster
     {
         private bool _doConvert;
-        private BunsyoEldeniaToDotNetConvert.Ini.ClsIniSettings _appSettings;
+        private PrjStaff.Ini.ClsIniSettings _appSettings;
         private string _csvPathAndFileName;
         private ArrayList _dataList;
         private ClsKekka _objKekka = new ClsKekka();
@@ -24,10 +26,15 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private FormMain _parentForm;
         private ProgressBarControl _prg;
         /// <summary>
-        /// The table name is fixed here instead of coming from a parameter object, so all three SQL
-        /// statements in this class use it.
+        /// The table name comes from the parameter object, and all three SQL statements in this
+        /// class use it.
         /// </summary>
-        private string _dbName = "Mhsn100";
+        private string _dbName;
+        private string _tableNameAlias;
+        private static readonly Dictionary<string, string> _aliases = new Dictionary<string, string>
+        {
+            { "Mhsn100", "発信人" }, { "Mjsn100", "受信人" }, { "Myyt100", "用務地" }, { "Myyb100", "用務場所" }, { "Haifusaki", "配布先" }
+        };
 
         public FormMain ParentForm
         {
@@ -36,28 +43,31 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public ConvHasshin(BunsyoEldeniaToDotNetConvert.Ini.ClsIniSettings appSettings, bool doConvert, string csvPathAndFileName, FormMain parentForm)
+        /// <param name="param">変換処理に渡す値のまとめたクラスのインスタンスを渡す</param>
+        public ConvMaster(ClsParameter param)
 		{
-			_appSettings = appSettings;
-			_doConvert = doConvert;
-            _csvPathAndFileName = csvPathAndFileName;
-            _parentForm = parentForm;
+			_appSettings = param.AppSettings;
+			_doConvert = param.DoConvert;
+            _csvPathAndFileName = param.CsvPathAndFileName;
+            _parentForm = param.ParentForm;
+            _dbName = param.TableName;
+            _tableNameAlias = _aliases[_dbName];
 		}
 
         /// <summary>
-        /// 発信人ファイルの取込み
+        /// マスタファイルの取込み
         /// </summary>
         /// <returns></returns>
         public ClsKekka EldeniaToDotNetConvert()
         {
 
             _objKekka.DoConvert = _doConvert;
-            _objKekka.TableNameAlias = "発信人";
+            _objKekka.TableNameAlias = _tableNameAlias;
 
             if (_doConvert == false)
             { return _objKekka; }
 
-            // 発信人CSVデータ取得
+            // マスタCSVデータ取得
             CsvReader();
             // One row of the file is not counted as a target record. With only that row, the
             // import ends before anything is deleted.
@@ -66,7 +76,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             if (_eldeniaInputCount == 0)
             { return _objKekka; }
 
-            // データベースの発信人データ削除
+            // データベースのマスタデータ削除
             if (DBDelete() == false)
             {
                 _objKekka.StrKekka = "失敗";
@@ -81,7 +91,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             _prg.Maximum = _eldeniaInputCount;
             _prg.Show(this._parentForm);
 
-            _prg.Message = "発信人をコンバートしています。";
+            _prg.Message = _tableNameAlias + "をコンバートしています。";
 
             // データベースに挿入する
             DBInsert();
@@ -90,7 +100,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 		}
 
         /// <summary>
-        /// 発信人ファイル(CSV形式)からデータを読み取る
+        /// マスタファイル(CSV形式)からデータを読み取る
         /// </summary>
         private void CsvReader()
         {
@@ -104,7 +114,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private bool DBInsert()
         {
 			SQLiteConnection pConn = default(SQLiteConnection);
-			BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+			PrjStaff.Lib.ClsDbSql pDB = null;
 
             string tmpStr = "";
 
@@ -113,13 +123,14 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			{
 				pConn = new SQLiteConnection();
 
-				pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql("");
+				pDB = new PrjStaff.Lib.ClsDbSql("");
 
 				pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
 				pDB.pConn = pConn;
 				pDB.pConn.Open();
 				
 				_insertCnt =  0;
+				int cnt = 0;
 				
 				StringBuilder sbSQL = new StringBuilder();
 
@@ -127,6 +138,13 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 // column 1 must be the name.
                 foreach (string[] data in _dataList)
                 {
+                    // 見出し行は登録しない
+                    if (cnt == 0)
+                    {
+                        cnt++;
+                        continue;
+                    }
+
                     tmpStr = CreateMsg(data);
 
                     sbSQL.Clear();
@@ -143,7 +161,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
                     sbSQL.Append(SqlNumber(data[0])); //番号
                     // The name is always escaped as text, while the number goes through SqlNumber.
-                    sbSQL.Append("," + ClsDbSql.SqlEescape(data[1])); //発信人
+                    sbSQL.Append("," + ClsDbSql.SqlEescape(data[1])); //名称
                     
                     sbSQL.Append(")");
 
@@ -153,8 +171,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
 					_objKekka.KekkaCnt += _insertCnt;
 
-					// The progress value is assigned here, not added to.
-					if (_prg != null) { _prg.Value = _insertCnt; }
+					if (_prg != null) { _prg.Value += _insertCnt; }
 				}
 				
 				_objKekka.StrKekka = "成功";
@@ -163,10 +180,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			catch (Exception E) 
 			{
 				_objKekka.StrKekka = "失敗";
-				// The log result is not stored in LogExists, and the message does not mention a
-				// log file.
-				BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
-                MessageBox.Show("発信人コンバートにエラーが発生しました\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				// The message does not mention a log file.
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+                MessageBox.Show(_tableNameAlias + "コンバートにエラーが発生しました\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
 			}
 			finally
@@ -208,7 +224,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             // Only the first two fields are read, so each row needs at least two columns, or
             // indexing throws.
             string[] strColumns = new string[] { "番号", 
-                                                "発信人"};
+                                                _tableNameAlias};
 
 			for (int i = 0; i < strColumns.Length; i++)
 			{
@@ -227,7 +243,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string SQL;
             SQLiteConnection pConn = default(SQLiteConnection);
             int cnt = 0;
-            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = null;
+            PrjStaff.Lib.ClsDbSql pDB = null;
 
             try
             {
@@ -237,7 +253,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
                 pConn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
 
-                pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(SQL);
+                pDB = new PrjStaff.Lib.ClsDbSql(SQL);
 
                 pDB.pConn = pConn;
 
@@ -249,7 +265,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 }
                 catch (Exception E)
                 {
-                    MessageBox.Show(E.Message + "\nデータベースにある発信人データの件数確認中にエラーが発生しました。エラー", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(E.Message + "\nデータベースにある" + _tableNameAlias + "データの件数確認中にエラーが発生しました。エラー", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
                 // A read error is shown to the user but not logged, and the method returns 0.
@@ -270,7 +286,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             string strSQL = "Delete from " + _dbName;
             bool ret = true;
 
-            BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql pDB = new BunsyoEldeniaToDotNetConvert.Lib.ClsDbSql(strSQL);
+            PrjStaff.Lib.ClsDbSql pDB = new PrjStaff.Lib.ClsDbSql(strSQL);
             using (SQLiteConnection pConn = new SQLiteConnection())
             {
 
