@@ -3,14 +3,15 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SQLite;
-using PrjStudent.Ini;
+using PrjStaff.Ini;
+using PrjStaff.Lib;
 using PrjStudent.Lib;
 
 namespace PrjStudent.Print
 {
     public partial class FormA020AtenaPrint : Form
     {
-        private ClsDbSql2 cDbW = new ClsDbSql2();
+        private ClsDbSql cDbW = new ClsDbSql();
         private DataTable wTable = new DataTable();
         private string strSql;
         public FormA020AtenaPrint()
@@ -33,7 +34,7 @@ namespace PrjStudent.Print
                 strSql += " where ZaigakuCD = '在学'";
                 strSql += ClsGlobalVar._sortSqlKey;
 
-                cDbW = new ClsDbSql2(strSql);
+                cDbW = new ClsDbSql(strSql);
                 cDbW.pConn = conn;
                 cDbW.read();
 
