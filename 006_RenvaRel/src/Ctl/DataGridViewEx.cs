@@ -59,6 +59,19 @@ namespace RenvaRel.Ctl
             return blnRet;
         }
 
+        // 編集中のセルのダブルクリックもセルのダブルクリックにする（Mono では編集用のテキストボックスが受ける）
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.MouseDoubleClick -= EditingControl_DoubleClick;
+            e.Control.MouseDoubleClick += EditingControl_DoubleClick;
+        }
+
+        private void EditingControl_DoubleClick(object sender, MouseEventArgs e)
+        {
+            OnCellDoubleClick(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+        }
+
         // 表に結び付いた行を消すと表の行も削除にする（.NET と同じ。Mono は画面の行だけ消す）
         protected override DataGridViewRowCollection CreateRowsInstance()
         {
