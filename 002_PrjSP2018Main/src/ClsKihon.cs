@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PrjSP2018Main.Lib;
+using PrjStaff.Lib;
 using System.Data;
 using PrjSP2018Main.Ini;
 using System.Data.SQLite;

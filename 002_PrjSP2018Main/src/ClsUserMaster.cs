@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PrjSP2018Main.Ini;
-using PrjSP2018Main.Lib;
+using PrjStaff.Lib;
 using System.Data;
 using System.Data.SQLite;
 

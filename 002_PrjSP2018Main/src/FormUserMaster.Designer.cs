@@ -37,7 +37,7 @@ namespace PrjSP2018Main
             this.label2 = new System.Windows.Forms.Label();
             this.label34 = new System.Windows.Forms.Label();
             this.label36 = new System.Windows.Forms.Label();
-            this.dataGridViewEx1 = new PrjSP2018Main.Ctl.DataGridViewEx();
+            this.dataGridViewEx1 = new RenvaRel.Ctl.DataGridViewEx();
             this.selectChkBox = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.UserName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Password = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -240,7 +240,7 @@ namespace PrjSP2018Main
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label label36;
-        private PrjSP2018Main.Ctl.DataGridViewEx dataGridViewEx1;
+        private RenvaRel.Ctl.DataGridViewEx dataGridViewEx1;
         private System.Windows.Forms.DataGridViewCheckBoxColumn selectChkBox;
         private System.Windows.Forms.DataGridViewTextBoxColumn UserName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Password;

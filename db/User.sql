@@ -1,0 +1,5 @@
+CREATE TABLE User (
+  UserName TEXT,
+  Password TEXT,
+  Authority1 INTEGER
+);
