@@ -142,7 +142,7 @@ namespace PrjSP2018Main
             // If parsing fails, keyno is left at zero.
             Double.TryParse(TxtKeyNo.Text.Trim(), out keyno);
             string postno = "";
-            if (MtxtPostno.Text.Trim() != "   -")
+            if (MtxtPostno.Text != "   -")
             {
                 postno = MtxtPostno.Text.Trim();
             }

@@ -166,9 +166,14 @@ namespace PrjSP2018Main
             this.dataGridViewEx1.RowTemplate.Height = 21;
             this.dataGridViewEx1.Size = new System.Drawing.Size(902, 399);
             this.dataGridViewEx1.TabIndex = 3;
+            this.dataGridViewEx1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewEx1_CellClick);
             this.dataGridViewEx1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewEx1_CellEnter);
+            this.dataGridViewEx1.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewEx1_CellValidated);
+            this.dataGridViewEx1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewEx1_CellValidating);
+            this.dataGridViewEx1.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewEx1_DataError);
             this.dataGridViewEx1.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewEx1_RowValidated);
             this.dataGridViewEx1.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridViewEx1_RowValidating);
+            this.dataGridViewEx1.Leave += new System.EventHandler(this.dataGridViewEx1_Leave);
             // 
             // selectChkBox
             // 

@@ -160,7 +160,7 @@ namespace PrjSP2018Main
             if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty) return;
 
             //ユーザー名入力チェック
-            if (dataGridViewEx1.Columns[e.ColumnIndex].Name == "username")
+            if (dataGridViewEx1.Columns[e.ColumnIndex].Name == "UserName")
             {
                 //重複チェック(中身が入っていることが前提)
                 foreach (DataGridViewRow row in dataGridViewEx1.Rows)

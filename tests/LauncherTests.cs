@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using PrjSP2018Main;
+using PrjSP2018Main.Ini;
+using Xunit;
+
+namespace Tests
+{
+    // The launcher 002: sign-in, menus 3, 5, 6, 7 and 8. Menus behind the licence are started directly.
+    public class LauncherTests : IDisposable
+    {
+        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly string config = Path.Combine(Application.StartupPath, "Sp.config");
+
+        public LauncherTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "DB"));
+            Sql("User.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "User.sql")));
+            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql")));
+            new ClsIni(config).IniSetSave(new Dictionary<string, string> {
+                { "xmlFolderNameSf", "職員" }, { "xmlDBNameSf", "DbStaff.db" }, { "xmlDBNameKihon", "Kihon.db" },
+                { "xmlDBNameUser", "User.db" }, { "xmlDBPath", Path.Combine(dir, "DB") }, { "xmlSystemPath", dir } });
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            File.Delete(config);
+        }
+
+        private DataTable Sql(string db, string sql)
+        {
+            var table = new DataTable();
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, "DB", db)))
+            using (var adapter = new SQLiteDataAdapter(sql, conn))
+            {
+                adapter.Fill(table);
+            }
+            return table;
+        }
+
+        private static object Field(object form, string name) =>
+            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static void Call(object form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+        private static void Click(Form form, string handler) => Call(form, handler, null, EventArgs.Empty);
+
+        // Runs the call, answering each box it opens; gives the boxes' messages.
+        private static List<string> Answer(Action call, DialogResult result = DialogResult.OK)
+        {
+            var seen = new List<string>();
+            Ui.Answer(() => { call(); return 0; }, box =>
+            {
+                seen.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                box.DialogResult = result;
+            });
+            return seen;
+        }
+
+        private FormLogIn login;
+
+        private List<string> LogIn(string user, string password)
+        {
+            login = new FormLogIn();
+            ((TextBox)Field(login, "TbUserName")).Text = user;
+            ((TextBox)Field(login, "TbPassword")).Text = password;
+            return Answer(() => Click(login, "CmdLogIn_Click"));
+        }
+
+        [Fact]
+        public void RegisteredUserSignsInToTheMenuWithTheirRights()
+        {
+            Sql("User.db", "insert into User values ('taro', 'pw1', 0); insert into User values ('boss', 'pw2', 1)");
+            LogIn("taro", "pw1");
+            var menu = Application.OpenForms.OfType<FormMain>().Single();
+            Assert.True(menu.Visible);
+            Assert.Equal("taro", Field(menu, "UserName"));
+            Assert.False((bool)Field(menu, "AdminFlag"));
+            menu.Close();
+            Assert.True(login.IsDisposed);
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            Sql("User.db", "insert into User values ('taro', 'pw1', 0)");
+            Assert.Equal(new[] { "ユーザー名またはパスワードが正しくありません。" }, LogIn("taro", "pw2"));
+            Assert.Empty(Application.OpenForms.OfType<FormMain>());
+        }
+
+        [Fact]
+        public void AdminEntersAsBuiltInAdminOnlyWhileNoUserIsRegistered()
+        {
+            LogIn("admin", "");
+            var menu = Application.OpenForms.OfType<FormMain>().Single();
+            Assert.Equal("admin", Field(menu, "UserName"));
+            Assert.True((bool)Field(menu, "AdminFlag"));
+            menu.Dispose();
+
+            Sql("User.db", "insert into User values ('taro', 'pw1', 1)");
+            Assert.Equal(new[] { "ユーザー名またはパスワードが正しくありません。" }, LogIn("admin", ""));
+        }
+
+        [Fact]
+        public void KihonSavesNewRowThenUpdatesIt()
+        {
+            var seen = new List<string>();
+            foreach (string name in new[] { "第一高校", "第二高校" })
+            {
+                var form = new FormKihon();
+                form.Show();
+                ((TextBox)Field(form, "TxtSchoolName")).Text = name;
+                ((TextBox)Field(form, "TxtSchoolno")).Text = "12";
+                seen.AddRange(Answer(() => Click(form, "CmdSave_Click")));
+            }
+            Assert.Equal(new[] { "基本情報を登録しました。", "基本情報を更新しました。" }, seen);
+            DataTable rows = Sql("Kihon.db", "select schoolname, postno from kihon");
+            Assert.Single(rows.Rows);
+            Assert.Equal("第二高校", rows.Rows[0]["schoolname"]);
+            Assert.Equal("", rows.Rows[0]["postno"]);
+        }
+
+        [Fact]
+        public void DbSetSavesChangedKeyThatIniSetLoadReadsBack()
+        {
+            var form = new FormDbSet();
+            form.Show();
+            Assert.Equal("職員", ((TextBox)Field(form, "TbFlName4")).Text);
+            ((TextBox)Field(form, "TbDBPath")).Text = "/srv/DB";
+            Answer(() => Click(form, "CmdSave_Click"));
+            ClsIniSettingMain settings = new ClsIni(config).IniSetLoad();
+            Assert.Equal("/srv/DB", settings.xmlDBPath);
+            Assert.Equal("職員", settings.xmlFolderNameSf);
+        }
+
+        // The last cell typed in is a name: Mono's RefreshEdit (登録, 削除) throws on a check box cell.
+        private static void OnNameCell(Form form)
+        {
+            var grid = (DataGridView)Field(form, "dataGridViewEx1");
+            grid.CurrentCell = grid.Rows[0].Cells["UserName"];
+        }
+
+        [Fact]
+        public void UserMasterAddsAndDeletesUsers()
+        {
+            Sql("User.db", "insert into User values ('hana', 'pw2', 0)");
+            StaticDB.UserDBPathName = Path.Combine(dir, "DB", "User.db");
+            var form = new FormUserMaster();
+            form.Show();
+            var table = (DataTable)Field(form, "_tableData");
+            table.Rows.Add(false, "taro", "pw1", 1L);
+            OnNameCell(form);
+            Assert.Equal(new[] { "データを登録しました。" }, Answer(() => Click(form, "CmdSave_Click")));
+            Assert.Equal(2, Sql("User.db", "select * from User").Rows.Count);
+
+            form = new FormUserMaster();
+            form.Show();
+            table = (DataTable)Field(form, "_tableData");
+            table.Select("UserName = 'taro'")[0]["selectChkbox"] = true;
+            OnNameCell(form);
+            Assert.Equal(new[] { "選択したデータを削除しますか?", "データを削除しました。" }, Answer(() => Click(form, "CmdDelete_Click"), DialogResult.Yes));
+            Assert.Equal("hana", Sql("User.db", "select * from User").Rows.Cast<DataRow>().Single()["UserName"]);
+        }
+
+        private FormMain GeneralUserMenu()
+        {
+            var user = new DataTable();
+            user.Columns.Add("UserName", typeof(string));
+            user.Columns.Add("Authority1", typeof(long));
+            user.Rows.Add("taro", 0L);
+            var menu = new FormMain(user);
+            menu.Show();
+            return menu;
+        }
+
+        [Fact]
+        public void StaffStartRunsTheProgramInTheStaffFolderAndShowsTheMenuAgain()
+        {
+            File.WriteAllText(Path.Combine(dir, "DB", "DbStaff.db"), "");
+            string exe = Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "職員")).FullName, "PrjStaff.exe");
+            string ran = Path.Combine(dir, "ran");
+            File.WriteAllText(exe, "#!/bin/sh\ntouch '" + ran + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + exe + "\"").WaitForExit();
+            FormMain menu = GeneralUserMenu();
+
+            Call(menu, "StaffStart");
+            Assert.True(File.Exists(ran));
+            Assert.True(menu.Visible);
+
+            File.Delete(exe);
+            Assert.Contains("PrjStaff.exeがみつかりません", Answer(() => Call(menu, "StaffStart")).Single());
+        }
+
+        [Fact]
+        public void LicenseRefusesKeyAndWritesNothing()
+        {
+            var menu = new FormMain();
+            string folder = (string)Field(menu, "FolderName");
+            var form = new FormLicense(folder, (string)Field(menu, "FileName"));
+            form.Show();
+            ((TextBox)Field(form, "TbKey")).Text = "1234-5678";
+            Assert.Equal(new[] { "ライセンスキーが正しくありません。" }, Answer(() => Click(form, "CmdSave_Click")));
+            Assert.Null(Registry.CurrentUser.OpenSubKey(folder));
+        }
+    }
+}
