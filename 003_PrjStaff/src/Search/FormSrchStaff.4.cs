@@ -414,10 +414,42 @@ namespace PrjStaff.Search
 
         private void MenuPrintFuyoA_Click(object sender, EventArgs e)
         {
+            PrjStaff.Print.ClsStaffFuyoPrint cPrint = new PrjStaff.Print.ClsStaffFuyoPrint();
+            cPrint.RowsClear();
+            cPrint.DataTableColumnsAdd();
+            if (cPrint.PrintRowsDataAdd(MakePrintDgvFuyo("Syokunenkubun ASC, SyokuinNo ASC")) == 0)
+            {
+                MessageBox.Show("印刷データがありません");
+                return;
+            }
+            this.Hide();
+            cPrint.Exec(strAppPath);
+            this.Show();
         }
 
         private void MenuPrintFuyoAge_Click(object sender, EventArgs e)
         {
+            PrjStaff.Print.ClsStaffFuyoPrintAge cPrint = new PrjStaff.Print.ClsStaffFuyoPrintAge();
+            cPrint.RowsClear();
+            cPrint.DataTableColumnsAdd();
+            if (cPrint.PrintRowsDataAdd(MakePrintDgvFuyo("Nenrei DESC, BirthdayYMD ASC")) == 0)
+            {
+                MessageBox.Show("印刷データがありません");
+                return;
+            }
+            this.Hide();
+            cPrint.Exec(strAppPath);
+            this.Show();
+        }
+
+        // 扶養台帳の全行を strSort の順に dataGridViewEx2 に並べる（印刷はチェックした行）
+        private DataGridView MakePrintDgvFuyo(string strSort)
+        {
+            ChkCheckBox();
+            dataGridViewEx1.EndEdit();
+            this.Validate();
+            dataGridViewEx2.DataSource = new DataView(dtDtTable, "", strSort, DataViewRowState.CurrentRows);
+            return dataGridViewEx2;
         }
 
         private void MenuKinmuAdd_Click(object sender, EventArgs e)

@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PrjStaff;
+using PrjStaff.Ini;
+using PrjStaff.Input;
+using PrjStaff.Search;
+using RenvaRel.Log;
+using Xunit;
+
+namespace Tests
+{
+    // PrjStaff: 扶養台帳 (FormSrchStaff TableNo 1, FormFuyo), issue 8.
+    public class FuyoTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        // 職員台帳: 001 山田 太郎, 002 鈴木 花子. 扶養台帳: 山田's child and spouse, and a dependent of 009, who is not in 職員台帳.
+        const string Rows =
+            "insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, Syokunenkubun) values (1, 10, '教諭', '001', '山田 太郎', '1');"
+            + "insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, Syokunenkubun) values (2, 10, '教諭', '002', '鈴木 花子', '1');"
+            + "insert into FuyouDaichoC (No, SyokuinName, SyokuinNo, SyokunenKubun, HifuyousyaName, BirthdayWago, BirthdayYMD, ZokugaraCD, Zokugara, Nenrei, SyokuCD)"
+            + " values (1, '山田 太郎', '001', '1', '山田 一郎', '', '2015/05/01', 2, '子', 9, 10);"
+            + "insert into FuyouDaichoC (No, SyokuinName, SyokuinNo, SyokunenKubun, HifuyousyaName, BirthdayWago, BirthdayYMD, ZokugaraCD, Zokugara, Nenrei, SyokuCD)"
+            + " values (2, '佐藤 次郎', '009', '1', '佐藤 さくら', '', '2010/01/10', 2, '子', 14, 10);"
+            + "insert into FuyouDaichoC (No, SyokuinName, SyokuinNo, SyokunenKubun, HifuyousyaName, BirthdayWago, BirthdayYMD, ZokugaraCD, Zokugara, Nenrei, SyokuCD)"
+            + " values (3, '山田 太郎', '001', '1', '山田 花', '', '1980/03/03', 1, '妻', 44, 10);"
+            + "insert into Zokugara values (1, '妻'); insert into Zokugara values (2, '子');";
+
+        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fuyo" + Guid.NewGuid().ToString("N"))).FullName;
+        string Db => Path.Combine(dir, "DbStaff.db");
+
+        public FuyoTests()
+        {
+            Sql(Db, File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql")) + Rows);
+            Sql(Path.Combine(dir, "Kihon.db"), File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql")));
+        }
+
+        static object Sql(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            using (var cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                return sql.StartsWith("select") ? cmd.ExecuteScalar() : cmd.ExecuteNonQuery();
+            }
+        }
+
+        ClsIniSettings Settings() => new ClsIniSettings { xmlDBPath = dir, xmlDBName = "DbStaff.db", xmlKihonDBPath = dir, xmlKihonDBName = "Kihon.db", flg = true };
+
+        // FormSrchStaff as FormStaffMain's 扶養台帳 opens it.
+        FormSrchStaff Open()
+        {
+            var log = new ClsLog();
+            log.Init(dir);
+            var f = new FormSrchStaff { TableNo = 1, appSettings = Settings(), cLog = log };
+            f.Show();
+            return f;
+        }
+
+        static DataGridView Grid(Form f) => Get<DataGridView>(f, "dataGridViewEx1");
+
+        static string[] Names(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["HifuyousyaName"].Value.ToString()).ToArray();
+
+        // Types text into a cell as the user does (EditOnEnter).
+        static void Type(DataGridView grid, int row, int col, string text)
+        {
+            grid.CurrentCell = grid[col, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+        }
+
+        // Every box the call opens: its text kept in seen, then answered Yes / OK.
+        static List<string> AnswerAll(Action call)
+        {
+            var seen = new List<string>();
+            Ui.Answer(() => { call(); return 0; }, box =>
+            {
+                seen.Add((box.GetType().GetField("msgbox_text", Any)?.GetValue(box) as string) ?? box.Text);
+                box.DialogResult = DialogResult.Yes;
+            });
+            return seen;
+        }
+
+        [Fact]
+        public void MenuTwoOpensDependentsInStaffOrder()
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Sp.config"), "<?xml version=\"1.0\"?><ClsIniSettings><xmlDBName>DbStaff.db</xmlDBName><xmlDBPath>"
+                + dir + "</xmlDBPath><xmlKihonDBName>Kihon.db</xmlKihonDBName><xmlKihonDBPath>" + dir + "</xmlKihonDBPath></ClsIniSettings>");
+            using (var main = new FormStaffMain())
+            {
+                main.Show();
+                string[] names = null;
+                Ui.Answer(() => Call(main, "CmdFuyo_Click", main, EventArgs.Empty), box =>
+                {
+                    Assert.Equal(1, ((FormSrchStaff)box).TableNo);
+                    names = Names(Grid(box));
+                    box.Close();
+                });
+                Assert.Equal(new[] { "山田 一郎", "山田 花", "佐藤 さくら" }, names);
+            }
+        }
+
+        [Fact]
+        public void AddFromSelectedRowSavesNewDependent()
+        {
+            using (var f = Open())
+            {
+                Call(f, "dataGridViewEx1_CellClick", f, new DataGridViewCellEventArgs(4, 0));
+                var seen = new List<string>();
+                Ui.Answer(() => Call(f, "MenuEditAdd_Click", f, EventArgs.Empty), box =>
+                {
+                    if (box is FormFuyo fuyo)
+                    {
+                        var rows = Get<DataGridView>(fuyo, "dataGridView1").Rows;
+                        rows[0].Cells[1].Value = "4";
+                        rows[4].Cells[1].Value = "山田 二郎";
+                        rows[6].Cells[1].Value = "2018/07/07";
+                        Call(fuyo, "CmdSave_Click", fuyo, EventArgs.Empty);
+                    }
+                    else { seen.Add(box.Text); box.Close(); }
+                });
+                Assert.Empty(seen);
+                Assert.Contains("山田 二郎", Names(Grid(f)));
+            }
+            Assert.Equal("001", Sql(Db, "select SyokuinNo from FuyouDaichoC where HifuyousyaName = '山田 二郎'"));
+            Assert.Equal("2018/07/07", Sql(Db, "select BirthdayYMD from FuyouDaichoC where HifuyousyaName = '山田 二郎'"));
+            Assert.Equal(4L, Sql(Db, "select count(*) from FuyouDaichoC"));
+        }
+
+        [Fact]
+        public void DeleteThenSaveRemovesThatDependentOnly()
+        {
+            using (var f = Open())
+            {
+                Call(f, "dataGridViewEx1_CellClick", f, new DataGridViewCellEventArgs(4, 1));
+                AnswerAll(() => Call(f, "MenuEditDel_Click", f, EventArgs.Empty));
+                Assert.Contains("1件削除 しました。 \n", AnswerAll(() => Call(f, "MenuUpdateB_Click", f, EventArgs.Empty)).Single());
+            }
+            Assert.Equal(0L, Sql(Db, "select count(*) from FuyouDaichoC where HifuyousyaName = '山田 花'"));
+            Assert.Equal(2L, Sql(Db, "select count(*) from FuyouDaichoC"));
+        }
+
+        [Fact]
+        public void BirthdayInWarekiFillsSeirekiAndAge()
+        {
+            using (var f = Open())
+            {
+                var grid = Grid(f);
+                Type(grid, 0, 5, "H28.6.2");
+                Assert.True(grid.EndEdit());
+                Assert.Equal("2016/06/02", grid[6, 0].Value);
+                Assert.Equal(((DateTime.Today.Year - 2016) - (DateTime.Today < new DateTime(DateTime.Today.Year, 6, 2) ? 1 : 0)).ToString(), grid[9, 0].Value.ToString());
+            }
+        }
+
+        [Fact]
+        public void UnknownZokugaraIsRefused()
+        {
+            using (var f = Open())
+            {
+                var grid = Grid(f);
+                Type(grid, 0, 8, "いとこ");
+                bool ok = true;
+                Assert.Equal(new[] { "データが不正です" }, AnswerAll(() => ok = grid.EndEdit()));
+                Assert.False(ok);
+                Assert.Equal("0", grid[7, 0].Value.ToString());
+            }
+        }
+
+        [Fact]
+        public void CheckWithStaffListsDependentOfUnknownStaff()
+        {
+            string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
+            File.WriteAllText(Path.Combine(bin, "Notepad.exe"), "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "Notepad.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            File.Delete("FuyoErrList.csv");
+            using (var f = Open())
+            {
+                Assert.Equal(new[] { "職員台帳データとの照会を終了しました" }, AnswerAll(() => Call(f, "MenuChkSyokuinNo_Click", f, EventArgs.Empty)));
+            }
+            Assert.Equal(new[] { "職員台帳のデータと一致しないデータ", "009,佐藤 次郎,佐藤 さくら" }, File.ReadAllLines("FuyoErrList.csv"));
+        }
+
+        [Fact]
+        public void AgeListPreviewsCheckedDependentsOldestFirst()
+        {
+            string layout = Path.Combine(Application.StartupPath, "report", "扶養者年齢一覧.rrpt");
+            Directory.CreateDirectory(Path.GetDirectoryName(layout));
+            File.Copy(Path.Combine("..", "..", "..", "003_PrjStaff", "report", "扶養者年齢一覧.rrpt"), layout, true);
+            using (var f = Open())
+            {
+                Call(f, "CmdAllON_Click", f, EventArgs.Empty);
+                string title = null;
+                string[] rows = null;
+                Ui.Answer(() => Call(f, "MenuPrintFuyoAge_Click", f, EventArgs.Empty), box =>
+                {
+                    title = box.Text;
+                    rows = box.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["HifuyousyaName"].Value + " " + r.Cells["Nenrei"].Value).ToArray();
+                    box.Close();
+                });
+                Assert.Equal("扶養者年齢一覧", title);
+                Assert.Equal(new[] { "山田 花 44", "佐藤 さくら 14", "山田 一郎 9" }, rows);
+                Assert.True(f.Visible);
+            }
+        }
+    }
+}
