@@ -136,6 +136,60 @@ namespace Tests
             Assert.Equal(4L, Sql(Db, "select count(*) from FuyouDaichoC"));
         }
 
+        // 修正 on the selected row, 登録して次へ edits the next row in the dialog, 登録 ends.
+        [Fact]
+        public void EditSavesRowThenNextRow()
+        {
+            using (var f = Open())
+            {
+                Call(f, "dataGridViewEx1_CellClick", f, new DataGridViewCellEventArgs(4, 0));
+                var edited = new List<string>();
+                Ui.Answer(() => Call(f, "MenuEditEdit_Click", f, EventArgs.Empty), box =>
+                {
+                    var rows = Get<DataGridView>(box, "dataGridView1").Rows;
+                    edited.Add(rows[4].Cells[1].Value.ToString());
+                    rows[11].Cells[1].Value = "小" + edited.Count;
+                    Call(box, edited.Count == 1 ? "CmdNext_Click" : "CmdSave_Click", box, EventArgs.Empty);
+                });
+                Assert.Equal(new[] { "山田 一郎", "山田 花" }, edited);
+            }
+            Assert.Equal("小1", Sql(Db, "select Gakunenn from FuyouDaichoC where HifuyousyaName = '山田 一郎'"));
+            Assert.Equal("小2", Sql(Db, "select Gakunenn from FuyouDaichoC where HifuyousyaName = '山田 花'"));
+        }
+
+        // Every row ticked: the dialog opens on the first (two rows: scrolling to row 2 used to throw).
+        [Fact]
+        public void EditWithAllRowsTickedOpensFirstRow()
+        {
+            Sql(Db, "delete from FuyouDaichoC where No = 3");
+            using (var f = Open())
+            {
+                Call(f, "CmdAllON_Click", f, EventArgs.Empty);
+                string opened = null;
+                Ui.Answer(() => Call(f, "MenuEditEdit_Click", f, EventArgs.Empty), box =>
+                {
+                    opened = Get<DataGridView>(box, "dataGridView1").Rows[4].Cells[1].Value.ToString();
+                    box.Close();
+                });
+                Assert.Equal("山田 一郎", opened);
+            }
+        }
+
+        [Fact]
+        public void UmuPickedInFormSelectGoesIntoItsOwnCell()
+        {
+            using (var f = Open())
+            {
+                Ui.Answer(() => Call(f, "dataGridViewEx1_CellDoubleClick", f, new DataGridViewCellEventArgs(13, 0)), box =>
+                {
+                    box.Controls.OfType<ListBox>().First().SelectedItem = "1:有";
+                    box.Controls.OfType<Button>().First(b => b.Text == "選択").PerformClick();
+                });
+                Assert.Equal("有", Grid(f)[13, 0].Value);
+                Assert.Equal("", Grid(f)[12, 0].Value.ToString());
+            }
+        }
+
         [Fact]
         public void DeleteThenSaveRemovesThatDependentOnly()
         {

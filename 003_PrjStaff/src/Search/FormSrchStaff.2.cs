@@ -881,9 +881,9 @@ namespace PrjStaff.Search
             SwOne = 0;
             if (aList.Count > 0)
             {
-                // When no unchecked row exists, this variant scrolls to row 2 instead of 0.
+                // When no unchecked row exists, the grid is scrolled to row 0 instead.
                 if (iFalseNo == -1)
-                    iFalseNo = 2;
+                    iFalseNo = 0;
 
                 // Ｃｈｅｃｋの行を１行目にして表示の継続をする。
                 this.dataGridViewEx1.CurrentCell = this.dataGridViewEx1[0, iFalseNo];
