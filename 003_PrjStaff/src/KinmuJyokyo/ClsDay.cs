@@ -115,26 +115,24 @@ namespace PrjStaff.KinmuJyokyo
         }
         
         /// <summary>
-        /// Carries whole hours out of Min and changes the stored fields. Exactly 60 minutes is not
-        /// carried and shows as "h:60".
+        /// Carries whole hours out of Min and changes the stored fields.
         /// </summary>
         public string GetTime()
         {
             do
             {
-                if (this.Min > 60)
+                if (this.Min >= 60)
                 {
                     this.Hour++;
                     this.Min = this.Min - 60;
                 }
-            } while (this.Min > 60);
+            } while (this.Min >= 60);
             
             return string.Format("{0}:{1}", Hour, Min.ToString("00"));
         }
 
         /// <summary>
-        /// Turns hours and minutes into whole days of dayHour hours and a remainder. A remainder
-        /// exactly equal to one day stays as hours rather than becoming a day.
+        /// Turns hours and minutes into whole days of dayHour hours and a remainder.
         /// </summary>
         public void Calc(double dayHour)
         {
@@ -143,12 +141,12 @@ namespace PrjStaff.KinmuJyokyo
             dTime2 += this.Min;
             do
             {
-                if (dTime2 > dTime)
+                if (dTime > 0 && dTime2 >= dTime)
                 {
                     this.Day++;
                     dTime2 = dTime2 - dTime;
                 }
-            } while (dTime2 > dTime);
+            } while (dTime > 0 && dTime2 >= dTime);
             // Example: 10 h 30 min with dayHour 7.75 adds one day and leaves 165 minutes, stored
             // as Hour 2 and Min 45.
             int i = (int)(dTime2 / 60);

@@ -435,7 +435,7 @@ namespace PrjStaff.Search
             }
             else if (TableNo == 2)      // 勤務状況
             {
-                rBool = ChkKinmuJyokyoChkData(row, iCol);
+                rBool = ChkKinmuJyokyoChkData(row, iCol) && ChkKinmuJyokyo(row, iCol);
             }
             else if (TableNo == 3)      // 扶養控除データ
             {
