@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using PrjStaff.Ini;
+using PrjStaff.KinmuJyokyo;
 using PrjStaff.Lib;
 using RenvaRel.Log;
 using RenvaRel.SYS;
@@ -420,8 +422,51 @@ namespace PrjStaff.Search
         {
         }
 
+        /// <summary>
+        /// 年月追加登録：選んだ年月の勤務状況の行を職員台帳の職員ごとに加える（その年月の行がある職員は除く）。保存登録で書く
+        /// </summary>
         private void MenuKinmuAdd_Click(object sender, EventArgs e)
         {
+            dataGridViewEx1.EndEdit();
+            FormKinmuAdd frm = new FormKinmuAdd();
+            frm.strYear = DateTime.Today.ToString("yyyy/01/01");
+            frm.appSettings = appSettings;
+            frm.SwMode = 1;
+            if (frm.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            List<ClsStaffC> lStaff = new ClsStaffCData(appSettings).GetDbData(strSort[0]);
+            if (lStaff == null)
+            {
+                return;
+            }
+            string strW = cYmd.SeirekiToWareki(frm.strYear + "/" + frm.strMonth + "/01").Split('年')[0];
+            foreach (ClsStaffC cStaff in lStaff)
+            {
+                string strCon = string.Format("Year = {0} And Month = {1} And SyokuNo = '{2}'", frm.strYear, frm.strMonth, cStaff.strDat[3].Replace("'", "''"));
+                if (dtDtTable.Select(strCon).Length > 0)
+                {
+                    continue;
+                }
+                ClsKinmuC cKinmu = new ClsKinmuC();
+                cKinmu.Init();
+                cKinmu.Set(strW, frm.strYear, frm.strMonth, cStaff);
+                cKinmu.Set(3, cStaff.strDat[0]);
+                DataRow dr = dtDtTable.NewRow();
+                for (int i = 0; i < 29; i++)
+                {
+                    dr[i] = (dtDtTable.Columns[i].DataType == typeof(long)) ? (object)ClsValue.StrToInt(cKinmu.strDat[i]) : cKinmu.strDat[i];
+                }
+                dr["CheckBox"] = false;
+                dtDtTable.Rows.Add(dr);
+                SwKinmuJyokyoAdd = 1;
+            }
+            SortNormal();
+            if (SwKinmuJyokyoAdd == 1)
+            {
+                MessageBox.Show("データの更新が必要です。保存登録を実行してください");
+            }
         }
 
         private void MenuCalcKurikosiA_Click(object sender, EventArgs e)

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PrjStaff.Ini;
+using PrjStaff.Search;
+using RenvaRel.Log;
+using Xunit;
+
+namespace Tests
+{
+    // 勤務状況 (FormSrchStaff TableNo 2) on a fresh DbStaff.db / Kihon.db made from db/*.sql.
+    public class KinmuTests : IDisposable
+    {
+        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly ClsIniSettings settings;
+        private FormSrchStaff form;
+
+        public KinmuTests()
+        {
+            settings = new ClsIniSettings { xmlDBPath = dir, xmlDBName = "DbStaff.db", xmlKihonDBPath = dir, xmlKihonDBName = "Kihon.db" };
+            Sql("DbStaff.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql"))
+                + "insert into Syokumei values (2, 2, '教頭', '');"
+                + "insert into JikankyuDayKansan values ('1', '7', '45');"
+                + "insert into KinmuSeirisya values ('1', '1', '整理　花子');");
+            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql"))
+                + "insert into kihon (keyno, schoolname, headmastername) values (1, '県立東高校', '校長　太郎');");
+        }
+
+        public void Dispose()
+        {
+            form?.Dispose();
+        }
+
+        private DataTable Sql(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, db)))
+            {
+                var dt = new DataTable();
+                new SQLiteDataAdapter(sql, conn).Fill(dt);
+                return dt;
+            }
+        }
+
+        // One KinmuJyokyoC row: year, month, staff number, then the columns from SyutuNitisu on that are given.
+        private void Kinmu(int year, int month, string no, string cols = "", string vals = "")
+        {
+            Sql("DbStaff.db", "insert into KinmuJyokyoC (YearWa, Year, Month, No, SyokuCD, SyokunenKubun, SyokuNo, SyokuMei, SyokuinName" + cols
+                + $") values ('', {year}, {month}, 1, 3, '1', '{no}', '教諭', '職員{no}'" + vals + ")");
+        }
+
+        private string[] Rows(string sql)
+        {
+            return Sql("DbStaff.db", sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray();
+        }
+
+        // Opens the form as FormStaffMain does for 勤務状況.
+        private void Open()
+        {
+            var log = new ClsLog();
+            log.Init(dir);
+            form = new FormSrchStaff { TableNo = 2, appSettings = settings, cLog = log };
+            form.Show();
+        }
+
+        private object Call(string name, params object[] args)
+        {
+            return typeof(FormSrchStaff).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private DataGridView Grid => (DataGridView)typeof(FormSrchStaff).GetField("dataGridViewEx1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        // Runs a menu handler; answer gets each dialog, seen the text of each message box (Mono keeps it in msgbox_text).
+        private void Menu(string handler, Action<Form> answer, Action<string> seen = null)
+        {
+            Answer(() => Call(handler, form, EventArgs.Empty), answer, seen);
+        }
+
+        private static void Answer(Func<object> call, Action<Form> answer, Action<string> seen)
+        {
+            Ui.Answer(call, box =>
+            {
+                seen?.Invoke(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? "");
+                answer(box);
+            });
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        private static void Press(Form box, string text)
+        {
+            All(box).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        // Sets FormKinmuAdd / FormDayInput's numbers by name and presses OK; closes anything else.
+        private static Action<Form> Numbers(params (string name, int value)[] set)
+        {
+            return box =>
+            {
+                if (!box.Controls.ContainsKey("CmdOK"))
+                {
+                    box.Close();
+                    return;
+                }
+                foreach (var (name, value) in set)
+                {
+                    ((NumericUpDown)box.Controls[name]).Value = value;
+                }
+                Press(box, "OK");
+            };
+        }
+
+        // Types text into a cell of the first row as a user does; leaving the cell validates it.
+        private void Type(int col, string text)
+        {
+            Grid.CurrentCell = Grid[col, 0];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+        }
+
+        private string Cell(int row, string col) => Grid.Rows[row].Cells[col].Value.ToString();
+
+        [Fact]
+        public void KinmuAddGivesEachStaffMemberOneRowForTheMonthAndSaveWritesThem()
+        {
+            Sql("DbStaff.db", "insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, Syokunenkubun, KinzokuNensu) values"
+                + " (1, 2, '教頭', 'A01', '東　一郎', '1', 0), (2, 3, '教諭', 'B02', '西　二郎', '1', 0)");
+            Kinmu(2024, 6, "B02");
+            Open();
+            var seen = new List<string>();
+            Menu("MenuKinmuAdd_Click", Numbers(("NumYear", 2024), ("NumMonth", 6)), seen.Add);
+            Assert.Contains(seen, s => s.Contains("保存登録を実行してください"));
+            Menu("MenuUpdateB_Click", box => box.Close());
+            Assert.Equal(new[] { "A01,令和06,2024,6,1,2,教頭,東　一郎", "B02,,2024,6,1,3,教諭,職員B02" },
+                Rows("select SyokuNo, YearWa, Year, Month, No, SyokuCD, SyokuMei, SyokuinName from KinmuJyokyoC order by SyokuNo"));
+        }
+
+        [Fact]
+        public void DayInputSetsDaysToWorkInThatMonthsRowsOnly()
+        {
+            Kinmu(2024, 4, "A01");
+            Kinmu(2024, 5, "A01", ", SyutuNitisu", ", '19'");
+            Kinmu(2024, 4, "B02");
+            Open();
+            Menu("MenuDayInput_Click", Numbers(("NumMonth", 4), ("NumDay", 20)));
+            Assert.Equal(new[] { "4:20", "4:20", "5:19" }, Enumerable.Range(0, 3).Select(i => Cell(i, "Month") + ":" + Cell(i, "SyutuNitisu")));
+        }
+
+        [Fact]
+        public void EditThroughFormKinmuSavesTheRow()
+        {
+            Kinmu(2024, 4, "A01", ", SyutuNitisu", ", '20'");
+            Kinmu(2024, 4, "B02", ", SyutuNitisu", ", '20'");
+            Open();
+            Call("dataGridViewEx1_CellClick", Grid, new DataGridViewCellEventArgs(0, 1));
+            Menu("MenuEditEdit_Click", box =>
+            {
+                ((DataGridView)box.Controls["dataGridView1"]).Rows[14].Cells[1].Value = "2";
+                Press(box, "登録");
+            });
+            Assert.Equal(new[] { "A01,20,", "B02,20,2" }, Rows("select SyokuNo, SyutuNitisu, NenkyuDay from KinmuJyokyoC order by SyokuNo"));
+        }
+
+        [Fact]
+        public void DeleteAndSaveRemovesTheRowByYearMonthAndStaffNumber()
+        {
+            Kinmu(2024, 4, "A01");
+            Kinmu(2024, 5, "A01");
+            Open();
+            Call("dataGridViewEx1_CellClick", Grid, new DataGridViewCellEventArgs(0, 0));
+            Menu("MenuEditDel_Click", box => box.DialogResult = DialogResult.Yes);
+            Menu("MenuUpdateB_Click", box => box.Close());
+            Assert.Equal(new[] { "2024,5,A01" }, Rows("select Year, Month, SyokuNo from KinmuJyokyoC"));
+        }
+
+        [Fact]
+        public void LeaveDaysEnteredLowerTheDaysWorkedAndBadDataIsRefused()
+        {
+            Kinmu(2024, 4, "A01", ", SyutuNitisu", ", '20'");
+            Open();
+            Type(14, "2");
+            Grid.CurrentCell = Grid[15, 0];
+            Assert.Equal("18", Cell(0, "Syukkinsu"));
+            Type(15, "1.3");
+            string message = "";
+            Answer(() => Grid.CurrentCell = Grid[16, 0], box => box.Close(), s => message = s);
+            Assert.Equal("不正なデータです", message);
+            Assert.Equal(15, Grid.CurrentCell.ColumnIndex);
+        }
+
+        [Fact]
+        public void ReportAddsUpTheEarlierMonthsOfTheYearAndTurnsLeaveHoursIntoDays()
+        {
+            string layout = Path.Combine(Application.StartupPath, "report", "教職員勤務状況報告書.rrpt");
+            Directory.CreateDirectory(Path.GetDirectoryName(layout));
+            File.Copy(Path.Combine("..", "..", "..", "003_PrjStaff", "report", "教職員勤務状況報告書.rrpt"), layout, true);
+            const string cols = ", SyutuNitisu, NenkyuDay, NenkyuHour, NenkyuMin";
+            Kinmu(2023, 5, "A01", cols, ", '20', '5', '', ''");
+            Kinmu(2024, 4, "A01", cols, ", '20', '', '4', '30'");
+            Kinmu(2024, 5, "A01", cols, ", '21', '', '3', '15'");
+            Kinmu(2024, 6, "A01", cols, ", '22', '1', '', ''");
+            Kinmu(2024, 7, "A01", cols, ", '23', '3', '', ''");
+            Open();
+            DataRow printed = null;
+            string head = "";
+            Menu("MenuPrintDKinmuReportB_Click", box =>
+            {
+                if (box.Controls.ContainsKey("CmdOK"))
+                {
+                    Numbers(("NumYear", 2024), ("NumMonth", 6))(box);
+                    return;
+                }
+                printed = ((DataTable)All(box).OfType<DataGridView>().Single().DataSource).Rows.Cast<DataRow>().Single();
+                head = string.Join(" ", All(box).OfType<Label>().Select(l => l.Text));
+                box.Close();
+            });
+            Assert.Contains("令和06年06月分", head);
+            Assert.Contains("整理　花子", head);
+            Assert.Equal(new[] { "22", "1", "0:00", "63", "2", "0:00" },
+                new[] { "SyutuNitisu", "NenkyuDay", "NenkyuHour", "SumSyutuNitisu", "SumNenkyuDay", "SumNenkyuHour" }.Select(c => printed[c].ToString()));
+        }
+    }
+}
