@@ -38,7 +38,7 @@ namespace PrjStaff.KinmuJyokyo
             // 
             // NumMonth
             // 
-            this.NumMonth.Location = new System.Drawing.Point(160, 56);
+            this.NumMonth.Location = new System.Drawing.Point(60, 56);
             this.NumMonth.Maximum = new decimal(new int[] { 12, 0, 0, 0 });
             this.NumMonth.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.NumMonth.Name = "NumMonth";
@@ -57,7 +57,7 @@ namespace PrjStaff.KinmuJyokyo
             // 
             // NumYear
             // 
-            this.NumYear.Location = new System.Drawing.Point(160, 22);
+            this.NumYear.Location = new System.Drawing.Point(60, 22);
             this.NumYear.Maximum = new decimal(new int[] { 2100, 0, 0, 0 });
             this.NumYear.Minimum = new decimal(new int[] { 1900, 0, 0, 0 });
             this.NumYear.Name = "NumYear";
