@@ -10,5 +10,18 @@ namespace PrjStaff.KinmuJyokyo
     {
         public string strDay = "";
         public string strMonth = "";
+
+        public FormDayInput()
+        {
+            InitializeComponent();
+            NumMonth.Value = DateTime.Today.Month;
+        }
+
+        private void CmdOK_Click(object sender, EventArgs e)
+        {
+            strMonth = NumMonth.Value.ToString();
+            strDay = NumDay.Value.ToString();
+            DialogResult = DialogResult.OK;
+        }
     }
 }

@@ -13,5 +13,28 @@ namespace PrjStaff.KinmuJyokyo
         public int SwMode;
         public string strYear = "";
         public string strMonth = "";
+
+        public FormKinmuAdd()
+        {
+            InitializeComponent();
+        }
+
+        private void FormKinmuAdd_Load(object sender, EventArgs e)
+        {
+            if (SwMode == 2)
+            {
+                Text = "勤務状況報告書";
+            }
+            DateTime dt;
+            NumYear.Value = DateTime.TryParse(strYear, out dt) ? dt.Year : DateTime.Today.Year;
+            NumMonth.Value = DateTime.Today.Month;
+        }
+
+        private void CmdOK_Click(object sender, EventArgs e)
+        {
+            strYear = NumYear.Value.ToString();
+            strMonth = NumMonth.Value.ToString();
+            DialogResult = DialogResult.OK;
+        }
     }
 }
