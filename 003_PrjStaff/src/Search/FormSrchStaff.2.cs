@@ -722,7 +722,7 @@ namespace PrjStaff.Search
             {
                 EditExeFuyo(2);
             }
-            else                // 勤務状況
+            else if (TableNo == 2)      // 勤務状況
             {
                 EditExeKinmu(2);
             }

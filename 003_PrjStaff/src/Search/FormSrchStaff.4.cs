@@ -151,6 +151,11 @@ namespace PrjStaff.Search
             }
             dtDtTable.AcceptChanges();
 
+            if (TableNo == 3)
+            {
+                dtDtTableAll = dtDtTable.Copy();
+            }
+
             dvDtView = new DataView(dtDtTable);
             dvDtView.RowFilter = strFilter;
             dataGridViewEx1.DataSource = dvDtView;
@@ -426,18 +431,94 @@ namespace PrjStaff.Search
 
         private void MenuCalcKurikosiA_Click(object sender, EventArgs e)
         {
+            CalcKurikosi(false);
         }
 
         private void MenuCalcKurikosiB_Click(object sender, EventArgs e)
         {
+            CalcKurikosi(true);
         }
 
         private void MenuPrintCA_Click(object sender, EventArgs e)
         {
+            dataGridViewEx1.EndEdit();
+            PrjStaff.Print.ClsKurikosiPrint cKurikosiPrint = new PrjStaff.Print.ClsKurikosiPrint();
+            cKurikosiPrint.ReportName = "年次休暇繰越一覧.rrpt";
+            cKurikosiPrint.RowsClear();
+            cKurikosiPrint.DataTableColumnsAdd();
+            if (cKurikosiPrint.PrintRowsDataAdd(dataGridViewEx1) == 0)
+            {
+                MessageBox.Show("印刷データがありません");
+                return;
+            }
+            this.Hide();
+            cKurikosiPrint.Exec(strAppPath, statusStrip1.Items[2].Text.Replace("年度", "年"), cKihonDb.SchoolName, KessaisyaList);
+            this.Show();
         }
 
+        /// <summary>
+        /// データ取得：表示している年の行を職員台帳の職員ごとに加える（その年の行がある職員は除く）。
+        /// 前年日数は前年の行の本年使用日。保存登録で書く
+        /// </summary>
         private void MenuGetKurikosi_Click(object sender, EventArgs e)
         {
+            dataGridViewEx1.EndEdit();
+            string strY = cYmd.GetWarekiToSeirekiYear(statusStrip1.Items[2].Text.Replace("年度", ""));
+            var lStaff = new ClsStaffCData(appSettings).GetDbData("");
+            if (lStaff == null)
+            {
+                return;
+            }
+            foreach (ClsStaffC cStaff in lStaff)
+            {
+                if (GetKurikosiRow(cStaff.strDat[3], strY) != null)
+                {
+                    continue;
+                }
+                DataRow drPre = GetKurikosiRow(cStaff.strDat[3], (ClsValue.StrToInt(strY) - 1).ToString());
+                ClsKurikosiC cKurikosi = new ClsKurikosiC();
+                cKurikosi.Init();
+                cKurikosi.Set(new string[] { cStaff.strDat[5], cStaff.strDat[3], cStaff.strDat[1], cStaff.strDat[2], "", cStaff.strDat[17],
+                    cStaff.strDat[4], strY, "", "", (drPre == null) ? "" : drPre["HonnenUsedDay"].ToString() });
+                DataRow dr = dtDtTable.NewRow();
+                for (int i = 0; i < 21; i++)
+                {
+                    dr[i] = (dtDtTable.Columns[i].DataType == typeof(long)) ? (object)ClsValue.StrToInt(cKurikosi.strDat[i]) : cKurikosi.strDat[i];
+                }
+                dr["CheckBox"] = false;
+                dtDtTable.Rows.Add(dr);
+            }
+            SortNormal();
+            MessageBox.Show("データの取得を終了しました");
+        }
+
+        // 職員番号・暦年の行（削除した行は除く）、なければ null
+        private DataRow GetKurikosiRow(string strNo, string strY)
+        {
+            DataRow[] dr = dtDtTable.Select(string.Format("SyokuinNo = '{0}' And KoyomiYear = '{1}'", strNo.Replace("'", "''"), strY));
+            return (dr.Length > 0) ? dr[0] : null;
+        }
+
+        /// <summary>
+        /// 繰越日数：表示している年の行（blnSel ならチェックした行だけ）の前年使用日を前年の勤務状況の年休（日に切り上げ）にし、
+        /// 繰越日数・本年使用日を計算する
+        /// </summary>
+        private void CalcKurikosi(bool blnSel)
+        {
+            dataGridViewEx1.EndEdit();
+            string strY = cYmd.GetWarekiToSeirekiYear(statusStrip1.Items[2].Text.Replace("年度", ""));
+            var cList = CalcKinmuJyokyo();
+            foreach (DataGridViewRow row in dataGridViewEx1.Rows)
+            {
+                var cPerson = cList.GetData(row.Cells["SyokuinNo"].Value.ToString());
+                if (cPerson == null || !strY.Equals(row.Cells["KoyomiYear"].Value.ToString())
+                    || (blnSel && row.Cells["CheckBox"].Value.ToString() != "True"))
+                {
+                    continue;
+                }
+                row.Cells["PreUsedDay"].Value = cPerson.SumDay.KyukaDay.YearKyuka.GetSumDayB(dKansan).ToString();
+                ChkKurikosiDay(row, 11);
+            }
         }
 
         #endregion
