@@ -130,7 +130,7 @@ namespace Tests
                     Assert.Equal(new[] { "課程CD", "課程名" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                     grid.Columns[0].Width = 100;
                     grid.Columns[1].Width = 150;
-                    Call(f, "MenuEND_Click", f, EventArgs.Empty);
+                    Ui.Answer(() => Call(f, "MenuEND_Click", f, EventArgs.Empty), box => box.DialogResult = DialogResult.OK);
                     Assert.True(f.IsDisposed);
                 }
                 Assert.Equal(new[] { "見出し,幅,位置,", "課程CD,100,Left,", "課程名,150,Left," }, File.ReadAllLines(dat));
@@ -183,21 +183,27 @@ namespace Tests
                 + " values (1, 2, '教諭', '001', '山田', 'H10/04/01', '1998/04/01', '市内');"
                 + "insert into FuyouDaichoC (No, SyokuinNo, SyokuinName, SyokuCD) values (1, '001', '山田', 1);"
                 + "insert into KinmuJyokyoC (Year, Month, SyokuNo, SyokuCD, SyokuMei, SyokuinName) values (2020, 4, '001', 1, '講師', '山田');");
-            string stubs = Path.GetFullPath(Path.Combine("..", "..", "..", "bin", "notepad"));
-            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            // Notepad as a script that notes the file it is given.
+            string bin = Path.GetDirectoryName(db), opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "Notepad.EXE"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "Notepad.EXE")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             string backup = Path.Combine(Application.StartupPath, "Backup");
-            int before = Directory.Exists(backup) ? Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length : 0;
+            DateTime start = DateTime.Now.AddSeconds(-1);
             string seen = "";
             using (var f = new FormSyokuMeiConvert { appSettings = Settings(db), cLog = Log() })
             {
                 f.Show();
-                Ui.Answer(() => Call(f, "CmdExe_Click", f, EventArgs.Empty), box => box.Close(), text => seen += text);
+                // Yes also to "既に存在します。上書きしますか?" when a backup of the same second is there.
+                Ui.Answer(() => Call(f, "CmdExe_Click", f, EventArgs.Empty), box => { seen += box.Text + ";"; box.DialogResult = DialogResult.Yes; });
             }
-            Assert.Equal("コンバート処理 OK", seen);
+            Assert.EndsWith("コンバート処理;", seen);
             Assert.Equal(2L, Sql(db, "select SyokuCD from FuyouDaichoC"));
             Assert.Equal("教諭", Sql(db, "select SyokuMei from KinmuJyokyoC"));
-            Assert.Equal(before + 1, Directory.GetFiles(backup, "コンバート前DBBackup*.bak").Length);
+            Assert.Contains(Directory.GetFiles(backup, "コンバート前DBBackup*.bak"), b => File.GetLastWriteTime(b) >= start);
             Assert.Contains("職員番号=001 の職CD=1を2に変更", File.ReadAllText("ConvertLog.txt"));
+            for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal("ConvertLog.txt", File.ReadAllText(opened).Trim());
         }
     }
 }
