@@ -64,13 +64,8 @@ namespace PrjStaff.JidoTeate
             // MenuEND_Click saves widths to the same file name; both must change together or the
             // saved widths are no longer found.
             cDbColumns.LoadData(strAppPath + "\\" + strTitle[TableNo] + "Columuns.DAT");
-            DataGridViewCheckBoxColumn ChkBox = new DataGridViewCheckBoxColumn();
-            ChkBox.Name = "CheckBox";
-            ChkBox.HeaderText = "選択";
-            ChkBox.DataPropertyName = "CheckBox";
-            dataGridViewEx2.Columns.Add(ChkBox);
-            // SetJido binds the data and creates the columns, so the column indexing below must
-            // come after it.
+            // SetJido binds the data and creates the columns, the table's CheckBox column (選択)
+            // last, so the column indexing below must come after it.
             SetJido(GetYear());
             dataGridViewEx2.Columns[12].Frozen = true;
             ChkDataGridView();
@@ -272,6 +267,7 @@ namespace PrjStaff.JidoTeate
                 }
             }
             dataGridViewEx2.Columns["CheckBox"].Width = 40;
+            dataGridViewEx2.Columns["CheckBox"].HeaderText = "選択";
             // ここからは 編集禁止データ
             for (int i = 0; i < 13; i++)
             {

@@ -89,9 +89,9 @@ namespace PrjStaff.Print
                 int i = 0;
                 foreach ( string cell in rowCells )
                 {
-                    // Field 35 is stored as a DateTime to match BirthdayCast, which is index 35
-                    // only when the header had exactly 35 non-empty names.
-                    if ( i == 35 )
+                    // The field at BirthdayCast's index, after the header's names, is stored as a
+                    // DateTime.
+                    if ( i == Dt.Columns.IndexOf( "BirthdayCast" ) )
                     {
                         // An unparsable date throws and stops the loop. Rows added before it stay
                         // in the table.
