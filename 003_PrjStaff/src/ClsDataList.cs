@@ -45,6 +45,12 @@ namespace PrjStaff
             return data;
         }
 
+        // 列 n の ClsData
+        public object GetData(int n)
+        {
+            return this[n];
+        }
+
         // ファイルにない列は記録しない
         public void SetWidth(int col, int width)
         {

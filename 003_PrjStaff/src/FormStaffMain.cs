@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using PrjStaff.Ini;
+using PrjStaff.JidoTeate;
 using PrjStaff.Maintenanse;
 using PrjStaff.SyokiSettei;
 using PrjStaff.SyokuMeiConvert;
@@ -85,6 +86,12 @@ namespace PrjStaff
         // 5：児童手当（FormJidoSrch）
         private void JidoStart()
         {
+            FormJidoSrch f = new FormJidoSrch();
+            f.appSettings = appSettings;
+            f.TableNo = 0;
+            f.cLog = cLog;
+            f.strDataSource = strDataSource;
+            ShowForm(f);
         }
         // 20～35：初期設定（FormMaster、TableNo 0～15）
         private void MasterStart(int tableNo)
