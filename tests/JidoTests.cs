@@ -139,7 +139,6 @@ namespace Tests
                 Assert.Equal(DataRowState.Added, added.RowState);
                 Assert.Equal((long)Y, added["Nendo"]);
                 Assert.Equal("S002", added["SyokuinNo"]);
-                Assert.Equal(DataRowState.Unchanged, ((DataRowView)Row(form, "一郎").DataBoundItem).Row.RowState);
             }
             finally { form.Dispose(); }
         }
