@@ -216,6 +216,26 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveOfAnAddedRowWhoseKeyIsSavedUpdatesIt()
+        {
+            // 一郎's saved row is over 18 by its birthday, so the year's grid leaves it out; 扶養台帳 still gives 13 and データ取得 adds him again.
+            string db = NewDb("一郎");
+            Scalar(db, "update JidoTeateCalcHozonC set Birthday = '" + (Y - 19) + "/06/10'");
+            var form = Open(db);
+            try
+            {
+                ClickAnswering(form, "MenuDataGetA_Click");
+                Assert.Equal(DataRowState.Added, ((DataRowView)Row(form, "一郎").DataBoundItem).Row.RowState);
+                string seen = ClickAnswering(form, "MenuUpdateB_Click");
+                Assert.Contains("3件登録しました。", seen);
+                Assert.Contains("1件更新しました。", seen);
+                Assert.Equal(1L, Scalar(db, "select count(*) from JidoTeateCalcHozonC where HifuyousyaName = '一郎'"));
+                Assert.Equal((Y - 13) + "/06/10", Scalar(db, "select Birthday from JidoTeateCalcHozonC where HifuyousyaName = '一郎'"));
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
         public void YearArrowsLoadTheOtherYear()
         {
             string db = NewDb("一郎");

@@ -1,83 +1,23 @@
-using System;
 using System.Collections;
-using System.Data;
-using System.Data.SQLite;
+using System.Linq;
 
 namespace PrjStaff.Lib
 {
-    // 児童手当計算保存（JidoTeateCalcHozonC）: values はテーブルの列順の値、キーは Nendo(1), SyokuinNo(2), HifuyousyaName(6)
+    // 児童手当計算保存（JidoTeateCalcHozonC）: arrData は表の列順の値、キーは Nendo(1), SyokuinNo(2), HifuyousyaName(6)
     public partial class ClsDbSql
     {
-        private const string strJidoKey = " where Nendo = @p1 and SyokuinNo = @p2 and HifuyousyaName = @p6";
+        private static readonly int[] iJidoKey = { 1, 2, 6 };
 
-        // 1 行登録する（登録 1、キーが既にあれば -1、失敗 0）
-        public int intDbUpdateJidoTeate(ArrayList values, string strTable)
+        // 1 行登録する（登録 1、キーの行が既にあれば -1、失敗 0）
+        public int intDbUpdateJidoTeate(ArrayList arrData, string strTable)
         {
-            return JidoExec(values, strTable, (cols, ps) =>
-            {
-                if (JidoRun("select count(*) from " + strTable + strJidoKey, values, ps, true) > 0) return -1;
-                return (int)JidoRun("insert into " + strTable + " (" + string.Join(",", cols) + ") values (" + string.Join(",", ps) + ")", values, ps);
-            });
+            string[] strCol = GetColumns(strTable);
+            int nErr = ErrList.Count;
+            int nRet = DbExec("Insert Into " + strTable + " (" + string.Join(",", strCol) + ") Select @p" + string.Join(",@p", Enumerable.Range(0, strCol.Length))
+                + " Where Not Exists (Select * From " + strTable + GetWhere(strCol, iJidoKey) + ")", arrData, "登録");
+            return (nRet == 0 && ErrList.Count == nErr) ? -1 : nRet;
         }
-
-        // キーの行を values で更新し、更新した行数を返す
-        public int intJidoTeateCalcHozonCDbEdit(ArrayList values, string strTable)
-        {
-            return JidoExec(values, strTable, (cols, ps) =>
-            {
-                string[] sets = new string[cols.Length];
-                for (int i = 0; i < cols.Length; i++) sets[i] = cols[i] + " = " + ps[i];
-                return (int)JidoRun("update " + strTable + " set " + string.Join(",", sets) + strJidoKey, values, ps);
-            });
-        }
-
-        // キーの行を削除し、削除した行数を返す
-        public int intJidoTeateCalcHozonCDbDelete(ArrayList values, string strTable)
-        {
-            return JidoExec(values, strTable, (cols, ps) => (int)JidoRun("delete from " + strTable + strJidoKey, values, ps));
-        }
-
-        // テーブルの列名を読み、exec を実行する。失敗は ErrList に入れて 0 を返す
-        private int JidoExec(ArrayList values, string strTable, Func<string[], string[], int> exec)
-        {
-            bool blnOpen = Open();
-            try
-            {
-                DataTable dt = new DataTable();
-                using (SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from " + strTable + " limit 0", pConn))
-                {
-                    adapter.Fill(dt);
-                }
-                string[] cols = new string[dt.Columns.Count], ps = new string[cols.Length];
-                for (int i = 0; i < cols.Length; i++)
-                {
-                    cols[i] = dt.Columns[i].ColumnName;
-                    ps[i] = "@p" + i;
-                }
-                return exec(cols, ps);
-            }
-            catch (Exception ex)
-            {
-                ErrList.Add(ex.Message + " : " + string.Join(",", (string[])values.ToArray(typeof(string))));
-                return 0;
-            }
-            finally
-            {
-                if (blnOpen) pConn.Close();
-            }
-        }
-
-        // 列 i の値を @pi として渡して実行する
-        private long JidoRun(string sql, ArrayList values, string[] ps, bool blnScalar = false)
-        {
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, pConn))
-            {
-                for (int i = 0; i < ps.Length && i < values.Count; i++)
-                {
-                    cmd.Parameters.Add(new SQLiteParameter(ps[i], values[i]));
-                }
-                return blnScalar ? Convert.ToInt64(cmd.ExecuteScalar()) : cmd.ExecuteNonQuery();
-            }
-        }
+        public int intJidoTeateCalcHozonCDbEdit(ArrayList arrData, string strTable) { return DbEdit(arrData, strTable, iJidoKey); }
+        public int intJidoTeateCalcHozonCDbDelete(ArrayList arrData, string strTable) { return DbDelete(arrData, strTable, iJidoKey); }
     }
 }
