@@ -1,90 +1,40 @@
-using System;
-using System.Data;
-using System.Data.SQLite;
 using System.Windows.Forms;
-using PrjStaff.Ini;
 using PrjStaff.Lib;
 
 namespace PrjStaff.Input
 {
     /// <summary>
-    /// 勤務状況の１行の追加登録（SwMod 1：DgvDat を参照して新しい行）・修正（SwMod 2）（FormSrchStaff TableNo 2）。
-    /// 登録するとデータベースに書き、OK で閉じる。RetMod 1:次の行へ -1:前の行へ 0:終了
+    /// 勤務状況の１行の追加登録・修正（FormSrchStaff TableNo 2）。
     /// </summary>
-    public partial class FormKinmu : Form
+    public class FormKinmu : FormRecordEdit
     {
-        public ClsIniSettings appSettings;
-        public DataView DtView;
-        public int CellIndex;
-        public int SwMod;
-        public DataGridViewRow DgvDat;
-        public string strCon = "";
-        public DataGridViewColumn _sortColumn;
-        public SortOrder _sortOrder;
-        public int RetMod = 0;
-
         private ClsKinmuC cKinmu = new ClsKinmuC();
         private string strTable = "KinmuJyokyoC";
 
-        public FormKinmu()
+        protected override string Title => "勤務状況";
+        protected override int ItemCount => 29;
+
+        protected override string[] Read(DataGridViewRow row)
         {
-            InitializeComponent();
+            cKinmu.Set(row);
+            return cKinmu.strDat;
         }
 
-        private void FormKinmu_Load(object sender, EventArgs e)
+        protected override void Set(int no, string str)
         {
-            Text = (SwMod == 1) ? "勤務状況　追加登録" : "勤務状況　修正";
-            cKinmu.Set(DgvDat);
-            for (int i = 0; i < 29; i++)
+            cKinmu.Set(no, str);
+        }
+
+        protected override void Write(ClsDbSql cDbSql)
+        {
+            if (SwMod == 1)
             {
-                dataGridView1.Rows.Add(DgvDat.DataGridView.Columns[i].HeaderText, cKinmu.strDat[i]);
+                cDbSql.intDbKinmuUpdate(cKinmu.GetDataList(), strTable);
             }
-        }
-
-        private void CmdSave_Click(object sender, EventArgs e)
-        {
-            SaveExe(0);
-        }
-
-        private void CmdNext_Click(object sender, EventArgs e)
-        {
-            SaveExe(1);
-        }
-
-        private void CmdPrev_Click(object sender, EventArgs e)
-        {
-            SaveExe(-1);
-        }
-
-        private void SaveExe(int iMod)
-        {
-            dataGridView1.EndEdit();
-            for (int i = 0; i < 29; i++)
+            else
             {
-                cKinmu.Set(i, Convert.ToString(dataGridView1.Rows[i].Cells[1].Value));
+                cDbSql.intKinmuCDbEdit(cKinmu.GetDataList(), strTable);
             }
-
-            ClsDbSql cDbSql = new ClsDbSql();
-            using (SQLiteConnection Conn = new SQLiteConnection())
-            {
-                Conn.ConnectionString = "Data Source=" + appSettings.GetDataSource();
-                cDbSql.pConn = Conn;
-                if (SwMod == 1)
-                {
-                    cDbSql.intDbKinmuUpdate(cKinmu.GetDataList(), strTable);
-                }
-                else
-                {
-                    cDbSql.intKinmuCDbEdit(cKinmu.GetDataList(), strTable);
-                }
-            }
-            if (cDbSql.ErrList.Count > 0)
-            {
-                MessageBox.Show(cDbSql.ErrList[0].ToString(), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            RetMod = iMod;
-            DialogResult = DialogResult.OK;
         }
     }
 }

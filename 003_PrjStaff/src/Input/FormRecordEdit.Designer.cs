@@ -1,6 +1,6 @@
 namespace PrjStaff.Input
 {
-    partial class FormFuyo
+    partial class FormRecordEdit
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -96,7 +96,7 @@ namespace PrjStaff.Input
             this.CmdEND.Text = "終了";
             this.CmdEND.UseVisualStyleBackColor = true;
             // 
-            // FormFuyo
+            // FormRecordEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -111,10 +111,10 @@ namespace PrjStaff.Input
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FormFuyo";
+            this.Name = "FormRecordEdit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "扶養台帳";
-            this.Load += new System.EventHandler(this.FormFuyo_Load);
+            this.Text = "台帳";
+            this.Load += new System.EventHandler(this.FormRecordEdit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
 
@@ -122,7 +122,7 @@ namespace PrjStaff.Input
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dataGridView1;
+        protected System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColValue;
         private System.Windows.Forms.Button CmdPrev;
