@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BunsyoEldeniaToDotNetConvert;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -66,11 +67,6 @@ namespace Tests
                 conn.Open();
                 return (long)cmd.ExecuteScalar();
             }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Priv).GetValue(o);
         }
 
         static int Backups()

@@ -11,17 +11,14 @@ using PrjStaff.Input;
 using PrjStaff.Search;
 using RenvaRel.Log;
 using Xunit;
+using static Tests.StaffDb;
+using static Tests.Ui;
 
 namespace Tests
 {
     // PrjStaff: 扶養台帳 (FormSrchStaff TableNo 1, FormFuyo), issue 8.
     public class FuyoTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         // 職員台帳: 001 山田 太郎, 002 鈴木 花子. 扶養台帳: 山田's child and spouse, and a dependent of 009, who is not in 職員台帳.
         const string Rows =
             "insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, Syokunenkubun) values (1, 10, '教諭', '001', '山田 太郎', '1');"
@@ -39,33 +36,21 @@ namespace Tests
 
         public FuyoTests()
         {
-            Sql(Db, File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql")) + Rows);
-            Sql(Path.Combine(dir, "Kihon.db"), File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql")));
+            Sql(Db, StaffDb.Schema("DbStaff") + Rows);
+            Sql(Path.Combine(dir, "Kihon.db"), StaffDb.Schema("Kihon"));
         }
-
-        static object Sql(string db, string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + db))
-            using (var cmd = new SQLiteCommand(sql, conn))
-            {
-                conn.Open();
-                return sql.StartsWith("select") ? cmd.ExecuteScalar() : cmd.ExecuteNonQuery();
-            }
-        }
-
-        ClsIniSettings Settings() => new ClsIniSettings { xmlDBPath = dir, xmlDBName = "DbStaff.db", xmlKihonDBPath = dir, xmlKihonDBName = "Kihon.db", flg = true };
 
         // FormSrchStaff as FormStaffMain's 扶養台帳 opens it.
         FormSrchStaff Open()
         {
             var log = new ClsLog();
             log.Init(dir);
-            var f = new FormSrchStaff { TableNo = 1, appSettings = Settings(), cLog = log };
+            var f = new FormSrchStaff { TableNo = 1, appSettings = Settings(Db), cLog = log };
             f.Show();
             return f;
         }
 
-        static DataGridView Grid(Form f) => Get<DataGridView>(f, "dataGridViewEx1");
+        static DataGridView Grid(Form f) => Field<DataGridView>(f, "dataGridViewEx1");
 
         static string[] Names(DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["HifuyousyaName"].Value.ToString()).ToArray();
 
@@ -120,7 +105,7 @@ namespace Tests
                 {
                     if (box is FormFuyo fuyo)
                     {
-                        var rows = Get<DataGridView>(fuyo, "dataGridView1").Rows;
+                        var rows = Field<DataGridView>(fuyo, "dataGridView1").Rows;
                         rows[0].Cells[1].Value = "4";
                         rows[4].Cells[1].Value = "山田 二郎";
                         rows[6].Cells[1].Value = "2018/07/07";
@@ -146,7 +131,7 @@ namespace Tests
                 var edited = new List<string>();
                 Ui.Answer(() => Call(f, "MenuEditEdit_Click", f, EventArgs.Empty), box =>
                 {
-                    var rows = Get<DataGridView>(box, "dataGridView1").Rows;
+                    var rows = Field<DataGridView>(box, "dataGridView1").Rows;
                     edited.Add(rows[4].Cells[1].Value.ToString());
                     rows[11].Cells[1].Value = "小" + edited.Count;
                     Call(box, edited.Count == 1 ? "CmdNext_Click" : "CmdSave_Click", box, EventArgs.Empty);
@@ -168,7 +153,7 @@ namespace Tests
                 string opened = null;
                 Ui.Answer(() => Call(f, "MenuEditEdit_Click", f, EventArgs.Empty), box =>
                 {
-                    opened = Get<DataGridView>(box, "dataGridView1").Rows[4].Cells[1].Value.ToString();
+                    opened = Field<DataGridView>(box, "dataGridView1").Rows[4].Cells[1].Value.ToString();
                     box.Close();
                 });
                 Assert.Equal("山田 一郎", opened);

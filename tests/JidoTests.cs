@@ -28,12 +28,12 @@ namespace Tests
 
         static string NewDb(params string[] jidoRows)
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string dir = StaffDb.NewDir();
             string db = Path.Combine(dir, "DbStaff.db");
             using (var conn = new SQLiteConnection("Data Source=" + db))
             {
                 conn.Open();
-                new SQLiteCommand(File.ReadAllText(Path.GetFullPath("../../../db/DbStaff.sql")), conn).ExecuteNonQuery();
+                new SQLiteCommand(StaffDb.Schema("DbStaff"), conn).ExecuteNonQuery();
                 new SQLiteCommand("insert into JidoTeateSikyuGakuSet (No, A, B, C, D, E) values ('1', '15000', '10000', '30000', '11000', '5000')", conn).ExecuteNonQuery();
                 for (int n = 0; n < Fuyo.Length; n++)
                 {
@@ -115,15 +115,6 @@ namespace Tests
 
         static long[] Months(DataGridViewRow row) =>
             Enumerable.Range(15, 12).Select(i => Convert.ToInt64(row.Cells[i].Value)).ToArray();
-
-        static object Scalar(string db, string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + db))
-            {
-                conn.Open();
-                return new SQLiteCommand(sql, conn).ExecuteScalar();
-            }
-        }
 
         [Fact]
         public void DataFromFuyoAddsChildrenUnder19()
@@ -207,10 +198,10 @@ namespace Tests
                 Assert.Contains("1件更新しました。", seen);
                 Assert.Contains("1件削除 しました。", seen);
                 string where = " from JidoTeateCalcHozonC where Nendo = " + Y;
-                Assert.Equal(3L, Scalar(db, "select count(*)" + where));
-                Assert.Equal(0L, Scalar(db, "select count(*)" + where + " and HifuyousyaName = '二郎'"));
-                Assert.Equal(7777L, Scalar(db, "select Month03" + where + " and HifuyousyaName = '一郎'"));
-                Assert.Equal("S002", Scalar(db, "select SyokuinNo" + where + " and HifuyousyaName = '健太'"));
+                Assert.Equal(3L, StaffDb.Sql(db, "select count(*)" + where));
+                Assert.Equal(0L, StaffDb.Sql(db, "select count(*)" + where + " and HifuyousyaName = '二郎'"));
+                Assert.Equal(7777L, StaffDb.Sql(db, "select Month03" + where + " and HifuyousyaName = '一郎'"));
+                Assert.Equal("S002", StaffDb.Sql(db, "select SyokuinNo" + where + " and HifuyousyaName = '健太'"));
             }
             finally { form.Dispose(); }
         }
@@ -220,7 +211,7 @@ namespace Tests
         {
             // 一郎's saved row is over 18 by its birthday, so the year's grid leaves it out; 扶養台帳 still gives 13 and データ取得 adds him again.
             string db = NewDb("一郎");
-            Scalar(db, "update JidoTeateCalcHozonC set Birthday = '" + (Y - 19) + "/06/10'");
+            StaffDb.Sql(db, "update JidoTeateCalcHozonC set Birthday = '" + (Y - 19) + "/06/10'");
             var form = Open(db);
             try
             {
@@ -229,8 +220,8 @@ namespace Tests
                 string seen = ClickAnswering(form, "MenuUpdateB_Click");
                 Assert.Contains("3件登録しました。", seen);
                 Assert.Contains("1件更新しました。", seen);
-                Assert.Equal(1L, Scalar(db, "select count(*) from JidoTeateCalcHozonC where HifuyousyaName = '一郎'"));
-                Assert.Equal((Y - 13) + "/06/10", Scalar(db, "select Birthday from JidoTeateCalcHozonC where HifuyousyaName = '一郎'"));
+                Assert.Equal(1L, StaffDb.Sql(db, "select count(*) from JidoTeateCalcHozonC where HifuyousyaName = '一郎'"));
+                Assert.Equal((Y - 13) + "/06/10", StaffDb.Sql(db, "select Birthday from JidoTeateCalcHozonC where HifuyousyaName = '一郎'"));
             }
             finally { form.Dispose(); }
         }

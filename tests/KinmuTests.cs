@@ -10,24 +10,25 @@ using PrjStaff.Ini;
 using PrjStaff.Search;
 using RenvaRel.Log;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
     // 勤務状況 (FormSrchStaff TableNo 2) on a fresh DbStaff.db / Kihon.db made from db/*.sql.
     public class KinmuTests : IDisposable
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly string dir = StaffDb.NewDir();
         private readonly ClsIniSettings settings;
         private FormSrchStaff form;
 
         public KinmuTests()
         {
             settings = new ClsIniSettings { xmlDBPath = dir, xmlDBName = "DbStaff.db", xmlKihonDBPath = dir, xmlKihonDBName = "Kihon.db" };
-            Sql("DbStaff.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql"))
+            Sql("DbStaff.db", StaffDb.Schema("DbStaff")
                 + "insert into Syokumei values (2, 2, '教頭', '');"
                 + "insert into JikankyuDayKansan values ('1', '7', '45');"
                 + "insert into KinmuSeirisya values ('1', '1', '整理　花子');");
-            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql"))
+            Sql("Kihon.db", StaffDb.Schema("Kihon")
                 + "insert into kihon (keyno, schoolname, headmastername) values (1, '県立東高校', '校長　太郎');");
         }
 
@@ -36,15 +37,7 @@ namespace Tests
             form?.Dispose();
         }
 
-        private DataTable Sql(string db, string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, db)))
-            {
-                var dt = new DataTable();
-                new SQLiteDataAdapter(sql, conn).Fill(dt);
-                return dt;
-            }
-        }
+        private DataTable Sql(string db, string sql) => StaffDb.Table(Path.Combine(dir, db), sql);
 
         // One KinmuJyokyoC row: year, month, staff number, then the columns from SyutuNitisu on that are given.
         private void Kinmu(int year, int month, string no, string cols = "", string vals = "")
@@ -67,12 +60,9 @@ namespace Tests
             form.Show();
         }
 
-        private object Call(string name, params object[] args)
-        {
-            return typeof(FormSrchStaff).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
+        private object Call(string name, params object[] args) => Ui.Call(form, name, args);
 
-        private DataGridView Grid => (DataGridView)typeof(FormSrchStaff).GetField("dataGridViewEx1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        private DataGridView Grid => Ui.Field<DataGridView>(form, "dataGridViewEx1");
 
         // Runs a menu handler; answer gets each dialog, seen the text of each message box (Mono keeps it in msgbox_text).
         private void Menu(string handler, Action<Form> answer, Action<string> seen = null)
@@ -84,23 +74,9 @@ namespace Tests
         {
             Ui.Answer(call, box =>
             {
-                seen?.Invoke(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? "");
+                seen?.Invoke(MsgText(box) ?? "");
                 answer(box);
             });
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in All(x)) yield return y;
-            }
-        }
-
-        private static void Press(Form box, string text)
-        {
-            All(box).OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
         // Sets FormKinmuAdd / FormDayInput's numbers by name and presses OK; closes anything else.

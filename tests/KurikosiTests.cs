@@ -17,7 +17,7 @@ namespace Tests
     // 年次休暇繰越 (FormSrchStaff TableNo 3) on a fresh DbStaff.db / Kihon.db made from db/*.sql.
     public class KurikosiTests : IDisposable
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly string dir = StaffDb.NewDir();
         private readonly FormSrchStaff form;
         // the year the form shows (status bar 年度 as 西暦)
         private readonly int y;
@@ -26,10 +26,10 @@ namespace Tests
         // and the rows that the test then adds for the shown year, read in with the form's own SubDisp.
         public KurikosiTests()
         {
-            Sql("DbStaff.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql"))
+            Sql("DbStaff.db", StaffDb.Schema("DbStaff")
                 + "insert into JikankyuDayKansan values ('1', '7', '45');"
                 + "insert into Kessaisya values (1, '校長'), (2, '教頭'), (3, '事務長');");
-            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql"))
+            Sql("Kihon.db", StaffDb.Schema("Kihon")
                 + "insert into kihon (keyno, schoolname, headmastername) values (1, '県立東高校', '校長　太郎');");
             var log = new ClsLog();
             log.Init(dir);
@@ -48,15 +48,7 @@ namespace Tests
             form.Dispose();
         }
 
-        private DataTable Sql(string db, string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, db)))
-            {
-                var dt = new DataTable();
-                new SQLiteDataAdapter(sql, conn).Fill(dt);
-                return dt;
-            }
-        }
+        private DataTable Sql(string db, string sql) => StaffDb.Table(Path.Combine(dir, db), sql);
 
         private void Kuri(string no, string name, int year, string preYear, string preUsed, string kurikosi, string honnen)
         {
@@ -91,10 +83,7 @@ namespace Tests
                 args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
         }
 
-        private T Field<T>(string name)
-        {
-            return (T)typeof(FormSrchStaff).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
+        private T Field<T>(string name) => Ui.Field<T>(form, name);
 
         private DataGridView Grid => Field<DataGridView>("dataGridViewEx1");
 
@@ -114,7 +103,7 @@ namespace Tests
             string seen = "";
             Ui.Answer(() => Call(handler, form, EventArgs.Empty), box =>
             {
-                seen += box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) + "\n";
+                seen += Ui.MsgText(box) + "\n";
                 box.Close();
             });
             return seen;

@@ -16,14 +16,14 @@ namespace Tests
     // The launcher 002: sign-in, menus 3, 5, 6, 7 and 8. Menus behind the licence are started directly.
     public class LauncherTests : IDisposable
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly string dir = StaffDb.NewDir();
         private readonly string config = Path.Combine(Application.StartupPath, "Sp.config");
 
         public LauncherTests()
         {
             Directory.CreateDirectory(Path.Combine(dir, "DB"));
-            Sql("User.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "User.sql")));
-            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql")));
+            Sql("User.db", StaffDb.Schema("User"));
+            Sql("Kihon.db", StaffDb.Schema("Kihon"));
             new ClsIni(config).IniSetSave(new Dictionary<string, string> {
                 { "xmlFolderNameSf", "職員" }, { "xmlDBNameSf", "DbStaff.db" }, { "xmlDBNameKihon", "Kihon.db" },
                 { "xmlDBNameUser", "User.db" }, { "xmlDBPath", Path.Combine(dir, "DB") }, { "xmlSystemPath", dir } });
@@ -35,22 +35,11 @@ namespace Tests
             File.Delete(config);
         }
 
-        private DataTable Sql(string db, string sql)
-        {
-            var table = new DataTable();
-            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, "DB", db)))
-            using (var adapter = new SQLiteDataAdapter(sql, conn))
-            {
-                adapter.Fill(table);
-            }
-            return table;
-        }
+        private DataTable Sql(string db, string sql) => StaffDb.Table(Path.Combine(dir, "DB", db), sql);
 
-        private static object Field(object form, string name) =>
-            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        private static object Field(object form, string name) => Ui.Field<object>(form, name);
 
-        private static void Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        private static void Call(object form, string method, params object[] args) => Ui.Call(form, method, args);
 
         private static void Click(Form form, string handler) => Call(form, handler, null, EventArgs.Empty);
 
@@ -60,7 +49,7 @@ namespace Tests
             var seen = new List<string>();
             Ui.Answer(() => { call(); return 0; }, box =>
             {
-                seen.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string ?? box.Text);
+                seen.Add(Ui.MsgText(box) ?? box.Text);
                 box.DialogResult = result;
             });
             return seen;

@@ -10,23 +10,24 @@ using PrjStaff.Ini;
 using PrjStaff.Search;
 using RenvaRel.Log;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
     // 職員台帳 (FormSrchStaff TableNo 0) on a fresh DbStaff.db / Kihon.db made from db/*.sql.
     public class SrchStaffTests : IDisposable
     {
-        private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly string dir = StaffDb.NewDir();
         private readonly ClsIniSettings settings;
         private FormSrchStaff form;
 
         public SrchStaffTests()
         {
             settings = new ClsIniSettings { xmlDBPath = dir, xmlDBName = "DbStaff.db", xmlKihonDBPath = dir, xmlKihonDBName = "Kihon.db" };
-            Sql("DbStaff.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql"))
+            Sql("DbStaff.db", StaffDb.Schema("DbStaff")
                 + "insert into Syokumei values (1, 1, '校長', ''), (2, 2, '教頭', ''), (3, 3, '教諭', '');"
                 + "insert into KoumuBunsyou values (1, '教務');");
-            Sql("Kihon.db", File.ReadAllText(Path.Combine("..", "..", "..", "db", "Kihon.sql"))
+            Sql("Kihon.db", StaffDb.Schema("Kihon")
                 + "insert into kihon (keyno, schoolname, headmastername) values (1, '県立東高校', '校長　太郎');");
         }
 
@@ -35,15 +36,7 @@ namespace Tests
             form?.Dispose();
         }
 
-        private DataTable Sql(string db, string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, db)))
-            {
-                var dt = new DataTable();
-                new SQLiteDataAdapter(sql, conn).Fill(dt);
-                return dt;
-            }
-        }
+        private DataTable Sql(string db, string sql) => StaffDb.Table(Path.Combine(dir, db), sql);
 
         private void Staff(string no, string name, int nenrei, string birthday = "")
         {
@@ -66,15 +59,9 @@ namespace Tests
             form.Show();
         }
 
-        private object Call(string name, params object[] args)
-        {
-            return typeof(FormSrchStaff).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-        }
+        private object Call(string name, params object[] args) => Ui.Call(form, name, args);
 
-        private T Field<T>(string name)
-        {
-            return (T)typeof(FormSrchStaff).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
+        private T Field<T>(string name) => Ui.Field<T>(form, name);
 
         private DataGridView Grid => Field<DataGridView>("dataGridViewEx1");
 
@@ -84,10 +71,10 @@ namespace Tests
             string seen = "";
             Ui.Answer(() => Call(handler, form, EventArgs.Empty), box =>
             {
-                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                string text = MsgText(box);
                 if (text != null)
                 {
-                    seen += text.GetValue(box) + "\n";
+                    seen += text + "\n";
                 }
                 (answer ?? (b => b.Close()))(box);
             });
@@ -106,20 +93,6 @@ namespace Tests
         private void Select(int row, int col)
         {
             Call("dataGridViewEx1_CellClick", Grid, new DataGridViewCellEventArgs(col, row));
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in All(x)) yield return y;
-            }
-        }
-
-        private static void Press(Form box, string text)
-        {
-            All(box).OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
         // Answers Mono's file dialog with the path, and closes the message that follows.

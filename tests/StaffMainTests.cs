@@ -11,21 +11,18 @@ using PrjStaff.SyokiSettei;
 using PrjStaff.SyokuMeiConvert;
 using RenvaRel.Log;
 using Xunit;
+using static Tests.StaffDb;
+using static Tests.Ui;
 
 namespace Tests
 {
     // PrjStaff: the menu and the forms it opens for 初期設定, 職名変更 and 年度更新 (issue 4).
     public class StaffMainTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         // Typing a number + Enter in a form's TbFunc box, as the user does.
         static void Type(Form f, string text)
         {
-            TextBox tb = Get<TextBox>(f, "TbFunc");
+            TextBox tb = Field<TextBox>(f, "TbFunc");
             tb.Text = text;
             typeof(Control).GetMethod("OnKeyPress", Any).Invoke(tb, new object[] { new KeyPressEventArgs('\r') });
         }
@@ -33,20 +30,10 @@ namespace Tests
         // A new staff database made from db/DbStaff.sql, with the given rows.
         static string NewDb(string rows = "")
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string dir = StaffDb.NewDir();
             string db = Path.Combine(dir, "DbStaff.db");
-            Sql(db, File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStaff.sql")) + rows);
+            Sql(db, StaffDb.Schema("DbStaff") + rows);
             return db;
-        }
-
-        static object Sql(string db, string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + db))
-            using (var cmd = new SQLiteCommand(sql, conn))
-            {
-                conn.Open();
-                return sql.TrimStart().StartsWith("select", StringComparison.OrdinalIgnoreCase) ? cmd.ExecuteScalar() : cmd.ExecuteNonQuery();
-            }
         }
 
         // The log as FormStaffMain hands it on: Init-ed in a folder.
@@ -56,12 +43,6 @@ namespace Tests
             log.Init(Path.GetTempPath());
             return log;
         }
-
-        static ClsIniSettings Settings(string db) => new ClsIniSettings
-        {
-            xmlDBPath = Path.GetDirectoryName(db), xmlDBName = Path.GetFileName(db),
-            xmlKihonDBPath = Path.GetDirectoryName(db), xmlKihonDBName = "Kihon.db", flg = true
-        };
 
         [Fact]
         public void MenuOpensMasterByTypedNumberWithSettingsHandedOn()
@@ -92,7 +73,7 @@ namespace Tests
             using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = Log() })
             {
                 f.Show();
-                Get<DataGridView>(f, "dataGridViewEx1").Rows[1].Cells[1].Value = "工業科";
+                Field<DataGridView>(f, "dataGridViewEx1").Rows[1].Cells[1].Value = "工業科";
                 Ui.Answer(() => Call(f, "MenuUpDate_Click", f, EventArgs.Empty), box => box.Close());
             }
             Assert.Equal("工業科", Sql(db, "select Name from Gakka where Code = 2"));
@@ -109,7 +90,7 @@ namespace Tests
             {
                 f.Show();
                 Ui.Answer(() => Call(f, "MenuCsvLoad_Click", f, EventArgs.Empty), box => ChooseFile(box, csv));
-                var table = Get<System.Data.DataTable>(f, "dtTable");
+                var table = Field<System.Data.DataTable>(f, "dtTable");
                 Assert.Equal(2, table.Rows.Count);
                 Assert.Equal("電子科", table.Rows[1]["Name"]);
             }
@@ -126,7 +107,7 @@ namespace Tests
                 using (var f = new FormMaster { TableNo = 13, strDataSource = db, cLog = Log() })
                 {
                     f.Show();
-                    DataGridView grid = Get<DataGridView>(f, "dataGridViewEx1");
+                    DataGridView grid = Field<DataGridView>(f, "dataGridViewEx1");
                     Assert.Equal(new[] { "課程CD", "課程名" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                     grid.Columns[0].Width = 100;
                     grid.Columns[1].Width = 150;
@@ -141,11 +122,10 @@ namespace Tests
         // Mono's file dialog: the file name typed over the "*.csv" the form set, then Open.
         static void ChooseFile(Form box, string file)
         {
-            var all = Flatten(box).ToList();
+            var all = All(box).ToList();
             all.OfType<ComboBox>().First(c => c.Text == "*.csv").Text = file;
             all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
         }
-        static System.Collections.Generic.IEnumerable<Control> Flatten(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Flatten));
 
         [Fact]
         public void MaintenanceDeletesOnlyYearsUpToCutoff()

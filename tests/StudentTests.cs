@@ -16,11 +16,11 @@ namespace Tests
         // 在学 three (out of class order), one 卒業
         private static string MakeDb()
         {
-            string db = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName, "DbStudent.db");
+            string db = Path.Combine(StaffDb.NewDir(), "DbStudent.db");
             using (var conn = new SQLiteConnection("Data Source = " + db))
             {
                 conn.Open();
-                new SQLiteCommand(File.ReadAllText(Path.Combine("..", "..", "..", "db", "DbStudent.sql"))
+                new SQLiteCommand(StaffDb.Schema("DbStudent")
                     + "insert into SeitoDaicyo values ('S003','普通科',1,2,1,'佐藤 花子','','女','','佐藤 一郎','100-0001','東京都千代田区1-1','在学');"
                     + "insert into SeitoDaicyo values ('S001','普通科',1,1,10,'鈴木 太郎','','男','','鈴木 次郎','200-0002','横浜市2-2','在学');"
                     + "insert into SeitoDaicyo values ('S004','普通科',3,1,1,'高橋 卒業','','女','','高橋 親','400-0004','埼玉県4-4','卒業');"

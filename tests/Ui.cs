@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,6 +25,30 @@ namespace Tests
             };
             timer.Start();
             try { return call(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        // A form's own (private) methods and fields.
+        public const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+
+        public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        // The text of a message box (Mono keeps it in msgbox_text); null for other forms.
+        public static string MsgText(Form box) => box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string;
+
+        public static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        public static void Press(Form box, string text)
+        {
+            All(box).OfType<Button>().First(b => b.Text == text).PerformClick();
         }
     }
 }
