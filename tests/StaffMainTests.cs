@@ -137,12 +137,13 @@ namespace Tests
             {
                 menu.Show();
                 FormDelete del = null;
-                string seen = "";
+                string seen = "", header = null;
                 Ui.Answer(() => { Type(menu, "11"); return 0; }, box =>
                 {
                     if (box is FormDelete d && del == null)
                     {
                         del = d;
+                        header = Ui.Field<DataGridView>(d, "dgvEx1").Columns["Year"].HeaderText;
                         Call(d, "CmdDEL_Click", d, EventArgs.Empty);
                         Ui.Answer(() => Call(d, "MenuUpdate_Click", d, EventArgs.Empty), b => b.Close());
                         Call(d, "MenuEND_Click", d, EventArgs.Empty);
@@ -151,6 +152,7 @@ namespace Tests
                 });
                 Assert.True(del != null, seen);
                 Assert.Equal(1, del.SwMode);
+                Assert.Equal("年", header.Trim());
             }
             Assert.Equal(1L, Sql(db, "select count(*) from KinmuJyokyoC"));
             Assert.Equal((long)(cut + 1), Sql(db, "select Year from KinmuJyokyoC"));

@@ -39,6 +39,12 @@ namespace RenvaRel.DgvLib
             }
             dvDtView = new DataView(dtDtTable);
             DataSource = dvDtView;
+        }
+
+        // 結び付けるたびに列の一覧（見出し・幅・位置）を当てる。呼び出し側が DataSource を替えても残る
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
             cDbColumns.Apply();
         }
 
