@@ -114,6 +114,7 @@ namespace Tests
                 + " (1, 2, '教頭', 'A01', '東　一郎', '1', 0), (2, 3, '教諭', 'B02', '西　二郎', '1', 0)");
             Kinmu(2024, 6, "B02");
             Open();
+            Assert.True(Ui.Field<ToolStripMenuItem>(form, "MenuSrchYM").Available);
             var seen = new List<string>();
             Menu("MenuKinmuAdd_Click", Numbers(("NumYear", 2024), ("NumMonth", 6)), seen.Add);
             Assert.Contains(seen, s => s.Contains("保存登録を実行してください"));

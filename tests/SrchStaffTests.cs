@@ -118,6 +118,7 @@ namespace Tests
             Open();
             Assert.True(Field<ToolStripMenuItem>("MenuPrintA").Visible);
             Assert.False(Field<ToolStripMenuItem>("MenuPrintC").Visible);
+            Assert.False(Field<ToolStripMenuItem>("MenuSrchYM").Visible);
 
             Select(0, 4);
             Menu("MenuEditAdd_Click", box =>
@@ -159,26 +160,137 @@ namespace Tests
             Staff("1001", "山田　一郎", 40);
             Open();
             Type(0, "SyokuMei", "教頭");
-            Assert.True((bool)Call("ChkData"));
+            Assert.Equal("", Key(Keys.Tab));
             Assert.Equal("2", Grid.Rows[0].Cells["SyokuCD"].Value.ToString());
 
             Type(0, "Bunsyou", "総務");
-            Assert.True((bool)Call("ChkData"));
+            Assert.Equal("", Key(Keys.Tab));
             Assert.Equal("0", Grid.Rows[0].Cells["BunsyouCD"].Value.ToString());
             Assert.Equal("", Grid.Rows[0].Cells["Bunsyou"].Value.ToString());
         }
+
+        // A click on a cell: the grid makes it current (its edit box opens) and the form hears the click.
+        private void Click(int row, string column)
+        {
+            Grid.CurrentCell = Grid.Rows[row].Cells[column];
+            Call("dataGridViewEx1_CellClick", Grid, new DataGridViewCellEventArgs(Grid.CurrentCell.ColumnIndex, row));
+        }
+
+        private string Key(Keys key)
+        {
+            string seen = "";
+            Ui.Answer(() => Ui.Call(Grid, "ProcessDialogKey", key), box => { seen += MsgText(box); box.Close(); });
+            return seen;
+        }
+
+        private string[] Rows(string columns) => Sql("DbStaff.db", "select " + columns + " from SyokuinDaichoC order by SyokuinNo")
+            .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();
 
         [Fact]
         public void DeleteThenSaveRemovesTheRow()
         {
             Staff("1001", "山田　一郎", 40);
             Staff("1002", "佐藤　花子", 30);
+            Staff("1003", "鈴木　次郎", 50);
+            Sql("DbStaff.db", "update SyokuinDaichoC set No = SyokuinNo - 1000, SyokuCD = SyokuinNo - 1000, SyokuMei = SyokuinName");
             Open();
-            Select(0, 4);
+            Click(1, "SyokuMei");
             Menu("MenuEditDel_Click", box => box.DialogResult = DialogResult.Yes);
             string seen = Menu("MenuUpdateB_Click");
             Assert.Contains("1件削除 しました", seen);
-            Assert.Equal(new[] { "佐藤　花子" }, Names());
+            Assert.Equal(new[] { "1/1/山田　一郎", "3/3/鈴木　次郎" }, Rows("No, SyokuCD, SyokuMei"));
+        }
+
+        [Fact]
+        public void EditBoxLeftOpenOverAFilterChangesNoOtherRow()
+        {
+            Staff("1001", "山田　一郎", 60);
+            Staff("1002", "佐藤　花子", 40);
+            Staff("1003", "鈴木　次郎", 60);
+            Sql("DbStaff.db", "update SyokuinDaichoC set No = SyokuinNo - 1000");
+            Open();
+            Click(1, "No");
+            Menu("MenuSrchNenrei_Click", box =>
+            {
+                box.Controls.OfType<TextBox>().First().Text = box.Controls.OfType<Label>().First().Text.Contains("下限") ? "50" : "70";
+                Press(box, "OK");
+            });
+            Assert.Equal("3", Grid.EditingControl.Text);
+            Menu("MenuSrchClear_Click");
+            Assert.Contains("更新なし", Menu("MenuUpdateB_Click"));
+            Assert.Equal(new[] { "1", "2", "3" }, Rows("No"));
+        }
+
+        [Fact]
+        public void CodePickedFromTheEditBoxLandsInItsOwnRow()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Staff("1002", "佐藤　花子", 30);
+            Open();
+            Click(1, "SyokuCD");
+            Ui.Answer(() => Ui.Call(Grid.EditingControl, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)), box =>
+            {
+                box.Controls.OfType<ListBox>().First().SelectedItem = "1:校長";
+                Press(box, "選択");
+            });
+            Assert.Contains("1件更新", Menu("MenuUpdateB_Click"));
+            Assert.Equal(new[] { "3/教諭", "1/校長" }, Rows("SyokuCD, SyokuMei"));
+        }
+
+        [Fact]
+        public void RefusedDateKeepsTheUserInTheCellAndIsNotSaved()
+        {
+            Staff("1001", "山田　一郎", 40, "1980/04/10");
+            Staff("1002", "佐藤　花子", 30);
+            Open();
+            Click(0, "BirthdayYMD");
+            Grid.EditingControl.Text = "1963/02/30";
+            Assert.Equal("データが不正です", Key(Keys.Tab));
+            Assert.Equal("BirthdayYMD", Grid.CurrentCell.OwningColumn.Name);
+            Assert.Equal("1963/02/30", Grid.EditingControl.Text);
+            Assert.Contains("データが不正です", Key(Keys.Tab));
+            Menu("MenuUpdateB_Click");
+            Assert.Equal(new[] { "1980/04/10/40", "/30" }, Rows("BirthdayYMD, Nenrei"));
+
+            Click(0, "BirthdayYMD");
+            Grid.EditingControl.Text = "1963/2/28";
+            Assert.Equal("", Key(Keys.Tab));
+            Assert.Contains("1件更新", Menu("MenuUpdateB_Click"));
+            Assert.Equal("1963/02/28", Rows("BirthdayYMD")[0]);
+            Assert.NotEqual("40", Rows("Nenrei")[0]);
+        }
+
+        [Fact]
+        public void RecordDialogChecksTypedValuesAsTheGridDoes()
+        {
+            Staff("1001", "山田　一郎", 40, "1980/04/10");
+            Open();
+            Select(0, 4);
+            // Typed and pressed from the dialog's own message loop: a refused date, then (after its message) a good one.
+            string[] typed = { "1975/13/45", "1975/5/5" };
+            int step = 0;
+            string seen = Menu("MenuEditEdit_Click", box =>
+            {
+                if (MsgText(box) != null)
+                {
+                    box.Close();
+                    step = 1;
+                    return;
+                }
+                if (Equals(box.Tag, step))
+                {
+                    return;
+                }
+                box.Tag = step;
+                var fields = box.Controls.OfType<DataGridView>().First();
+                fields.CurrentCell = fields.Rows[8].Cells[1];
+                fields.EditingControl.Text = typed[step];
+                box.BeginInvoke((Action)(() => Press(box, "登録")));
+            });
+            Assert.Equal("データが不正です\n", seen);
+            Assert.Equal("1975/05/05", Rows("BirthdayYMD")[0]);
+            Assert.NotEqual("40", Rows("Nenrei")[0]);
+            Assert.StartsWith("昭和50年", Rows("BirthdayWago")[0]);
         }
 
         [Fact]

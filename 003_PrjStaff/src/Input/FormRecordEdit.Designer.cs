@@ -17,7 +17,7 @@ namespace PrjStaff.Input
 
         private void InitializeComponent()
         {
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dataGridView1 = new RenvaRel.Ctl.DataGridViewEx();
             this.ColName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CmdPrev = new System.Windows.Forms.Button();
@@ -42,6 +42,8 @@ namespace PrjStaff.Input
             this.dataGridView1.RowTemplate.Height = 21;
             this.dataGridView1.Size = new System.Drawing.Size(460, 500);
             this.dataGridView1.TabIndex = 0;
+            this.dataGridView1.blnEnterRightMove = false;
+            this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
             // 
             // ColName
             // 
@@ -122,7 +124,7 @@ namespace PrjStaff.Input
 
         #endregion
 
-        protected System.Windows.Forms.DataGridView dataGridView1;
+        protected RenvaRel.Ctl.DataGridViewEx dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColValue;
         private System.Windows.Forms.Button CmdPrev;

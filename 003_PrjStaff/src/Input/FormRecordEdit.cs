@@ -22,6 +22,11 @@ namespace PrjStaff.Input
         public DataGridViewColumn _sortColumn;
         public SortOrder _sortOrder;
         public int RetMod = 0;
+        // 台帳の画面と同じ値の確認（行、列、値）。列から決まる項目も行に入れる
+        public Func<DataGridViewRow, int, string, bool> ChkItem;
+
+        // 確認に使う、台帳と同じ列の１行
+        private DataGridView dgvChk = new DataGridView();
 
         // 台帳名（タイトル）、項目数
         protected abstract string Title { get; }
@@ -47,6 +52,32 @@ namespace PrjStaff.Input
             {
                 dataGridView1.Rows.Add(DgvDat.DataGridView.Columns[i].HeaderText, strDat[i]);
             }
+            dgvChk.ColumnCount = DgvDat.DataGridView.ColumnCount;
+            dgvChk.Rows.Add();
+        }
+
+        // 入力した値を台帳の画面と同じに確認し、決まる項目も入れる
+        private void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (ChkItem == null || e.ColumnIndex != 1)
+            {
+                return;
+            }
+            DataGridViewRow row = dgvChk.Rows[0];
+            for (int i = 0; i < ItemCount; i++)
+            {
+                row.Cells[i].Value = Convert.ToString(dataGridView1.Rows[i].Cells[1].Value);
+            }
+            row.Cells[e.RowIndex].Value = e.FormattedValue.ToString();
+            if (!ChkItem(row, e.RowIndex, e.FormattedValue.ToString()))
+            {
+                e.Cancel = true;
+                return;
+            }
+            for (int i = 0; i < ItemCount; i++)
+            {
+                dataGridView1.Rows[i].Cells[1].Value = Convert.ToString(row.Cells[i].Value);
+            }
         }
 
         protected void CmdSave_Click(object sender, EventArgs e)
@@ -66,7 +97,10 @@ namespace PrjStaff.Input
 
         private void SaveExe(int iMod)
         {
-            dataGridView1.EndEdit();
+            if (!dataGridView1.EndEdit())
+            {
+                return;
+            }
             for (int i = 0; i < ItemCount; i++)
             {
                 Set(i, Convert.ToString(dataGridView1.Rows[i].Cells[1].Value));

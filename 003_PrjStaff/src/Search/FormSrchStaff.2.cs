@@ -223,10 +223,16 @@ namespace PrjStaff.Search
             this.dataGridViewEx1.CurrentCell.Value.ToString();
             this.dataGridViewEx1.EndEdit();
 
-            string strNow = DateTime.Today.ToString("yyyy/MM/dd");
             int iCol = this.dataGridViewEx1.CurrentCell.ColumnIndex;
             string strCel = this.dataGridViewEx1.CurrentCell.Value.ToString();
             DataGridViewRow row = this.dataGridViewEx1.CurrentRow;
+            return ChkData(row, iCol, strCel);
+        }
+
+        // 行 row の列 iCol の値 strCel を調べ、列から決まる項目を入れる（台帳の１行の画面も使う）
+        private bool ChkData(DataGridViewRow row, int iCol, string strCel)
+        {
+            string strNow = DateTime.Today.ToString("yyyy/MM/dd");
             bool rBool = true;
 
             if (TableNo == 0)       // 教師基本情報
@@ -819,6 +825,7 @@ namespace PrjStaff.Search
                 cFrmSy.strCon = cSrcCon.GetCondition();
                 cFrmSy._sortColumn = sortedColumn;
                 cFrmSy._sortOrder = sortOrder;
+                cFrmSy.ChkItem = ChkData;
 
                 iRetMod = 0;
                 if (cFrmSy.ShowDialog(this) == DialogResult.OK)
@@ -941,6 +948,7 @@ namespace PrjStaff.Search
                 cFrmSy.strCon = cSrcCon.GetCondition();
                 cFrmSy._sortColumn = sortedColumn;
                 cFrmSy._sortOrder = sortOrder;
+                cFrmSy.ChkItem = ChkData;
 
                 iRetMod = 0;
                 if (cFrmSy.ShowDialog(this) == DialogResult.OK)
@@ -1056,6 +1064,7 @@ namespace PrjStaff.Search
                 cFrmSy.strCon = cSrcCon.GetCondition();
                 cFrmSy._sortColumn = sortedColumn;
                 cFrmSy._sortOrder = sortOrder;
+                cFrmSy.ChkItem = ChkData;
 
                 iRetMod = 0;
                 if (cFrmSy.ShowDialog(this) == DialogResult.OK)

@@ -77,6 +77,7 @@ namespace PrjStaff.Search
             MenuPrintB.Visible = (TableNo == 1);
             MenuChkSyokuinNo.Visible = (TableNo == 1);
             MenuKinmu.Visible = (TableNo == 2);
+            MenuSrchYM.Visible = (TableNo == 2);
             MenuDayInput.Visible = (TableNo == 2);
             MenuPrintDKinmuReportB.Visible = (TableNo == 2);
             MenuPrintDKinmuReport.Visible = (TableNo == 2);

@@ -1,5 +1,8 @@
+using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using RenvaRel.CSV;
 
@@ -30,17 +33,35 @@ namespace RenvaRel.Ctl
 
         // 検証中の EndEdit で検証をもう一度しない（.NET と同じ。Mono では CellValidating の中の EndEdit が検証を繰り返す）
         private bool blnValidating = false;
+        // 検証の中の EndEdit で行に入れた値（検証が通らなければ元の値に戻す）
+        private bool blnPushed = false;
+        private object objPushed = null;
+        // こちらで値を入れている間（編集ボックスを書き直さない）
+        private bool blnPush = false;
+        // グリッドを離れるときの検証が通らなかった
+        private bool blnRefused = false;
+        // 編集を始めた行（Mono の行は位置で表の行を指すので、絞り込み・並べ替え・削除のあとは別の行になる）
+        private object objEditRow = null;
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            if (blnValidating)
+            if (blnValidating || blnRefused)
             {
+                e.Cancel = blnRefused;
                 return;
             }
             blnValidating = true;
+            blnPushed = false;
+            DataGridViewCell cell = CurrentCell;
+            object objOld = cell.Value;
             try
             {
                 base.OnCellValidating(e);
+                // 通らない値は表に残さない（.NET は検証が通るまで値を確定しない）
+                if (e.Cancel && blnPushed && Equals(cell.Value, objPushed))
+                {
+                    SetCellValue(cell, objOld);
+                }
             }
             finally
             {
@@ -48,15 +69,206 @@ namespace RenvaRel.Ctl
             }
         }
 
-        // 編集中のセルを確定し、今の行の編集も表に入れる（Mono では行を離れるまで表の行が変更にならない）
+        // 編集ボックスに入力があった（.NET と同じ。Mono は入力しても false のまま）
+        public new bool IsCurrentCellDirty
+        {
+            get
+            {
+                if (!IsCurrentCellInEditMode)
+                {
+                    return false;
+                }
+                if (EditingControl is IDataGridViewEditingControl ctl)
+                {
+                    return ctl.EditingControlValueChanged;
+                }
+                return CurrentCell is IDataGridViewEditingCell cell && cell.EditingCellValueChanged;
+            }
+        }
+
+        public override void NotifyCurrentCellDirty(bool dirty)
+        {
+            if (EditingControl is IDataGridViewEditingControl ctl)
+            {
+                ctl.EditingControlValueChanged = dirty;
+            }
+            else if (CurrentCell is IDataGridViewEditingCell cell)
+            {
+                cell.EditingCellValueChanged = dirty;
+            }
+            base.NotifyCurrentCellDirty(dirty);
+        }
+
+        // 行の編集を始める（.NET と同じく、行を離れるまで表の並びを変えない）
+        public override bool BeginEdit(bool selectAll)
+        {
+            bool blnRet = base.BeginEdit(selectAll);
+            if (blnRet)
+            {
+                objEditRow = CurrentRow.DataBoundItem;
+                (objEditRow as IEditableObject)?.BeginEdit();
+                NotifyCurrentCellDirty(false);
+            }
+            return blnRet;
+        }
+
+        // 入力を確定し、今の行の編集も表に入れる（.NET の EditOnEnter と同じく、入力がなければ何も書かず、編集は続ける）
         public new bool EndEdit()
         {
-            bool blnRet = base.EndEdit();
-            if (blnRet && DataSource != null && CurrentRow != null && !CurrentRow.IsNewRow)
+            if (blnValidating)
+            {
+                return PushEdit();
+            }
+            bool blnRet = true;
+            if (IsCurrentCellInEditMode && (IsStaleEdit() || IsCurrentCellDirty))
+            {
+                blnRet = IsStaleEdit() ? LeaveEdit() : ValidateEdit();
+            }
+            // 通らなかった値は行に入っていないので、行のほかの入力は表に入れる
+            if (DataSource != null && CurrentRow != null && !CurrentRow.IsNewRow)
             {
                 BindingContext[DataSource, DataMember].EndCurrentEdit();
             }
             return blnRet;
+        }
+
+        public new bool CommitEdit(DataGridViewDataErrorContexts context)
+        {
+            return !IsCurrentCellDirty || ValidateEdit();
+        }
+
+        // セルを離れる（検証を通し、入力があったときだけ値を入れる。編集ボックスの下の行が変わっていれば入力は捨てる）
+        private bool LeaveEdit()
+        {
+            if (!IsCurrentCellInEditMode)
+            {
+                return true;
+            }
+            DataGridViewCell cell = CurrentCell;
+            if (!IsStaleEdit() && !ValidateEdit())
+            {
+                return false;
+            }
+            if (cell.RowIndex == NewRowIndex)
+            {
+                // 新しい行は Mono が終える（検証は済み、編集ボックスの値は行の値と同じ）
+                blnValidating = true;
+                if (EditingControl != null)
+                {
+                    base.RefreshEdit();
+                }
+                base.EndEdit();
+                blnValidating = false;
+                return true;
+            }
+            CancelEdit();
+            OnCellEndEdit(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+            return true;
+        }
+
+        // 今のセルの入力を検証し、通れば値を入れる
+        private bool ValidateEdit()
+        {
+            DataGridViewCell cell = CurrentCell;
+            DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { cell.ColumnIndex, cell.RowIndex, cell.EditedFormattedValue }, null);
+            OnCellValidating(e);
+            if (e.Cancel || !PushEdit())
+            {
+                // 編集ボックスに戻る（Mono の EndEdit と同じ）
+                EditingControl?.Focus();
+                return false;
+            }
+            OnCellValidated(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+            return true;
+        }
+
+        // 入力があれば今のセルに値を入れる
+        private bool PushEdit()
+        {
+            if (!IsCurrentCellDirty)
+            {
+                return true;
+            }
+            DataGridViewCell cell = CurrentCell;
+            try
+            {
+                objPushed = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
+            }
+            catch (Exception ex)
+            {
+                OnDataError(false, new DataGridViewDataErrorEventArgs(ex, cell.ColumnIndex, cell.RowIndex, DataGridViewDataErrorContexts.Commit));
+                return false;
+            }
+            SetCellValue(cell, objPushed);
+            blnPushed = blnValidating;
+            if (!blnValidating)
+            {
+                NotifyCurrentCellDirty(false);
+            }
+            return true;
+        }
+
+        private void SetCellValue(DataGridViewCell cell, object value)
+        {
+            blnPush = true;
+            try
+            {
+                cell.Value = value;
+            }
+            finally
+            {
+                blnPush = false;
+            }
+        }
+
+        private bool IsStaleEdit()
+        {
+            return objEditRow != null && !ReferenceEquals(objEditRow, CurrentCell.OwningRow.DataBoundItem);
+        }
+
+        // セルを移る・クリックする・グリッドを離れる・並べ替える前に編集を終える（Mono はそのとき入力がなくても編集ボックスの文字を行に書く）
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (IsCurrentCellInEditMode && (IsStaleEdit() || CurrentCell.ColumnIndex != columnIndex || CurrentCell.RowIndex != rowIndex) && !LeaveEdit())
+            {
+                return false;
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (LeaveEdit())
+            {
+                base.OnMouseDown(e);
+            }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            // 通らなければ、続く Mono の EndEdit は検証をもう一度せずに止まり、編集ボックスに戻る
+            blnRefused = !LeaveEdit();
+            base.OnLeave(e);
+            blnRefused = false;
+        }
+
+        public override void Sort(DataGridViewColumn dataGridViewColumn, ListSortDirection direction)
+        {
+            if (LeaveEdit())
+            {
+                base.Sort(dataGridViewColumn, direction);
+            }
+        }
+
+        // 編集中のセルの値がコードで変わったら編集ボックスも書き直す（Mono は古い文字を残し、あとでそれを行に書く）
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (!blnPush && EditingControl != null && CurrentCell != null && e.ColumnIndex == CurrentCell.ColumnIndex && e.RowIndex == CurrentCell.RowIndex)
+            {
+                base.RefreshEdit();
+            }
         }
 
         // 編集中のセルのダブルクリックもセルのダブルクリックにする（Mono では編集用のテキストボックスが受ける）
