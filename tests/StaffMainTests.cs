@@ -44,14 +44,20 @@ namespace Tests
             return log;
         }
 
+        // The menu with Sp.config beside the program pointing at db.
+        static FormStaffMain Menu(string db)
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Sp.config"),
+                "<?xml version=\"1.0\"?><ClsIniSettings><xmlDBName>DbStaff.db</xmlDBName><xmlDBPath>" + Path.GetDirectoryName(db)
+                + "</xmlDBPath><xmlKihonDBName>Kihon.db</xmlKihonDBName><xmlKihonDBPath>" + Path.GetDirectoryName(db) + "</xmlKihonDBPath></ClsIniSettings>");
+            return new FormStaffMain();
+        }
+
         [Fact]
         public void MenuOpensMasterByTypedNumberWithSettingsHandedOn()
         {
             string db = NewDb("insert into Gakka values (1, '普通科');");
-            File.WriteAllText(Path.Combine(Application.StartupPath, "Sp.config"),
-                "<?xml version=\"1.0\"?><ClsIniSettings><xmlDBName>DbStaff.db</xmlDBName><xmlDBPath>" + Path.GetDirectoryName(db)
-                + "</xmlDBPath><xmlKihonDBName>Kihon.db</xmlKihonDBName><xmlKihonDBPath>" + Path.GetDirectoryName(db) + "</xmlKihonDBPath></ClsIniSettings>");
-            using (var main = new FormStaffMain())
+            using (var main = Menu(db))
             {
                 main.Show();
                 FormMaster opened = null;
@@ -63,6 +69,21 @@ namespace Tests
                 Assert.Same(main.cLog, opened.cLog);
                 Assert.True(File.Exists(main.cLog.strFlnmLog));
                 Assert.True(main.Visible);
+            }
+        }
+
+        // Mono leaves the opener disabled when a modal form ends with Dispose; the menu disposes what it opened (issue 16).
+        [Fact]
+        public void MenuTakesInputAgainAfterFormsEndThemselves()
+        {
+            using (var main = Menu(NewDb()))
+            {
+                main.Show();
+                Form opened = null;
+                Ui.Answer(() => { Type(main, "20"); return 0; }, box => Call(opened = box, "CmdEND_Click", box, EventArgs.Empty));
+                Assert.True(main.Enabled && opened.IsDisposed);
+                Ui.Answer(() => { Type(main, "7"); return 0; }, box => Type(box, "99"));
+                Assert.True(main.Enabled);
             }
         }
 

@@ -62,7 +62,8 @@ namespace PrjSP2018Main
 
             _isChanged = false;
 
-            this.Dispose();
+            FormClosing -= FormKihon_FormClosing;
+            Close();
             
         }
 
@@ -71,9 +72,9 @@ namespace PrjSP2018Main
 
             if (!SaveChkAndCloseBool()) { return; }
 
-            // The flag is cleared before Close so that the FormClosing handler finds nothing
-            // unsaved and does not ask a second time.
-            _isChanged = false;
+            // The FormClosing handler is taken off before Close so that it does not ask a second
+            // time: under Mono, Close validates every box, and the Validating handlers set the flag.
+            FormClosing -= FormKihon_FormClosing;
             Close();
         }
 
@@ -82,7 +83,6 @@ namespace PrjSP2018Main
             if (!SaveChkAndCloseBool()) { return; }
 
             _isChanged = false;
-            this.Dispose();
         }
 
         /// <summary>
@@ -104,14 +104,6 @@ namespace PrjSP2018Main
                     }
                     DataUpdate();
                 }
-                else if (result == DialogResult.No)
-                {
-                    this.Dispose();
-                }
-            }
-            else
-            {
-                this.Dispose();
             }
 
             return true;

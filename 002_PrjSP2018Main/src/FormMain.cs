@@ -492,6 +492,8 @@ namespace PrjSP2018Main
                 this.Hide();
                 FormKihon frmKihon = new FormKihon();
                 frmKihon.ShowDialog();
+                // Close only hides a modal form: disposing it here also frees the message boxes it owns.
+                frmKihon.Dispose();
 
                 // Refreshes the school name in the title after the basic-info form closes.
                 KihonLoad();
@@ -526,6 +528,7 @@ namespace PrjSP2018Main
             FormLicense licenseForm =
                 new FormLicense(FolderName, FileName);
             licenseForm.ShowDialog();
+            licenseForm.Dispose();
             // The registry is re-read so a key entered in the dialog takes effect at once.
             // UserAuthoritySet must follow because LicenseCheck resets button visibility.
             LicenseCheck();
@@ -544,6 +547,7 @@ namespace PrjSP2018Main
 
             FormDbSet IniForm = new FormDbSet();
             IniForm.ShowDialog();
+            IniForm.Dispose();
 
             ConfigPath = Path.Combine(AppPath, @"Sp.config");
             IniLoad();
@@ -585,6 +589,7 @@ namespace PrjSP2018Main
                 this.Hide();
                 FormUserMaster frmUserMaster = new FormUserMaster();
                 frmUserMaster.ShowDialog();
+                frmUserMaster.Dispose();
                 this.Show();
             }
             else

@@ -140,7 +140,7 @@ namespace PrjSP2018Main
         private void CmdSave_Click(object sender, EventArgs e)
         {
             UpdDataTable();
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>

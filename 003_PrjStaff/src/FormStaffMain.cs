@@ -128,6 +128,8 @@ namespace PrjStaff
         {
             this.Hide();
             f.ShowDialog();
+            // Close only hides a modal form: disposing it here also frees the message boxes it owns.
+            f.Dispose();
             this.Show();
             SetFocus();
         }

@@ -308,9 +308,9 @@ namespace PrjStaff.JidoTeate
                     cDbColumns.SetWidth(i, dataGridViewEx2.Columns[i].Width);
                 }
                 cDbColumns.SaveData(strAppPath + "\\" + strTitle[TableNo] + "Columuns.DAT");
-                // Dispose closes the form. Answering Cancel instead keeps it open with the edits
+                // Close ends the form. Answering Cancel instead keeps it open with the edits
                 // intact.
-                this.Dispose();
+                this.Close();
             }
         }
 

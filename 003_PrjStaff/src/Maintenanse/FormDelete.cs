@@ -167,8 +167,8 @@ namespace PrjStaff.Maintenanse
                 // The file name is built from strTitle, so renaming a title changes which layout
                 // file is written.
                 dgvEx1.cDbColumns.SaveData(strSaveFileName);
-                // Disposing the form ends the ShowDialog call in FormMaintenaseMain.
-                this.Dispose();
+                // Closing the form ends the ShowDialog call in FormMaintenaseMain.
+                this.Close();
             }
         }
 

@@ -47,12 +47,12 @@ namespace PrjStaff.Maintenanse
         // ********************************************************
         private void CmdEND_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>
         /// The SwMode values 0 to 2 must follow the order of strDb and strTitle in FormDelete.
-        /// ShowDialog blocks while this form is hidden, until FormDelete disposes itself.
+        /// ShowDialog blocks while this form is hidden, until FormDelete closes itself.
         /// </summary>
         private void JidoTeateDelStart(){
             FormDelete f = new FormDelete();
@@ -60,6 +60,7 @@ namespace PrjStaff.Maintenanse
             f.appSettings = this.appSettings;
             this.Hide();
             f.ShowDialog();
+            f.Dispose();
             this.Show();
             // ボタンクリック時のｔｂ初期化
             SetFocus();
@@ -70,6 +71,7 @@ namespace PrjStaff.Maintenanse
             f.appSettings = this.appSettings;
             this.Hide();
             f.ShowDialog();
+            f.Dispose();
             this.Show();
             // ボタンクリック時のｔｂ初期化
             SetFocus();
@@ -81,6 +83,7 @@ namespace PrjStaff.Maintenanse
             f.appSettings = this.appSettings;
             this.Hide();
             f.ShowDialog();
+            f.Dispose();
             this.Show();
             // ボタンクリック時のｔｂ初期化
             SetFocus();
@@ -115,7 +118,7 @@ namespace PrjStaff.Maintenanse
                         e.Handled = true;
                         return;
                     case "99":
-                        this.Dispose();
+                        this.Close();
                         return;
                 }
                 // ボタンクリック時のｔｂ初期化

@@ -268,7 +268,7 @@ namespace PrjStaff.Search
                     return;
                 }
             }
-            this.Dispose();
+            this.Close();
         }
 
         private void MenuUpdateB_Click(object sender, EventArgs e)

@@ -117,7 +117,7 @@ namespace PrjStaff.SyokiSettei {
     private void CmdEND_Click(object sender, EventArgs e) {
       cLog.LogOut("FormMaster End");
 
-      Dispose();
+      Close();
     }
 
     private void MenuEND_Click(object sender, EventArgs e) {
@@ -146,7 +146,7 @@ namespace PrjStaff.SyokiSettei {
           cDbColumns.SetWidth(cnt, dataGridViewEx1.Columns[cnt].Width);
         }
         cDbColumns.SaveData(AppPath + "\\" + strTitle[TableNo] + "Columuns.DAT");
-        Dispose();
+        Close();
       }
     }
 

@@ -47,8 +47,8 @@ namespace PrjStaff.SyokuMeiConvert
         }
         private void CmdEnd_Click(object sender, EventArgs e)
         {
-            // Disposing the form closes it.
-            this.Dispose();
+            // Close ends the form and gives the menu back.
+            this.Close();
         }
         private void CmdExe_Click(object sender, EventArgs e)
         {
@@ -727,7 +727,7 @@ namespace PrjStaff.SyokuMeiConvert
                     break;
                 case Keys.F10:
                     //F10 終了 処理
-                    this.Dispose();
+                    this.Close();
 
                     break;
                 case Keys.Return:
