@@ -189,6 +189,16 @@ namespace Tests
             Assert.Contains("PrjStaff.exeがみつかりません", Answer(() => Call(menu, "StaffStart")).Single());
         }
 
+        // Without the licence only 6, 99 and TbFunc are for use; Mono draws later labels over them if LblVersion is empty.
+        [Fact]
+        public void UnlicensedMenuShowsLicenceEndAndNumberBox()
+        {
+            FormMain menu = GeneralUserMenu();
+            Assert.True(((Label)Field(menu, "LblVersion")).Width > 0);
+            Assert.All(new[] { "CmdLicense", "CmdEND", "TbFunc" }, name => Assert.True(((Control)Field(menu, name)).Visible));
+            Assert.False(((Control)Field(menu, "CmdBasic")).Visible);
+        }
+
         [Fact]
         public void LicenseRefusesKeyAndWritesNothing()
         {

@@ -776,7 +776,8 @@ namespace PrjSP2018Main
                 CmdBasic.Visible = false;
                 CmdIni.Visible = false;
                 CmdUser.Visible = false;
-                LblVersion.Text = "";
+                // A space, not "": Mono unmaps an empty AutoSize label, and later labels then cover 6, 99 and TbFunc.
+                LblVersion.Text = " ";
             }
             else
             {
