@@ -13,6 +13,8 @@ CREATE TABLE KinmuJyokyo (SyokuCD INTEGER PRIMARY KEY, SyokuMei TEXT);
 CREATE TABLE SinsaiHoliday (Month INTEGER PRIMARY KEY, Nitisu TEXT);
 CREATE TABLE JikankyuDayKansan (No TEXT PRIMARY KEY, TimeHour TEXT, TimeMinute TEXT);
 CREATE TABLE JidoTeateSikyuGakuSet (No TEXT PRIMARY KEY, A TEXT, B TEXT, C TEXT, D TEXT, E TEXT);
+-- 児童手当 (menu 5) reads row No 1: monthly amounts A 3歳未満, B 3歳以上小学校修了前, C 第3子以降, D 中学生, E 特例給付
+INSERT INTO JidoTeateSikyuGakuSet VALUES ('1', '15000', '10000', '15000', '10000', '5000');
 CREATE TABLE Kukan (No INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Teikiken (No INTEGER PRIMARY KEY, Name TEXT);
 CREATE TABLE Tuukin (No INTEGER PRIMARY KEY, Name TEXT);

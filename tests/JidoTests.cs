@@ -34,7 +34,7 @@ namespace Tests
             {
                 conn.Open();
                 new SQLiteCommand(StaffDb.Schema("DbStaff"), conn).ExecuteNonQuery();
-                new SQLiteCommand("insert into JidoTeateSikyuGakuSet (No, A, B, C, D, E) values ('1', '15000', '10000', '30000', '11000', '5000')", conn).ExecuteNonQuery();
+                new SQLiteCommand("insert or replace into JidoTeateSikyuGakuSet (No, A, B, C, D, E) values ('1', '15000', '10000', '30000', '11000', '5000')", conn).ExecuteNonQuery();
                 for (int n = 0; n < Fuyo.Length; n++)
                 {
                     object[] f = Fuyo[n];
@@ -115,6 +115,15 @@ namespace Tests
 
         static long[] Months(DataGridViewRow row) =>
             Enumerable.Range(15, 12).Select(i => Convert.ToInt64(row.Cells[i].Value)).ToArray();
+
+        // Menu 5 on a database made from db/DbStaff.sql alone, as the README makes it (issue 16).
+        [Fact]
+        public void OpensOnShippedDatabaseWithoutErrorBox()
+        {
+            string db = Path.Combine(StaffDb.NewDir(), "DbStaff.db");
+            StaffDb.Sql(db, StaffDb.Schema("DbStaff"));
+            Open(db).Dispose();
+        }
 
         [Fact]
         public void DataFromFuyoAddsChildrenUnder19()
