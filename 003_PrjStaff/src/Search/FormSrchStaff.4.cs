@@ -269,7 +269,7 @@ namespace PrjStaff.Search
                     return;
                 }
             }
-            this.Dispose();
+            this.Close();
         }
 
         private void MenuUpdateB_Click(object sender, EventArgs e)
