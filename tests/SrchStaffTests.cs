@@ -176,12 +176,7 @@ namespace Tests
             Call("dataGridViewEx1_CellClick", Grid, new DataGridViewCellEventArgs(Grid.CurrentCell.ColumnIndex, row));
         }
 
-        private string Key(Keys key)
-        {
-            string seen = "";
-            Ui.Answer(() => Ui.Call(Grid, "ProcessDialogKey", key), box => { seen += MsgText(box); box.Close(); });
-            return seen;
-        }
+        private string Key(Keys key) => Ui.Key(Grid, key);
 
         private string[] Rows(string columns) => Sql("DbStaff.db", "select " + columns + " from SyokuinDaichoC order by SyokuinNo")
             .Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)).ToArray();

@@ -101,6 +101,50 @@ namespace Tests
             Assert.Equal(2L, Sql(db, "select count(*) from Gakka"));
         }
 
+        // Typing into the new row (*) of 学科, then Tab to the next cell, as the user does.
+        static string TypeInto(DataGridView grid, string text)
+        {
+            grid.EditingControl.Text = text;
+            return Key(grid, Keys.Tab);
+        }
+
+        [Fact]
+        public void MasterAddsTwoRowsTypedIntoTheNewRow()
+        {
+            string db = NewDb("insert into Gakka values (1, '普通科');");
+            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = Log() })
+            {
+                f.Show();
+                DataGridView grid = Field<DataGridView>(f, "dataGridViewEx1");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                TypeInto(grid, "2");
+                TypeInto(grid, "商業科");
+                Assert.Equal(2, grid.CurrentCell.RowIndex);
+                TypeInto(grid, "3");
+                TypeInto(grid, "工業科");
+                Assert.Equal(4, grid.Rows.Count);
+                Ui.Answer(() => Call(f, "MenuUpDate_Click", f, EventArgs.Empty), box => box.Close());
+            }
+            Assert.Equal("1 普通科,2 商業科,3 工業科", string.Join(",", StaffDb.Table(db, "select Code || ' ' || Name from Gakka order by Code").Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
+        }
+
+        [Fact]
+        public void MasterRefusesABadOrRepeatedKeyOnceTyped()
+        {
+            string db = NewDb("insert into SinsaiHoliday values (4, '10');");
+            using (var f = new FormMaster { TableNo = 7, strDataSource = db, cLog = Log() })
+            {
+                f.Show();
+                DataGridView grid = Field<DataGridView>(f, "dataGridViewEx1");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                Assert.Equal("不正なデータです", TypeInto(grid, "13"));
+                Assert.Equal("データが重複しています", TypeInto(grid, "4"));
+                Assert.Equal("", TypeInto(grid, "5"));
+                Ui.Answer(() => Call(f, "MenuUpDate_Click", f, EventArgs.Empty), box => box.Close());
+            }
+            Assert.Equal(2L, Sql(db, "select count(*) from SinsaiHoliday"));
+        }
+
         [Fact]
         public void MasterReadsCsvSkippingHeaderLine()
         {

@@ -46,6 +46,14 @@ namespace Tests
             }
         }
 
+        // A key pressed in a grid (its edit box hands Tab, Enter and arrows to the grid); the messages it shows are closed and returned.
+        public static string Key(DataGridView grid, Keys key)
+        {
+            string seen = "";
+            Answer(() => Call(grid, "ProcessDialogKey", key), box => { seen += MsgText(box); box.Close(); });
+            return seen;
+        }
+
         public static void Press(Form box, string text)
         {
             All(box).OfType<Button>().First(b => b.Text == text).PerformClick();

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RenvaRel.CSV;
@@ -40,6 +41,10 @@ namespace RenvaRel.Ctl
         private bool blnPush = false;
         // グリッドを離れるときの検証が通らなかった
         private bool blnRefused = false;
+        // セルを離れている間・新しい行を加えている間
+        private bool blnLeaving = false;
+        private bool blnAdding = false;
+        private const BindingFlags Inner = BindingFlags.NonPublic | BindingFlags.Instance;
         // 編集を始めた行（Mono の行は位置で表の行を指すので、絞り込み・並べ替え・削除のあとは別の行になる）
         private object objEditRow = null;
 
@@ -96,13 +101,90 @@ namespace RenvaRel.Ctl
             {
                 cell.EditingCellValueChanged = dirty;
             }
+            // DataGridView として読む IsCurrentCellDirty も変える（Mono はここで変えない）
+            typeof(DataGridView).GetField("isCurrentCellDirty", Inner)?.SetValue(this, dirty);
+            if (dirty && IsNewBoundRow())
+            {
+                // 新しい行に入力が始まったら、その下に次の新しい行を出す（.NET と同じ。Mono は行を離れるときに出し、今のセルもそこへ移す）
+                typeof(DataGridView).GetField("new_row_editing", Inner)?.SetValue(this, false);
+                typeof(DataGridView).GetField("editing_row", Inner)?.SetValue(this, null);
+                typeof(DataGridView).GetMethod("PrepareEditingRow", Inner)?.Invoke(this, new object[] { true, false });
+            }
             base.NotifyCurrentCellDirty(dirty);
+        }
+
+        // 入れ始めた新しい行（Mono は新しい行に入ると表に行を加え、その行を新しい行のままにする）
+        private bool IsNewBoundRow()
+        {
+            return CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && CurrentRow.DataBoundItem != null;
+        }
+
+        // 手をつけずに離れた新しい行は加えない（Mono は取り消したあと次の新しい行に移って、また行を加える）
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (blnLeaving || blnAdding)
+            {
+                return;
+            }
+            blnAdding = true;
+            // 離れた行の編集を先に表に入れる（Mono は新しい行を加える途中で、その行の編集を取り消す）
+            if (DataSource != null)
+            {
+                EndRowEdit();
+            }
+            base.OnUserAddedRow(e);
+            blnAdding = false;
+            if (EditMode == DataGridViewEditMode.EditOnEnter && !IsCurrentCellInEditMode)
+            {
+                BeginEdit(true);
+            }
+        }
+
+        // 表の行と画面の行の数が合わなくなったら画面の行を作り直す（Mono は入れた新しい行を表に入れるときにも画面に行を足す）
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            CurrencyManager cm = (CurrencyManager)BindingContext[DataSource, DataMember];
+            cm.ListChanged -= DataManager_ListChanged;
+            cm.ListChanged += DataManager_ListChanged;
+        }
+
+        private void DataManager_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            CurrencyManager cm = (CurrencyManager)sender;
+            if (Rows.Count < cm.Count || Rows.Count > cm.Count + (AllowUserToAddRows ? 1 : 0))
+            {
+                cm.Refresh();
+            }
+        }
+
+        // 入力で編集ボックスの文字が変わった（.NET と同じく IsCurrentCellDirty にする）
+        private void EditingControl_TextChanged(object sender, EventArgs e)
+        {
+            if (!blnInit && IsCurrentCellInEditMode)
+            {
+                NotifyCurrentCellDirty(true);
+            }
+        }
+
+        // 編集ボックスにセルの値を入れている間（入力ではない）
+        private bool blnInit = false;
+
+        public new bool RefreshEdit()
+        {
+            blnInit = true;
+            bool blnRet = base.RefreshEdit();
+            blnInit = false;
+            NotifyCurrentCellDirty(false);
+            return blnRet;
         }
 
         // 行の編集を始める（.NET と同じく、行を離れるまで表の並びを変えない）
         public override bool BeginEdit(bool selectAll)
         {
+            blnInit = true;
             bool blnRet = base.BeginEdit(selectAll);
+            blnInit = false;
             if (blnRet)
             {
                 objEditRow = CurrentRow.DataBoundItem;
@@ -124,12 +206,26 @@ namespace RenvaRel.Ctl
             {
                 blnRet = IsStaleEdit() ? LeaveEdit() : ValidateEdit();
             }
-            // 通らなかった値は行に入っていないので、行のほかの入力は表に入れる
-            if (DataSource != null && CurrentRow != null && !CurrentRow.IsNewRow)
+            // 通らなかった値は行に入っていないので、行のほかの入力は表に入れる（入れ始めた新しい行は、通るまで入れない）
+            if (DataSource != null && CurrentRow != null && !CurrentRow.IsNewRow && (blnRet || !(CurrentRow.DataBoundItem is DataRowView drv && drv.IsNew)))
             {
-                BindingContext[DataSource, DataMember].EndCurrentEdit();
+                EndRowEdit();
             }
             return blnRet;
+        }
+
+        // 今の行の編集を表に入れる。入れ始めた新しい行が空のままなら加えない（.NET と同じ）
+        private void EndRowEdit()
+        {
+            if (CurrentRow?.DataBoundItem is DataRowView drv && drv.IsNew && drv.Row.ItemArray.All(v => v.ToString().Length == 0))
+            {
+                bool blnOld = blnLeaving;
+                blnLeaving = true;
+                drv.CancelEdit();
+                blnLeaving = blnOld;
+                return;
+            }
+            BindingContext[DataSource, DataMember].EndCurrentEdit();
         }
 
         public new bool CommitEdit(DataGridViewDataErrorContexts context)
@@ -137,7 +233,8 @@ namespace RenvaRel.Ctl
             return !IsCurrentCellDirty || ValidateEdit();
         }
 
-        // セルを離れる（検証を通し、入力があったときだけ値を入れる。編集ボックスの下の行が変わっていれば入力は捨てる）
+        // セルを離れる（検証を通し、入力があったときだけ値を入れる。編集ボックスの下の行が変わっていれば入力は捨てる。
+        // Mono の CancelEdit は編集だけを終え、手をつけていない新しい行なら取り消す）
         private bool LeaveEdit()
         {
             if (!IsCurrentCellInEditMode)
@@ -149,19 +246,11 @@ namespace RenvaRel.Ctl
             {
                 return false;
             }
-            if (cell.RowIndex == NewRowIndex)
-            {
-                // 新しい行は Mono が終える（検証は済み、編集ボックスの値は行の値と同じ）
-                blnValidating = true;
-                if (EditingControl != null)
-                {
-                    base.RefreshEdit();
-                }
-                base.EndEdit();
-                blnValidating = false;
-                return true;
-            }
+            bool blnOld = blnLeaving;
+            blnLeaving = true;
             CancelEdit();
+            blnLeaving = blnOld;
+            NotifyCurrentCellDirty(false);
             OnCellEndEdit(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
             return true;
         }
@@ -234,7 +323,24 @@ namespace RenvaRel.Ctl
             {
                 return false;
             }
+            // 入れた新しい行は、ほかの行へ移る前に表に入れる（Mono が移る途中で入れると、足した行を作り直す間に移る先のセルがなくなる）
+            if (CurrentCell != null && CurrentCell.RowIndex != rowIndex && CurrentCell.RowIndex != NewRowIndex
+                && CurrentRow.DataBoundItem is DataRowView drv && drv.IsNew)
+            {
+                EndRowEdit();
+                if (!LeaveEdit())
+                {
+                    return false;
+                }
+            }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        // 結び付け直す前にも編集を終える（Mono はそのとき入力がなくても編集ボックスの文字を行に書く）
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            LeaveEdit();
+            base.OnHandleCreated(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -267,7 +373,7 @@ namespace RenvaRel.Ctl
             base.OnCellValueChanged(e);
             if (!blnPush && EditingControl != null && CurrentCell != null && e.ColumnIndex == CurrentCell.ColumnIndex && e.RowIndex == CurrentCell.RowIndex)
             {
-                base.RefreshEdit();
+                RefreshEdit();
             }
         }
 
@@ -277,6 +383,8 @@ namespace RenvaRel.Ctl
             base.OnEditingControlShowing(e);
             e.Control.MouseDoubleClick -= EditingControl_DoubleClick;
             e.Control.MouseDoubleClick += EditingControl_DoubleClick;
+            e.Control.TextChanged -= EditingControl_TextChanged;
+            e.Control.TextChanged += EditingControl_TextChanged;
         }
 
         private void EditingControl_DoubleClick(object sender, MouseEventArgs e)
