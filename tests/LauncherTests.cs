@@ -131,33 +131,39 @@ namespace Tests
             Assert.Equal("職員", settings.xmlFolderNameSf);
         }
 
-        // The last cell typed in is a name: Mono's RefreshEdit (登録, 削除) throws on a check box cell.
-        private static void OnNameCell(Form form)
+        // Typed into the current cell, then Tab, as the user does; the messages shown on the way.
+        private static string TypeInto(DataGridView grid, string text)
         {
-            var grid = (DataGridView)Field(form, "dataGridViewEx1");
-            grid.CurrentCell = grid.Rows[0].Cells["UserName"];
+            grid.EditingControl.Text = text;
+            return Ui.Key(grid, Keys.Tab);
         }
 
         [Fact]
-        public void UserMasterAddsAndDeletesUsers()
+        public void UserMasterShowsSavesAndDeletesTypedUsers()
         {
-            Sql("User.db", "insert into User values ('hana', 'pw2', 0)");
+            Sql("User.db", "insert into User values ('hana', 'pw2', 1)");
             StaticDB.UserDBPathName = Path.Combine(dir, "DB", "User.db");
             var form = new FormUserMaster();
             form.Show();
-            var table = (DataTable)Field(form, "_tableData");
-            table.Rows.Add(false, "taro", "pw1", 1L);
-            OnNameCell(form);
+            var grid = (DataGridView)Field(form, "dataGridViewEx1");
+            Assert.Equal(true, grid.Rows[0].Cells["Authority1ChkBox"].Value);
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["UserName"];
+            Assert.Equal("データが重複しています。", TypeInto(grid, "hana"));
+            TypeInto(grid, "taro");
+            TypeInto(grid, "pw1");
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["UserName"];
+            TypeInto(grid, "jiro");
+            TypeInto(grid, "pw3");
+            grid.CurrentCell = grid.Rows[0].Cells["Password"];
+            TypeInto(grid, "pw9");
             Assert.Equal(new[] { "データを登録しました。" }, Answer(() => Click(form, "CmdSave_Click")));
-            Assert.Equal(2, Sql("User.db", "select * from User").Rows.Count);
+            Assert.Equal("hana pw9 1,jiro pw3 0,taro pw1 0", string.Join(",", Sql("User.db", "select UserName || ' ' || Password || ' ' || Authority1 from User order by UserName").Rows.Cast<DataRow>().Select(r => r[0])));
 
             form = new FormUserMaster();
             form.Show();
-            table = (DataTable)Field(form, "_tableData");
-            table.Select("UserName = 'taro'")[0]["selectChkbox"] = true;
-            OnNameCell(form);
+            ((DataTable)Field(form, "_tableData")).Select("UserName = 'taro'")[0]["selectChkbox"] = true;
             Assert.Equal(new[] { "選択したデータを削除しますか?", "データを削除しました。" }, Answer(() => Click(form, "CmdDelete_Click"), DialogResult.Yes));
-            Assert.Equal("hana", Sql("User.db", "select * from User").Rows.Cast<DataRow>().Single()["UserName"]);
+            Assert.Equal(2, Sql("User.db", "select * from User").Rows.Count);
         }
 
         private FormMain GeneralUserMenu()

@@ -163,7 +163,7 @@ namespace PrjSP2018Main
             this.dataGridViewEx1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.dataGridViewEx1.Location = new System.Drawing.Point(49, 113);
             this.dataGridViewEx1.Name = "dataGridViewEx1";
-            this.dataGridViewEx1.RowTemplate.Height = 21;
+            this.dataGridViewEx1.RowTemplate.Height = 24;
             this.dataGridViewEx1.Size = new System.Drawing.Size(902, 399);
             this.dataGridViewEx1.TabIndex = 3;
             this.dataGridViewEx1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewEx1_CellClick);

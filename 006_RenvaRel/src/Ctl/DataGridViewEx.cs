@@ -170,10 +170,11 @@ namespace RenvaRel.Ctl
         // 編集ボックスにセルの値を入れている間（入力ではない）
         private bool blnInit = false;
 
+        // チェックボックスのセルは入力を捨てるだけにする（Mono の RefreshEdit は編集ボックスのないセルで例外になる）
         public new bool RefreshEdit()
         {
             blnInit = true;
-            bool blnRet = base.RefreshEdit();
+            bool blnRet = (IsCurrentCellInEditMode && EditingControl == null) || base.RefreshEdit();
             blnInit = false;
             NotifyCurrentCellDirty(false);
             return blnRet;
@@ -247,12 +248,41 @@ namespace RenvaRel.Ctl
                 return false;
             }
             bool blnOld = blnLeaving;
+            bool blnFocused = EditingControl != null && EditingControl.Focused;
             blnLeaving = true;
             CancelEdit();
             blnLeaving = blnOld;
             NotifyCurrentCellDirty(false);
+            // 編集ボックスが持っていたフォーカスをグリッドに戻す（Mono の EndEdit と同じ）
+            if (blnFocused)
+            {
+                Focus();
+            }
             OnCellEndEdit(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
             return true;
+        }
+
+        private bool ValidateRow()
+        {
+            if (CurrentRow.DataBoundItem == null)
+            {
+                return true;
+            }
+            DataGridViewCellCancelEventArgs e = new DataGridViewCellCancelEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+            OnRowValidating(e);
+            if (e.Cancel)
+            {
+                EditingControl?.Focus();
+                return false;
+            }
+            OnRowValidated(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+            return true;
+        }
+
+        // 今の行に表に入れていない入力がある（Mono は今のセルの IsCurrentCellDirty しか見ない）
+        public new bool IsCurrentRowDirty
+        {
+            get { return IsCurrentCellDirty || (CurrentRow?.DataBoundItem is DataRowView drv && drv.IsEdit); }
         }
 
         // 今のセルの入力を検証し、通れば値を入れる
@@ -323,6 +353,11 @@ namespace RenvaRel.Ctl
             {
                 return false;
             }
+            // 行を離れるときは行も検証する（.NET と同じ。Mono は RowValidating・RowValidated を起こさない）
+            if (CurrentCell != null && rowIndex >= 0 && CurrentCell.RowIndex != rowIndex && !ValidateRow())
+            {
+                return false;
+            }
             // 入れた新しい行は、ほかの行へ移る前に表に入れる（Mono が移る途中で入れると、足した行を作り直す間に移る先のセルがなくなる）
             if (CurrentCell != null && CurrentCell.RowIndex != rowIndex && CurrentCell.RowIndex != NewRowIndex
                 && CurrentRow.DataBoundItem is DataRowView drv && drv.IsNew)
@@ -353,8 +388,13 @@ namespace RenvaRel.Ctl
 
         protected override void OnLeave(EventArgs e)
         {
-            // 通らなければ、続く Mono の EndEdit は検証をもう一度せずに止まり、編集ボックスに戻る
+            // 通らなければ、続く Mono の EndEdit は検証をもう一度せずに止まり、編集ボックスに戻る。
+            // 通れば今の行も検証して表に入れる（.NET はグリッドを離れるとき行も確定する）
             blnRefused = !LeaveEdit();
+            if (!blnRefused && DataSource != null && CurrentRow != null && ValidateRow())
+            {
+                EndRowEdit();
+            }
             base.OnLeave(e);
             blnRefused = false;
         }
@@ -374,6 +414,25 @@ namespace RenvaRel.Ctl
             if (!blnPush && EditingControl != null && CurrentCell != null && e.ColumnIndex == CurrentCell.ColumnIndex && e.RowIndex == CurrentCell.RowIndex)
             {
                 RefreshEdit();
+            }
+        }
+
+        // 数の列（0/1）に結び付いたチェックボックスも描く（Mono は true/false の値だけをチェックとして描き、切り替える）
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            if (e.Column is DataGridViewCheckBoxColumn && !(e.Column.CellTemplate is NumberCheckBoxCell))
+            {
+                e.Column.CellTemplate = new NumberCheckBoxCell();
+            }
+        }
+
+        private class NumberCheckBoxCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetValue(int rowIndex)
+            {
+                object value = base.GetValue(rowIndex);
+                return (value is long || value is int) ? (object)(Convert.ToInt64(value) != 0) : value;
             }
         }
 
