@@ -82,6 +82,54 @@ namespace Tests
             Assert.Equal(new[] { "佐藤 一郎 100-0001", "田中 四郎 300-0003" }, labels.OrderBy(l => l));
         }
 
+        // A mouse click on a grid cell, as the user gives it.
+        private static void ClickCell(DataGridView grid, int row, int col)
+        {
+            var r = grid.GetCellDisplayRectangle(col, row, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Ui.Call(grid, "OnMouseDown", e);
+            Ui.Call(grid, "OnMouseUp", e);
+            Ui.Call(grid, "OnMouseClick", e);
+        }
+
+        private static string[] PrintedLabels(Form form)
+        {
+            string[] labels = null;
+            Ui.Answer(() => { Click(form, "btnKensaku_Click"); return 0; }, box =>
+            {
+                labels = Grid(box).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ParentName"].Value as string).ToArray();
+                box.Close();
+            });
+            return labels;
+        }
+
+        [Fact]
+        public void TickClickedAgainAfterLeavingTheRowIsUntickedAndNotPrinted()
+        {
+            var form = OpenForm();
+            var grid = Grid(form);
+            foreach (int row in new[] { 0, 2, 0 }) ClickCell(grid, row, 0);
+            ClickCell(grid, 1, 1);
+            var parent = grid.Rows[2].Cells["GVParentName"].Value as string;
+            string[] labels = PrintedLabels(form);
+            form.Close();
+            Assert.Equal(new[] { parent }, labels);
+        }
+
+        // The last row's tick is a student's, not an empty new row's (ticking that ended the program under Mono).
+        [Fact]
+        public void LastRowTickedThenLeftPrintsItsStudent()
+        {
+            var form = OpenForm();
+            var grid = Grid(form);
+            ClickCell(grid, grid.Rows.Count - 1, 0);
+            ClickCell(grid, 0, 1);
+            var parent = grid.Rows[2].Cells["GVParentName"].Value as string;
+            string[] labels = PrintedLabels(form);
+            form.Close();
+            Assert.Equal(new[] { parent }, labels);
+        }
+
         [Fact]
         public void PrintWithNothingTickedGivesMessage()
         {

@@ -27,7 +27,7 @@ namespace PrjStudent.Print
                 conn.Open();
 
                 // The constant 0 gives every row an unticked ckk column for the grid's check box
-                // to bind to.
+                // to bind to; the grid's copy holds it as true/false, the only values Mono draws and toggles.
                 strSql = "select 0 as ckk, Gakka,Gakunen,Class,SyssekiNo,SeitoCode,Name,NameKana,Sex";
                 strSql += ",SeirekiBirthDay,ParentName,PostNo,ParentAddress";
                 strSql += " from SeitoDaicyo";
@@ -38,7 +38,9 @@ namespace PrjStudent.Print
                 cDbW.pConn = conn;
                 cDbW.read();
 
-                wTable = cDbW.pTable.Copy();
+                wTable = cDbW.pTable.Clone();
+                wTable.Columns["ckk"].DataType = typeof(bool);
+                wTable.Load(cDbW.pTable.CreateDataReader());
                 dataGridView1.DataSource = wTable;
 
                 dataGridView1.Columns[11].Visible = false;  //郵便番号非表示
@@ -49,7 +51,7 @@ namespace PrjStudent.Print
         private void btnKensaku_Click(object sender, EventArgs e)
         {
             var wList = from x in wTable.AsEnumerable()
-                        where x.Field<long>("ckk") == 1
+                        where x.Field<bool>("ckk")
                         select x;
 
             // CopyToDataTable throws on an empty sequence, so this check must stay first.
