@@ -44,7 +44,12 @@ namespace RenvaRel.Ctl
         // セルを離れている間・新しい行を加えている間
         private bool blnLeaving = false;
         private bool blnAdding = false;
+        // Mono の DataGridView の中（.NET と同じ動きにするのに使う。入力のたびに使うので一度だけ探す）
         private const BindingFlags Inner = BindingFlags.NonPublic | BindingFlags.Instance;
+        private static readonly FieldInfo fiCellDirty = typeof(DataGridView).GetField("isCurrentCellDirty", Inner);
+        private static readonly FieldInfo fiNewRowEditing = typeof(DataGridView).GetField("new_row_editing", Inner);
+        private static readonly FieldInfo fiEditingRow = typeof(DataGridView).GetField("editing_row", Inner);
+        private static readonly MethodInfo miPrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", Inner);
         // 編集を始めた行（Mono の行は位置で表の行を指すので、絞り込み・並べ替え・削除のあとは別の行になる）
         private object objEditRow = null;
 
@@ -102,13 +107,13 @@ namespace RenvaRel.Ctl
                 cell.EditingCellValueChanged = dirty;
             }
             // DataGridView として読む IsCurrentCellDirty も変える（Mono はここで変えない）
-            typeof(DataGridView).GetField("isCurrentCellDirty", Inner)?.SetValue(this, dirty);
+            fiCellDirty?.SetValue(this, dirty);
             if (dirty && IsNewBoundRow())
             {
                 // 新しい行に入力が始まったら、その下に次の新しい行を出す（.NET と同じ。Mono は行を離れるときに出し、今のセルもそこへ移す）
-                typeof(DataGridView).GetField("new_row_editing", Inner)?.SetValue(this, false);
-                typeof(DataGridView).GetField("editing_row", Inner)?.SetValue(this, null);
-                typeof(DataGridView).GetMethod("PrepareEditingRow", Inner)?.Invoke(this, new object[] { true, false });
+                fiNewRowEditing?.SetValue(this, false);
+                fiEditingRow?.SetValue(this, null);
+                miPrepareEditingRow?.Invoke(this, new object[] { true, false });
             }
             base.NotifyCurrentCellDirty(dirty);
         }
