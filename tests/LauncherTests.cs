@@ -131,13 +131,6 @@ namespace Tests
             Assert.Equal("職員", settings.xmlFolderNameSf);
         }
 
-        // Typed into the current cell, then Tab, as the user does; the messages shown on the way.
-        private static string TypeInto(DataGridView grid, string text)
-        {
-            grid.EditingControl.Text = text;
-            return Ui.Key(grid, Keys.Tab);
-        }
-
         [Fact]
         public void UserMasterShowsSavesAndDeletesTypedUsers()
         {
@@ -148,14 +141,14 @@ namespace Tests
             var grid = (DataGridView)Field(form, "dataGridViewEx1");
             Assert.Equal(true, grid.Rows[0].Cells["Authority1ChkBox"].Value);
             grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["UserName"];
-            Assert.Equal("データが重複しています。", TypeInto(grid, "hana"));
-            TypeInto(grid, "taro");
-            TypeInto(grid, "pw1");
+            Assert.Equal("データが重複しています。", Ui.TypeInto(grid, "hana"));
+            Ui.TypeInto(grid, "taro");
+            Ui.TypeInto(grid, "pw1");
             grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["UserName"];
-            TypeInto(grid, "jiro");
-            TypeInto(grid, "pw3");
+            Ui.TypeInto(grid, "jiro");
+            Ui.TypeInto(grid, "pw3");
             grid.CurrentCell = grid.Rows[0].Cells["Password"];
-            TypeInto(grid, "pw9");
+            Ui.TypeInto(grid, "pw9");
             Assert.Equal(new[] { "データを登録しました。" }, Answer(() => Click(form, "CmdSave_Click")));
             Assert.Equal("hana pw9 1,jiro pw3 0,taro pw1 0", string.Join(",", Sql("User.db", "select UserName || ' ' || Password || ' ' || Authority1 from User order by UserName").Rows.Cast<DataRow>().Select(r => r[0])));
 

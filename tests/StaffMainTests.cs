@@ -101,13 +101,6 @@ namespace Tests
             Assert.Equal(2L, Sql(db, "select count(*) from Gakka"));
         }
 
-        // Typing into the new row (*) of 学科, then Tab to the next cell, as the user does.
-        static string TypeInto(DataGridView grid, string text)
-        {
-            grid.EditingControl.Text = text;
-            return Key(grid, Keys.Tab);
-        }
-
         [Fact]
         public void MasterAddsTwoRowsTypedIntoTheNewRow()
         {

@@ -54,6 +54,13 @@ namespace Tests
             return seen;
         }
 
+        // Text typed into the grid's current cell, then Tab, as the user does; the messages shown on the way.
+        public static string TypeInto(DataGridView grid, string text)
+        {
+            grid.EditingControl.Text = text;
+            return Key(grid, Keys.Tab);
+        }
+
         public static void Press(Form box, string text)
         {
             All(box).OfType<Button>().First(b => b.Text == text).PerformClick();
