@@ -239,8 +239,7 @@ namespace Tests
             Staff("1002", "佐藤　花子", 30);
             Open();
             Click(0, "BirthdayYMD");
-            Grid.EditingControl.Text = "1963/02/30";
-            Assert.Equal("データが不正です", Key(Keys.Tab));
+            Assert.Equal("データが不正です", Ui.TypeInto(Grid, "1963/02/30"));
             Assert.Equal("BirthdayYMD", Grid.CurrentCell.OwningColumn.Name);
             Assert.Equal("1963/02/30", Grid.EditingControl.Text);
             Assert.Contains("データが不正です", Key(Keys.Tab));
@@ -248,8 +247,7 @@ namespace Tests
             Assert.Equal(new[] { "1980/04/10/40", "/30" }, Rows("BirthdayYMD, Nenrei"));
 
             Click(0, "BirthdayYMD");
-            Grid.EditingControl.Text = "1963/2/28";
-            Assert.Equal("", Key(Keys.Tab));
+            Assert.Equal("", Ui.TypeInto(Grid, "1963/2/28"));
             Assert.Contains("1件更新", Menu("MenuUpdateB_Click"));
             Assert.Equal("1963/02/28", Rows("BirthdayYMD")[0]);
             Assert.NotEqual("40", Rows("Nenrei")[0]);
