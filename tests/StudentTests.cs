@@ -29,8 +29,12 @@ namespace Tests
             return db;
         }
 
+        // The form, with the label layout beside the test host where the print reads it
         private static FormA020AtenaPrint OpenForm()
         {
+            string layout = Path.Combine(Application.StartupPath, "report", "生徒宛名ラベル.rrpt");
+            Directory.CreateDirectory(Path.GetDirectoryName(layout));
+            File.Copy(Path.Combine("report", "生徒宛名ラベル.rrpt"), layout, true);
             StaticDB.DBPathName = MakeDb();
             var form = new FormA020AtenaPrint();
             form.Show();
@@ -66,9 +70,6 @@ namespace Tests
         [Fact]
         public void PrintWithTwoTickedOpensTwoLabels()
         {
-            string layout = Path.Combine(Application.StartupPath, "report", "生徒宛名ラベル.rrpt");
-            Directory.CreateDirectory(Path.GetDirectoryName(layout));
-            File.Copy(Path.Combine("report", "生徒宛名ラベル.rrpt"), layout, true);
             var form = OpenForm();
             foreach (DataGridViewRow row in Grid(form).Rows)
                 if (new[] { "S002", "S003" }.Contains(row.Cells["GVseitoCode"].Value as string)) row.Cells["ck"].Value = true;
