@@ -50,12 +50,13 @@ namespace Tests
             return Sql("DbStaff.db", "select SyokuinName from SyokuinDaichoC order by SyokuinNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
-        // Opens the form as FormStaffMain does for 職員台帳.
-        private void Open()
+        // Opens the form as FormStaffMain does for 職員台帳 (or the table given).
+        private void Open(int table = 0)
         {
             var log = new ClsLog();
             log.Init(dir);
-            form = new FormSrchStaff { TableNo = 0, appSettings = settings, cLog = log };
+            form?.Dispose();
+            form = new FormSrchStaff { TableNo = table, appSettings = settings, cLog = log };
             form.Show();
         }
 
@@ -303,6 +304,64 @@ namespace Tests
 
             Menu("MenuSrchClear_Click");
             Assert.Equal(3, Grid.Rows.Count);
+        }
+
+        // Each search the 検索 menu offers runs on its table and lists the matching row (the others name columns the table lacks).
+        [Fact]
+        public void OfferedSearchesRunOnTheirTables()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Sql("DbStaff.db", "insert into FuyouDaichoC (No, SyokuinNo, HifuyousyaName, Nenrei) values (1, '1001', '山田　花子', 10);"
+                + "insert into KinmuJyokyoC (Year, Month, No, SyokuNo) values (2026, 4, 1, '1001');"
+                + "insert into KurikosiDayC (SyokuinNo, KinmuYear) values ('1001', 20);");
+            string[] searches = { "MenuSrchNenrei", "MenuSrchYM", "MenuSrchKinmuYear", "MenuSrchGenzaikoYear" };
+            var offered = new List<string>();
+            for (int table = 0; table < 4; table++)
+            {
+                Open(table);
+                foreach (string search in searches.Where(m => Field<ToolStripMenuItem>(m).Available))
+                {
+                    offered.Add(table + search);
+                    Menu(search + "_Click", box =>
+                    {
+                        string label = box.Controls.OfType<Label>().First().Text;
+                        box.Controls.OfType<TextBox>().First().Text = label == "年" ? "2026" : label == "月" ? "4" : "0";
+                        Press(box, "OK");
+                    });
+                    Assert.Equal(1, Grid.Rows.Count);
+                    Menu("MenuSrchClear_Click");
+                }
+            }
+            Assert.Equal(new[] { "0MenuSrchNenrei", "0MenuSrchKinmuYear", "0MenuSrchGenzaikoYear", "1MenuSrchNenrei", "2MenuSrchYM", "3MenuSrchKinmuYear" }, offered);
+        }
+
+        [Fact]
+        public void SubjectPickedInTheRecordDialogIsSavedWithThatRecord()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Staff("1002", "佐藤　花子", 30);
+            Sql("DbStaff.db", "insert into Kyouka values (1, '国語'), (4, '理科'); update SyokuinDaichoC set KyoukaCD = 1, TantoKyouka = '国語'");
+            Open();
+            Select(1, 4);
+            Menu("MenuEditEdit_Click", box =>
+            {
+                if (box.Controls.OfType<ListBox>().FirstOrDefault() is ListBox list)
+                {
+                    list.SelectedItem = "4:理科";
+                    Press(box, "選択");
+                    return;
+                }
+                if (box.Tag != null)
+                {
+                    return;
+                }
+                box.Tag = 0;
+                var fields = box.Controls.OfType<DataGridView>().First();
+                fields.CurrentCell = fields.Rows[11].Cells[1];
+                fields.EditingControl.Text = "xyz";
+                box.BeginInvoke((Action)(() => Press(box, "登録")));
+            });
+            Assert.Equal(new[] { "1/国語", "4/理科" }, Rows("KyoukaCD, TantoKyouka"));
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace PrjStaff.Search
                         break;
                     case 10:                        // 教科ｺｰﾄﾞ
                     case 11:                        // 教科名
-                        DbKyoukaSrch();
+                        DbKyoukaSrch(dataGridViewEx1.Rows[SelNo]);
                         break;
                     case 12:                        // 校務分掌ｺｰﾄﾞ
                     case 13:                        // 校務分掌名
@@ -324,7 +324,7 @@ namespace PrjStaff.Search
                     {
                         // If a typed 教科名 is not found, the subject picker opens instead of the
                         // cell being cleared.
-                        DbKyoukaSrch();
+                        DbKyoukaSrch(row);
                     }
                 }
 

@@ -78,6 +78,9 @@ namespace PrjStaff.Search
             MenuChkSyokuinNo.Visible = (TableNo == 1);
             MenuKinmu.Visible = (TableNo == 2);
             MenuSrchYM.Visible = (TableNo == 2);
+            MenuSrchNenrei.Visible = (TableNo <= 1);
+            MenuSrchKinmuYear.Visible = (TableNo == 0 || TableNo == 3);
+            MenuSrchGenzaikoYear.Visible = (TableNo == 0);
             MenuDayInput.Visible = (TableNo == 2);
             MenuPrintDKinmuReportB.Visible = (TableNo == 2);
             MenuPrintDKinmuReport.Visible = (TableNo == 2);

@@ -1244,14 +1244,14 @@ namespace PrjStaff.Search
         }
 
         /// <summary>
-        /// Opens the selection form on list 2, starting from the value in column 10 of the selected
+        /// Opens the selection form on list 2, starting from the value in column 10 of the given
         /// row. The reply is expected as "value:label" and is split into columns 10 and 11. A reply
         /// with no ':' makes tmp[1] throw.
         /// </summary>
-        private void DbKyoukaSrch()
+        private void DbKyoukaSrch(DataGridViewRow row)
         {
             string Ans = "";
-            Ans = dataGridViewEx1.Rows[SelNo].Cells[10].Value.ToString();
+            Ans = row.Cells[10].Value.ToString();
             PrjStaff.Select.FormSelect uFrm = new PrjStaff.Select.FormSelect();
             uFrm.appSettings = appSettings;
 
@@ -1262,8 +1262,8 @@ namespace PrjStaff.Search
             {
                 Ans = uFrm.strAnswer;
                 string[] tmp = Ans.Split(':');
-                dataGridViewEx1.Rows[SelNo].Cells[10].Value = tmp[0];
-                dataGridViewEx1.Rows[SelNo].Cells[11].Value = tmp[1];
+                row.Cells[10].Value = tmp[0];
+                row.Cells[11].Value = tmp[1];
             }
 
         }
