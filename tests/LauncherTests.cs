@@ -159,6 +159,29 @@ namespace Tests
             Assert.Equal(2, Sql("User.db", "select * from User").Rows.Count);
         }
 
+        // The first users, typed into the only row of an empty list (the new row); a cell left untouched on the way.
+        [Fact]
+        public void UserMasterOnAnEmptyUserDbSavesTheFirstUsersTypedIntoTheNewRow()
+        {
+            StaticDB.UserDBPathName = Path.Combine(dir, "DB", "User.db");
+            var form = new FormUserMaster();
+            form.Show();
+            var grid = (DataGridView)Field(form, "dataGridViewEx1");
+            Ui.ClickCell(grid, 0, 1);
+            Ui.ClickCell(grid, 0, 2);
+            Ui.ClickCell(grid, 0, 1);
+            Assert.Equal("UserName", grid.CurrentCell.OwningColumn.Name);
+            Ui.TypeInto(grid, "hana");
+            Ui.TypeInto(grid, "pw1");
+            Ui.ClickCell(grid, 0, 3);
+            Ui.ClickCell(grid, grid.NewRowIndex, 1);
+            Ui.TypeInto(grid, "jiro");
+            Ui.TypeInto(grid, "pw2");
+            Ui.ClickCell(grid, 0, 1);
+            Assert.Equal(new[] { "データを登録しました。" }, Answer(() => Click(form, "CmdSave_Click")));
+            Assert.Equal("hana pw1 1,jiro pw2 0", string.Join(",", Sql("User.db", "select UserName || ' ' || Password || ' ' || Authority1 from User order by UserName").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
         private FormMain GeneralUserMenu()
         {
             var user = new DataTable();

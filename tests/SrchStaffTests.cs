@@ -233,6 +233,26 @@ namespace Tests
             Assert.Equal(new[] { "3/教諭", "1/校長" }, Rows("SyokuCD, SyokuMei"));
         }
 
+        // A changed sort key moves its row when the row is left (by a click on another row, or Down); the others stay as they were.
+        [Fact]
+        public void SortKeyChangedThenAnotherRowSavesTheRowInItsNewPlace()
+        {
+            foreach (string no in new[] { "1001", "1002", "1003", "1004" })
+            {
+                Staff(no, "職員" + no, 40);
+            }
+            Open();
+            Click(0, "Syokunenkubun");
+            Grid.EditingControl.Text = "3";
+            Ui.ClickCell(Grid, 2, Grid.Columns["SyokuinName"].Index);
+            Click(2, "SyokuCD");
+            Grid.EditingControl.Text = "1";
+            Ui.Call(Grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Down));
+            Assert.Contains("2件更新", Menu("MenuUpdateB_Click"));
+            Assert.Equal(new[] { "3/教諭/3", "3/教諭/1", "3/教諭/1", "1/校長/1" }, Rows("SyokuCD, SyokuMei, Syokunenkubun"));
+            Assert.Equal(new[] { "職員1004", "職員1002", "職員1003", "職員1001" }, Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SyokuinName"].Value.ToString()));
+        }
+
         [Fact]
         public void RefusedDateKeepsTheUserInTheCellAndIsNotSaved()
         {

@@ -83,16 +83,6 @@ namespace Tests
             Assert.Equal(new[] { "佐藤 一郎 100-0001", "田中 四郎 300-0003" }, labels.OrderBy(l => l));
         }
 
-        // A mouse click on a grid cell, as the user gives it.
-        private static void ClickCell(DataGridView grid, int row, int col)
-        {
-            var r = grid.GetCellDisplayRectangle(col, row, false);
-            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            Ui.Call(grid, "OnMouseDown", e);
-            Ui.Call(grid, "OnMouseUp", e);
-            Ui.Call(grid, "OnMouseClick", e);
-        }
-
         private static string[] PrintedLabels(Form form)
         {
             string[] labels = null;
@@ -109,8 +99,8 @@ namespace Tests
         {
             var form = OpenForm();
             var grid = Grid(form);
-            foreach (int row in new[] { 0, 2, 0 }) ClickCell(grid, row, 0);
-            ClickCell(grid, 1, 1);
+            foreach (int row in new[] { 0, 2, 0 }) Ui.ClickCell(grid, row, 0);
+            Ui.ClickCell(grid, 1, 1);
             var parent = grid.Rows[2].Cells["GVParentName"].Value as string;
             string[] labels = PrintedLabels(form);
             form.Close();
@@ -123,8 +113,8 @@ namespace Tests
         {
             var form = OpenForm();
             var grid = Grid(form);
-            ClickCell(grid, grid.Rows.Count - 1, 0);
-            ClickCell(grid, 0, 1);
+            Ui.ClickCell(grid, grid.Rows.Count - 1, 0);
+            Ui.ClickCell(grid, 0, 1);
             var parent = grid.Rows[2].Cells["GVParentName"].Value as string;
             string[] labels = PrintedLabels(form);
             form.Close();

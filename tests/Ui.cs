@@ -61,6 +61,16 @@ namespace Tests
             return Key(grid, Keys.Tab);
         }
 
+        // A mouse click on a grid cell, as the user gives it.
+        public static void ClickCell(DataGridView grid, int row, int col)
+        {
+            var r = grid.GetCellDisplayRectangle(col, row, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Call(grid, "OnMouseDown", e);
+            Call(grid, "OnMouseUp", e);
+            Call(grid, "OnMouseClick", e);
+        }
+
         public static void Press(Form box, string text)
         {
             All(box).OfType<Button>().First(b => b.Text == text).PerformClick();

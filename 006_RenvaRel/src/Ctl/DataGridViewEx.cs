@@ -137,7 +137,13 @@ namespace RenvaRel.Ctl
             {
                 EndRowEdit();
             }
+            int iCol = CurrentCell.ColumnIndex;
             base.OnUserAddedRow(e);
+            // 最初の行では Mono が今のセルを先頭の列に移すので、入った列に戻す
+            if (CurrentCell != null && CurrentCell.ColumnIndex != iCol)
+            {
+                CurrentCell = CurrentRow.Cells[iCol];
+            }
             blnAdding = false;
             if (EditMode == DataGridViewEditMode.EditOnEnter && !IsCurrentCellInEditMode)
             {
@@ -255,7 +261,17 @@ namespace RenvaRel.Ctl
             bool blnOld = blnLeaving;
             bool blnFocused = EditingControl != null && EditingControl.Focused;
             blnLeaving = true;
+            // 手をつけていない新しい行がただ１行なら、次の新しい行を出してから取り消す（Mono の CancelEdit は行がなくなると今のセルを失って例外になる）
+            bool blnOnlyRow = Rows.Count == 1 && IsNewBoundRow();
+            if (blnOnlyRow)
+            {
+                miPrepareEditingRow?.Invoke(this, new object[] { false, false });
+            }
             CancelEdit();
+            if (blnOnlyRow)
+            {
+                EndRowEdit();
+            }
             blnLeaving = blnOld;
             NotifyCurrentCellDirty(false);
             // 編集ボックスが持っていたフォーカスをグリッドに戻す（Mono の EndEdit と同じ）
@@ -363,15 +379,17 @@ namespace RenvaRel.Ctl
             {
                 return false;
             }
-            // 入れた新しい行は、ほかの行へ移る前に表に入れる（Mono が移る途中で入れると、足した行を作り直す間に移る先のセルがなくなる）
+            // 入れた新しい行・編集中の行は、ほかの行へ移る前に表に入れる（Mono が移る途中で入れると、足した行や並べ替えで行を作り直す間に移る先のセルがなくなる）。
+            // 移る先は残った行の中にする
             if (CurrentCell != null && CurrentCell.RowIndex != rowIndex && CurrentCell.RowIndex != NewRowIndex
-                && CurrentRow.DataBoundItem is DataRowView drv && drv.IsNew)
+                && CurrentRow.DataBoundItem is DataRowView drv && (drv.IsNew || drv.IsEdit))
             {
                 EndRowEdit();
                 if (!LeaveEdit())
                 {
                     return false;
                 }
+                rowIndex = Math.Min(rowIndex, Rows.Count - 1);
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
