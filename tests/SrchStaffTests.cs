@@ -355,6 +355,30 @@ namespace Tests
             Assert.Equal(new[] { "0MenuSrchNenrei", "0MenuSrchKinmuYear", "0MenuSrchGenzaikoYear", "1MenuSrchNenrei", "2MenuSrchYM", "3MenuSrchKinmuYear" }, offered);
         }
 
+        // A 年 or 月 that isn't a whole number is refused before any condition is added, so the list and the next search stand.
+        [Fact]
+        public void YearMonthThatIsNotANumberIsRefused()
+        {
+            Sql("DbStaff.db", "insert into KinmuJyokyoC (Year, Month, No, SyokuNo) values (2026, 4, 1, '1001'), (2026, 5, 2, '1001');");
+            Open(2);
+            string[] typed = { "abc", "4", "2026", "4" };
+            int step = 0;
+            Action<Form> answer = box =>
+            {
+                if (MsgText(box) != null)
+                {
+                    box.Close();
+                    return;
+                }
+                box.Controls.OfType<TextBox>().First().Text = typed[step++];
+                Press(box, "OK");
+            };
+            Assert.Equal("不正なデータです\n", Menu("MenuSrchYM_Click", answer));
+            Assert.Equal(2, Grid.Rows.Count);
+            Menu("MenuSrchYM_Click", answer);
+            Assert.Equal(1, Grid.Rows.Count);
+        }
+
         [Fact]
         public void SubjectPickedInTheRecordDialogIsSavedWithThatRecord()
         {

@@ -320,7 +320,15 @@ namespace PrjStaff.Search
 
         private void MenuSrchYM_Click(object sender, EventArgs e)
         {
-            SrchExe("年月", "年", "月", (strA, strB) => { cSrcCon.SetYear(strA); cSrcCon.SetMonth(strB); });
+            SrchExe("年月", "年", "月", (strA, strB) =>
+            {
+                if (!int.TryParse(strA, out _) || !int.TryParse(strB, out _))
+                {
+                    throw new FormatException();
+                }
+                cSrcCon.SetYear(strA);
+                cSrcCon.SetMonth(strB);
+            });
         }
 
         private void MenuSrchKinmuYear_Click(object sender, EventArgs e)
