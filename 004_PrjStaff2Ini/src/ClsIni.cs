@@ -26,9 +26,10 @@ namespace PrjStaff.Ini
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ClsIniSettings));
-                FileStream fs = new FileStream(fileName, FileMode.Open);
-                appSettings = (ClsIniSettings)serializer.Deserialize(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                {
+                    appSettings = (ClsIniSettings)serializer.Deserialize(fs);
+                }
 
                 appSettings.flg = true;
             }

@@ -25,8 +25,8 @@ namespace RenvaRel.CSV
                 }
                 else
                 {
-                    // If no later piece ends with a quote, the gathered pieces are never added, so
-                    // those fields are dropped.
+                    // If no later piece ends with a quote, the gathered pieces are added after the
+                    // loop as the last field.
                     if (s.EndsWith("\""))
                     {
                         quaut = 0;
@@ -42,6 +42,7 @@ namespace RenvaRel.CSV
                     }
                 }
             }
+            if (quaut == 1) { strList.Add(strTmp.Substring(0, strTmp.Length - 1)); }
         }
 
         // CSVを戻す。
