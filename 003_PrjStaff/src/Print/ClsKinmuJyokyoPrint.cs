@@ -60,6 +60,7 @@ namespace PrjStaff.Print
             Dt.Columns.Add( "SumEtcHolidayHour", Type.GetType( "System.String" ) );
             Dt.Columns.Add( "SumKekkinDay", Type.GetType( "System.String" ) );
             Dt.Columns.Add( "SumKekkinHour", Type.GetType( "System.String" ) );
+            Dt.Columns.Add( "No", Type.GetType( "System.String" ) );
 
         }
         //
@@ -83,6 +84,7 @@ namespace PrjStaff.Print
 
                     Dt.Rows.Add( dr );
                     iRetCnt += 1;
+                    iRowNo += 1;
                 }
             }
             return iRetCnt;

@@ -54,27 +54,22 @@ namespace PrjStaff.Print
                     // Needs a non-null cell 1 and a cell 53 other than "False".
                     if (dgv.Rows[i].Cells[53].Value.ToString() != "False")
                     {
-                        // The number is assigned before the Class check, so a skipped row still
-                        // uses one, and the printed numbers can jump, for example 001 then 003.
                         dr["No"] = ct.ToString("000");
                         dr["Gakka"] = dgv.Rows[i].Cells[33].Value.ToString();
                         dr["Gakunen"] = dgv.Rows[i].Cells[34].Value.ToString();
                         dr["Class"] = dgv.Rows[i].Cells[35].Value.ToString();
                         dr["SyokuinName"] = dgv.Rows[i].Cells[4].Value.ToString();
                         dr["Etc"] = dgv.Rows[i].Cells[38].Value.ToString();
-                        // Rows with an empty class are dropped, while the ct++ after the check
-                        // still runs.
+                        // Rows with an empty class are dropped and take no number.
                         if (dr["Class"].ToString() != "")
                         {
                             Dt.Rows.Add(dr);
+                            ct++;
                         }
-                        ct++;
                     }
                 }
             }
 
-            // Counts ticked rows including the skipped ones, so it can exceed the number of rows
-            // in Dt.
             return ct - 1;
         }
 
