@@ -253,5 +253,37 @@ namespace Tests
                 Assert.True(f.Visible);
             }
         }
+
+        // The checked dependants in the preview of 被扶養者一覧 (番号順) / (年齢順): numbered from 1.
+        string[] PreviewNumbers(string handler, string report)
+        {
+            string layout = Path.Combine(Application.StartupPath, "report", report);
+            Directory.CreateDirectory(Path.GetDirectoryName(layout));
+            File.Copy(Path.Combine("..", "..", "..", "003_PrjStaff", "report", report), layout, true);
+            using (var f = Open())
+            {
+                Call(f, "CmdAllON_Click", f, EventArgs.Empty);
+                string[] numbers = null;
+                Ui.Answer(() => Call(f, handler, f, EventArgs.Empty), box =>
+                {
+                    numbers = box.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["No"].Value.ToString()).ToArray();
+                    box.Close();
+                });
+                return numbers;
+            }
+        }
+
+        [Fact]
+        public void ListByStaffNumberNumbersRowsFromOne()
+        {
+            Assert.Equal(new[] { "1", "2", "3" }, PreviewNumbers("MenuPrintFuyoA_Click", "扶養者一覧.rrpt"));
+        }
+
+        [Fact]
+        public void AgeListNumbersRowsFromOne()
+        {
+            Assert.Equal(new[] { "1", "2", "3" }, PreviewNumbers("MenuPrintFuyoAge_Click", "扶養者年齢一覧.rrpt"));
+        }
     }
 }

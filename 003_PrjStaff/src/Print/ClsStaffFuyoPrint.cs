@@ -51,9 +51,7 @@ namespace PrjStaff.Print
                 // A row is taken only when cell 1 has a value and cell 23 does not read "False".
                 if ( dgv.Rows[i].Cells[1].Value != null && dgv.Rows[i].Cells[23].Value.ToString() != "False" )
                 {
-                    // The number is set before iRetCnt is incremented, so the first printed row is
-                    // numbered "0".
-                    dr[ "No" ] = iRetCnt.ToString();
+                    dr[ "No" ] = ( iRetCnt + 1 ).ToString();
                     dr[ "SyokuinNo" ] = dgv.Rows[i].Cells[2].Value.ToString();
                     dr[ "SyokuinName" ] = dgv.Rows[i].Cells[1].Value.ToString();
                     dr[ "HifuyousyaName" ] = dgv.Rows[i].Cells[4].Value.ToString();
