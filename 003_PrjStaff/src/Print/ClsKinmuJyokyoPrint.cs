@@ -189,6 +189,7 @@ namespace PrjStaff.Print
                 // ShowDialog blocks until the preview window is closed.
                 Form frm = new FmPrintPreview( new Printer( rpt.GetPages() ) );
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch( Exception e1 )
             {

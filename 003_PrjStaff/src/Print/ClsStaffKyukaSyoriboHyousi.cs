@@ -158,6 +158,7 @@ namespace PrjStaff.Print
                 rpt.Fill( new ReportDataSource( getPrintData() ) );
                 Form frm = new FmPrintPreview( new Printer( rpt.GetPages() ) );
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch( Exception e1 )
             {

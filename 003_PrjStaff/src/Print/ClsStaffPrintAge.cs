@@ -102,6 +102,7 @@ namespace PrjStaff.Print
                 // プレビュー画面に表示する
                 FmPrintPreview frmPrintPreview = new FmPrintPreview(new Printer(report.GetPages()));
                 frmPrintPreview.ShowDialog();
+                frmPrintPreview.Dispose();
             }
             catch (Exception ex)
             {
