@@ -279,5 +279,21 @@ namespace Tests
             }
             finally { form.Dispose(); }
         }
+
+        // A 扶養台帳 row without 続柄コード after rows that have one (issue 33, find 23): the form opens and データ取得 takes the child in.
+        [Fact]
+        public void DependentWithoutZokugaraCodeIsRead()
+        {
+            string db = NewDb("一郎");
+            StaffDb.Sql(db, "insert into FuyouDaichoC (No, SyokuinNo, SyokuinName, SyokunenKubun, HifuyousyaName, BirthdayYMD, Zokugara, Nenrei, FuyouTeateUM, TokureiKyufuUM, SyokuCD)"
+                + " values (6, 'S002', '鈴木花子', '1', '春子', '" + (Y - 4) + "/02/02', '長女', 4, '有', '無', 1)");
+            var form = Open(db);
+            try
+            {
+                Assert.Contains("データの取得を終了しました", ClickAnswering(form, "MenuDataGetA_Click"));
+                Assert.Equal(0L, Row(form, "春子").Cells["ZokugaraCD"].Value);
+            }
+            finally { form.Dispose(); }
+        }
     }
 }

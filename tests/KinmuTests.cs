@@ -207,5 +207,42 @@ namespace Tests
             Assert.Equal(new[] { "22", "1", "0:00", "63", "2", "0:00" },
                 new[] { "SyutuNitisu", "NenkyuDay", "NenkyuHour", "SumSyutuNitisu", "SumNenkyuDay", "SumNenkyuHour" }.Select(c => printed[c].ToString()));
         }
+
+        // A staff member whose 勤続年数 is not filled in, after one whose is (issue 33, find 12): 年月追加登録 still adds both.
+        [Fact]
+        public void KinmuAddTakesStaffWithoutKinzokuNensu()
+        {
+            Sql("DbStaff.db", "insert into SyokuinDaichoC (No, SyokuCD, SyokuMei, SyokuinNo, SyokuinName, Syokunenkubun, KinzokuNensu) values"
+                + " (1, 2, '教頭', 'A01', '東　一郎', '1', 25), (2, 3, '教諭', 'B02', '西　二郎', '1', NULL)");
+            Open();
+            var seen = new List<string>();
+            Menu("MenuKinmuAdd_Click", Numbers(("NumYear", 2024), ("NumMonth", 6)), seen.Add);
+            Assert.DoesNotContain(seen, s => s.Contains("データ取得に失敗しました"));
+            Menu("MenuUpdateB_Click", box => box.Close());
+            Assert.Equal(new[] { "A01,2024,6", "B02,2024,6" }, Rows("select SyokuNo, Year, Month from KinmuJyokyoC order by SyokuNo"));
+        }
+
+        // ClsKinmuCData reads the rows as the form writes them, one without 職名コード (issue 33, find 28).
+        [Fact]
+        public void KinmuDataReadsRowWithoutSyokuCD()
+        {
+            Kinmu(2024, 4, "A01");
+            Sql("DbStaff.db", "insert into KinmuJyokyoC (YearWa, Year, Month, No, SyokunenKubun, SyokuNo) values ('', 2024, 4, 2, '1', 'B02')");
+            var seen = new List<string>();
+            var list = Ui.Answer(() => new PrjStaff.Lib.ClsKinmuCData(settings).GetDbData(" order by SyokuNo"), box => box.Close(), seen.Add);
+            Assert.Empty(seen);
+            Assert.Equal(new[] { "2024,4,A01,3", "2024,4,B02,0" }, list.Select(k => string.Join(",", k.strDat[1], k.strDat[2], k.strDat[6], k.strDat[4])));
+        }
+
+        // Two rows read from the table compare without an error (issue 33, find 10).
+        [Fact]
+        public void LoadedKinmuRowsCompare()
+        {
+            Kinmu(2024, 4, "A01");
+            Kinmu(2024, 5, "A01");
+            var list = new PrjStaff.Lib.ClsKinmuCData(settings).GetDbData(" order by Month");
+            Assert.True(list[0].ChkChanged(list[1]));
+            Assert.False(list[0].ChkChanged(list[0]));
+        }
     }
 }

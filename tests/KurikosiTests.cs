@@ -258,5 +258,38 @@ namespace Tests
             Assert.Equal(new[] { (y - 1).ToString(), "35", "15", "20", "40" },
                 new[] { "PreKoyomiYear", "PrePreYearDay", "PrePreUsedDay", "PreKurikosiDay", "PreHonnenUsedDay" }.Select(c => rows.Rows[0][c].ToString()));
         }
+
+        // KurikosiDay as ClsKurikosiCData / ClsKurikosiData read it (column 4 named as each names it): one row with 職名コード, one without.
+        private void KurikosiDay(string col4)
+        {
+            Sql("DbStaff.db", "create table KurikosiDay (SyokunenKubun TEXT, SyokuinNo TEXT, SyokuCD INTEGER, SyokuMei TEXT, " + col4 + " TEXT, SaiyouYMD TEXT,"
+                + " SyokuinName TEXT, KoyomiYear TEXT, KinmuYear TEXT, SaiyouMonth TEXT, PreYearDay TEXT, PreUsedDay TEXT, KurikosiDay TEXT, HonnenUsedDay TEXT,"
+                + " A TEXT, Flg TEXT, PreKoyomiYear TEXT, PrePreYearDay TEXT, PrePreUsedDay TEXT, PreKurikosiDay TEXT, PreHonnenUsedDay TEXT);"
+                + "insert into KurikosiDay (SyokunenKubun, SyokuinNo, SyokuCD, SyokuinName) values ('1', '101', 3, '山田　一郎'), ('1', '102', NULL, '鈴木　花子')");
+        }
+
+        private static string[] NoAndCD(IEnumerable<string[]> rows) => rows.Select(d => d[1] + ":" + d[2]).ToArray();
+
+        // issue 33, find 11
+        [Fact]
+        public void KurikosiCDataReadsRowWithoutSyokuCD()
+        {
+            KurikosiDay("SaiyouWaYMD");
+            var seen = new List<string>();
+            var list = Ui.Answer(() => new PrjStaff.Lib.ClsKurikosiCData(form.appSettings).GetDbData(" order by SyokuinNo"), box => box.Close(), seen.Add);
+            Assert.Empty(seen);
+            Assert.Equal(new[] { "101:3", "102:0" }, NoAndCD(list.Select(k => k.strDat)));
+        }
+
+        // issue 33, find 25
+        [Fact]
+        public void KurikosiDataReadsRowWithoutSyokuCD()
+        {
+            KurikosiDay("SaiyouGengo");
+            var seen = new List<string>();
+            var list = Ui.Answer(() => new PrjStaff.Lib.ClsKurikosiData(form.appSettings).GetDbData(" order by SyokuinNo"), box => box.Close(), seen.Add);
+            Assert.Empty(seen);
+            Assert.Equal(new[] { "101:3", "102:0" }, NoAndCD(list.Select(k => k.strDat)));
+        }
     }
 }

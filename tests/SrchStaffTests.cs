@@ -493,5 +493,20 @@ namespace Tests
             Assert.Contains("データの更新をせずに終了しますか?", seen);
             Assert.False(form.IsDisposed);
         }
+
+        // ClsStaffCData.GetDbDataB (every column, NULLs as stored) on a row with only its key columns (issue 33, find 32):
+        // the row is read, its years are counted and it compares with another.
+        [Fact]
+        public void StaffReadWithNullColumnsCountsYearsAndCompares()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Sql("DbStaff.db", "insert into SyokuinDaichoC (No, SyokuinNo, SyokuinName) values (2, '1002', '鈴木　花子')");
+            var seen = new List<string>();
+            var list = Ui.Answer(() => new PrjStaff.Lib.ClsStaffCData(settings).GetDbDataB(" order by SyokuinNo"), box => box.Close(), seen.Add);
+            Assert.Empty(seen);
+            list[1].CalcYear();
+            Assert.Equal(new[] { "0", "0", "" }, new[] { list[1].strDat[18], list[1].strDat[21], list[1].strDat[6] });
+            Assert.True(list[1].ChkChanged(list[0]));
+        }
     }
 }

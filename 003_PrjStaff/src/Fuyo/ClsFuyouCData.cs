@@ -38,16 +38,16 @@ namespace PrjStaff.Fuyo
 
                 string s = "";
                 s += "Select";
-                s += " ifnull(No,'') as No";                  //連番（Autonumber）
+                s += " ifnull(No,0) as No";                  //連番（Autonumber）
                 s += " ,ifnull(SyokuinName,'') as SyokuinName";
                 s += " ,ifnull(SyokuinNo,'') as SyokuinNo";     //職員No
                 s += " ,ifnull(SyokunenKubun,'') as SyokunenKubun";//職年区分
                 s += " ,ifnull(HifuyousyaName,'') as HifuyousyaName";
                 s += " ,ifnull(BirthdayWago,'') as BirthdayWago";
                 s += " ,ifnull(BirthdayYMD,'') as BirthdayYMD";
-                s += " ,ifnull(ZokugaraCD,'') as ZokugaraCD";
+                s += " ,ifnull(ZokugaraCD,0) as ZokugaraCD";
                 s += " ,ifnull(Zokugara,'') as Zokugara";
-                s += " ,ifnull(Nenrei,'') as Nenrei";
+                s += " ,ifnull(Nenrei,0) as Nenrei";
                 s += " ,ifnull(YoSyoCyuKo,'') as YoSyoCyuKo";
                 s += " ,ifnull(Gakunenn,'') as Gakunenn";
                 s += " ,ifnull(FuyouTeateUM,'') as FuyouTeateUM";
@@ -60,7 +60,7 @@ namespace PrjStaff.Fuyo
                 s += " ,ifnull(SyometuYM,'') as SyometuYM";
                 s += " ,ifnull(SyometuMoney,'') as SyometuMoney";
                 s += " ,ifnull(Flg,'') as Flg";
-                s += " ,ifnull(SyokuCD,'') as SyokuCD";
+                s += " ,ifnull(SyokuCD,0) as SyokuCD";
 
                 s += " From " + strTable;
                 // sWhere is appended directly after the table name, so a non-empty value must
@@ -100,8 +100,7 @@ namespace PrjStaff.Fuyo
                 ClsFuyouC tmp = new ClsFuyouC();
 
                 // No, ZokugaraCD, Nenrei and SyokuCD are read as long, so these columns must hold
-                // integers; a text value, including the '' that ifnull gives for a NULL, makes
-                // Field<long> throw.
+                // integers; ifnull gives 0 for a NULL there, as a '' would make Field<long> throw.
                 tmp.strDat[0] = cDbSql.pTable.Rows[i].Field<long>("No").ToString();
                 tmp.strDat[1] = cDbSql.pTable.Rows[i].Field<string>("SyokuinName");
                 tmp.strDat[2] = cDbSql.pTable.Rows[i].Field<string>("SyokuinNo");

@@ -67,9 +67,9 @@ namespace PrjStaff.Lib
 			strDat[no]=str;
 		}
 		public void Set(string strY,string strM,ClsStaffC obj ){
-			strDat[0] = strY;
-			// Slot 1 gets strY here as well, where the other overload puts strY only in slot 1;
+			// Slot 0 gets the era year of strY, as the caller of the other overload makes it;
 			// slot 3 is left as it was.
+			strDat[0] = new ClsYMD().SeirekiToWareki(strY + "/" + strM + "/01").Split('年')[0];
 			strDat[1] = strY;
 			strDat[2] = strM;
 			
@@ -112,9 +112,9 @@ namespace PrjStaff.Lib
 
 
 		public bool ChkChanged(ClsKinmuC obj){
-			// Both objects need at least 31 non-null slots, or this throws.
+			// Both objects need at least 31 slots, or this throws.
 			for(int i = 0;i<ctMax;i++){
-				if(strDat[i].Equals(obj.strDat[i])==false){
+				if(string.Equals(strDat[i], obj.strDat[i])==false){
 					return true;
 				}
 			}

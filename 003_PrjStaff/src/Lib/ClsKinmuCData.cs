@@ -42,7 +42,7 @@ namespace PrjStaff.Lib
 				strSql += " ,ifnull(Year,'') as Year";
 				strSql += " ,ifnull(Month,'') as Month";
 				strSql += " ,ifnull(No,'') as No";
-				strSql += " ,ifnull(SyokuCD,'') as SyokuCD";
+				strSql += " ,ifnull(SyokuCD,0) as SyokuCD";
 				strSql += " ,ifnull(SyokunenKubun,'') as SyokunenKubun";
 				strSql += " ,ifnull(SyokuNo,'') as SyokuNo";
 				strSql += " ,ifnull(SyokuMei,'') as SyokuMei";
@@ -101,11 +101,12 @@ namespace PrjStaff.Lib
 			ClsKinmuC KinmuCData = new ClsKinmuC();
 			// Slots 0 to 28 follow the SELECT column order; slots 29 and 30 stay null.
 			KinmuCData.strDat[0]= cDbSql.pTable.Rows[j].Field<string>("YearWa");
-			KinmuCData.strDat[1]= cDbSql.pTable.Rows[j].Field<string>("Year");
-			KinmuCData.strDat[2]= cDbSql.pTable.Rows[j].Field<string>("Month");
-			KinmuCData.strDat[3]= cDbSql.pTable.Rows[j].Field<string>("No");
-			// SyokuCD is read as a 64-bit integer, unlike the other columns, so a text value or
-			// the empty-string fallback from ifnull would throw here.
+			// Year, Month and No hold numbers, so they are turned into text rather than read as string.
+			KinmuCData.strDat[1]= cDbSql.pTable.Rows[j]["Year"].ToString();
+			KinmuCData.strDat[2]= cDbSql.pTable.Rows[j]["Month"].ToString();
+			KinmuCData.strDat[3]= cDbSql.pTable.Rows[j]["No"].ToString();
+			// SyokuCD is read as a 64-bit integer, so a text value would throw here; ifnull gives
+			// 0 for a NULL.
 			KinmuCData.strDat[4]= cDbSql.pTable.Rows[j].Field<Int64>("SyokuCD").ToString();
 			KinmuCData.strDat[5]= cDbSql.pTable.Rows[j].Field<string>("SyokunenKubun");
 			KinmuCData.strDat[6]= cDbSql.pTable.Rows[j].Field<string>("SyokuNo");

@@ -113,8 +113,8 @@ namespace PrjStaff.Lib {
             N = DgvDat.Cells.Count;
             for (int i = 0; i < N; i++)
             {
-                // Throws if the grid has more than 30 cells or any cell value is null.
-                strDat[i] = DgvDat.Cells[i].Value.ToString();
+                // Throws if the grid has more than 30 cells; a null cell value gives "".
+                strDat[i] = Convert.ToString(DgvDat.Cells[i].Value);
             }
         }
         /// <summary>

@@ -41,7 +41,7 @@ namespace PrjStaff.Lib {
              // DBNull.
              strSql += " ifnull(SyokunenKubun,'') as SyokunenKubun";
              strSql += " ,ifnull(SyokuinNo,'') as SyokuinNo";
-             strSql += " ,ifnull(SyokuCD,'') as SyokuCD";
+             strSql += " ,ifnull(SyokuCD,0) as SyokuCD";
              strSql += " ,ifnull(SyokuMei,'') as SyokuMei";
              strSql += " ,ifnull(SaiyouGengo,'') as SaiyouGengo";
              strSql += " ,ifnull(SaiyouYMD,'') as SaiyouYMD";
@@ -104,8 +104,8 @@ namespace PrjStaff.Lib {
             ClsKurikosi cls = new ClsKurikosi();
             cls.strDat[0] = cDbSql.pTable.Rows[i].Field<string>("SyokunenKubun");
             cls.strDat[1] = cDbSql.pTable.Rows[i].Field<string>("SyokuinNo");
-            // SyokuCD is read as Int64, so a non-integer stored value, including the '' from
-            // ifnull, makes the cast throw and the whole read returns null.
+            // SyokuCD is read as Int64, so a non-integer stored value makes the cast throw and the
+            // whole read returns null; ifnull gives 0 for a NULL there.
             cls.strDat[2] = cDbSql.pTable.Rows[i].Field<Int64>("SyokuCD").ToString();
             cls.strDat[3] = cDbSql.pTable.Rows[i].Field<string>("SyokuMei");
             cls.strDat[4] = cDbSql.pTable.Rows[i].Field<string>("SaiyouGengo");

@@ -44,11 +44,11 @@ namespace PrjStaff.Lib
                 conn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
 
                 string strSQL = "";
-                // ifnull turns NULL into '' (or '0' for Nenrei), so the reads in SetDataToProperty
-                // get text rather than DBNull.
+                // ifnull turns NULL into '' (or '0' for Nenrei, 0 for the other number columns), so
+                // the reads in SetDataToProperty get text or numbers rather than DBNull.
                 strSQL += "Select";
-                strSQL += " ifnull(No,'') as No";
-                strSQL += " ,ifnull(SyokuCD,'') as SyokuCD";
+                strSQL += " ifnull(No,0) as No";
+                strSQL += " ,ifnull(SyokuCD,0) as SyokuCD";
                 strSQL += " ,ifnull(SyokuMei,'') as SyokuMei";
                 strSQL += " ,ifnull(SyokuinNo,'') as SyokuinNo";
                 strSQL += " ,ifnull(SyokuinName,'') as SyokuinName";
@@ -57,18 +57,18 @@ namespace PrjStaff.Lib
                 strSQL += " ,ifnull(BirthdayWago,'') as BirthdayWago";
                 strSQL += " ,ifnull(BirthdayYMD,'') as BirthdayYMD";
                 strSQL += " ,ifnull(Nenrei, '0' ) as Nenrei";
-                strSQL += " ,ifnull(KyoukaCD,'') as KyoukaCD";
+                strSQL += " ,ifnull(KyoukaCD,0) as KyoukaCD";
                 strSQL += " ,ifnull(TantoKyouka,'') as TantoKyouka";
-                strSQL += " ,ifnull(BunsyouCD,'') as BunsyouCD";
+                strSQL += " ,ifnull(BunsyouCD,0) as BunsyouCD";
                 strSQL += " ,ifnull(Bunsyou,'') as Bunsyou";
                 strSQL += " ,ifnull(KumiJun,'') as KumiJun";
                 strSQL += " ,ifnull(ClassTannin,'') as ClassTannin";
                 strSQL += " ,ifnull(SainenWago,'') as SainenWago";
                 strSQL += " ,ifnull(SainenYMD,'') as SainenYMD";
-                strSQL += " ,ifnull(KinzokuNensu,'') as KinzokuNensu";
+                strSQL += " ,ifnull(KinzokuNensu,0) as KinzokuNensu";
                 strSQL += " ,ifnull(KonenWago,'') as KonenWago";
                 strSQL += " ,ifnull(KonenYMD,'') as KonenYMD";
-                strSQL += " ,ifnull(GenzaiKonensu,'') as GenzaiKonensu";
+                strSQL += " ,ifnull(GenzaiKonensu,0) as GenzaiKonensu";
                 strSQL += " ,ifnull(PostCD,'') as PostCD";
                 strSQL += " ,ifnull(Address,'') as Address";
                 strSQL += " ,ifnull(Tel,'') as Tel";
@@ -79,7 +79,7 @@ namespace PrjStaff.Lib
                 strSQL += " ,ifnull(Flg,'') as Flg";
                 strSQL += " ,ifnull(Groupe,'') as Groupe";
                 strSQL += " ,ifnull(Katei,'') as Katei";
-                strSQL += " ,ifnull(GakkaCD,'') as GakkaCD";
+                strSQL += " ,ifnull(GakkaCD,0) as GakkaCD";
                 strSQL += " ,ifnull(Gakka,'') as Gakka";
                 strSQL += " ,ifnull(Gakunen,'') as Gakunen";
                 strSQL += " ,ifnull(Class,'') as Class";
@@ -99,7 +99,7 @@ namespace PrjStaff.Lib
                 strSQL += " ,ifnull(PrintFlg4,'') as PrintFlg4";
                 strSQL += " ,ifnull(PrintFlg5,'') as PrintFlg5";
                 strSQL += " ,ifnull(KinmuJyokyoFlg,'') as KinmuJyokyoFlg";
-                strSQL += " ,ifnull(KateiCD,'') as KateiCD";
+                strSQL += " ,ifnull(KateiCD,0) as KateiCD";
                 strSQL += " From " + strTable;
                 // sWhere is appended unchanged, so it must begin with a space, e.g. " Where No =
                 // 1"; an empty string reads every row.
@@ -124,7 +124,8 @@ namespace PrjStaff.Lib
             }
         }
         /// <summary>
-        /// Same as GetDbData but selects every column without the ifnull defaults.
+        /// Same as GetDbData but selects every column without the ifnull defaults; a NULL column
+        /// is read as "".
         /// </summary>
         public List<ClsStaffC> GetDbDataB(string sWhere = "")
         {
@@ -144,6 +145,13 @@ namespace PrjStaff.Lib
                     cDbSql = new ClsDbSql(strSQL);
                     cDbSql.pConn = conn;
                     cDbSql.read();
+                    foreach (DataRow dr in cDbSql.pTable.Rows)
+                    {
+                        foreach (DataColumn dc in cDbSql.pTable.Columns)
+                        {
+                            if (dc.DataType == typeof(string) && dr.IsNull(dc)) dr[dc] = "";
+                        }
+                    }
 
                     //変数に取得
                     return SetDataToProperty();
@@ -202,8 +210,7 @@ namespace PrjStaff.Lib
                 cDat.strDat[15] = cDbSql.pTable.Rows[i].Field<string>("ClassTannin");
                 cDat.strDat[16] = cDbSql.pTable.Rows[i].Field<string>("SainenWago");
                 cDat.strDat[17] = cDbSql.pTable.Rows[i].Field<string>("SainenYMD");
-                // KinzokuNensu is read as Int64, so this column must hold an integer.
-                cDat.strDat[18] = cDbSql.pTable.Rows[i].Field<Int64>("KinzokuNensu").ToString();
+                cDat.strDat[18] = cDbSql.pTable.Rows[i]["KinzokuNensu"].ToString();
                 cDat.strDat[19] = cDbSql.pTable.Rows[i].Field<string>("KonenWago");
                 cDat.strDat[20] = cDbSql.pTable.Rows[i].Field<string>("KonenYMD");
                 cDat.strDat[21] = cDbSql.pTable.Rows[i]["GenzaiKonensu"].ToString();
@@ -508,9 +515,8 @@ namespace PrjStaff.Lib
             // Starts at 1, so a difference only in No (index 0) does not count as a change.
             for (int i = 1; i < max; i++)
             {
-                // obj must have at least as many entries as this record and no null in them, or
-                // the comparison throws.
-                if (!strDat[i].Equals(obj.strDat[i])) return true;
+                // obj must have at least as many entries as this record, or the comparison throws.
+                if (!string.Equals(strDat[i], obj.strDat[i])) return true;
             }
 
             return false;//未検出
