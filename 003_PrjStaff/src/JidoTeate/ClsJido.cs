@@ -175,9 +175,9 @@ namespace PrjStaff.JidoTeate
             Int32 iTargetYear = ClsValue.StrToInt(strYear);
             DateTime dtNow = DateTime.Today;
             Int32 iTargetMonth = dtNow.Month;
-            Int32 iTargetDay = dtNow.Day;
-            // Today's month and day carried into the target year. February 29 in a non-leap year
-            // makes this parse throw.
+            // Today's month and day carried into the target year; February 29 becomes February 28
+            // in a non-leap year.
+            Int32 iTargetDay = Math.Min(dtNow.Day, DateTime.DaysInMonth(iTargetYear, iTargetMonth));
             DateTime ymdOld = DateTime.Parse(iTargetYear.ToString() + "/"
                                             + iTargetMonth + "/" + iTargetDay);
             int iMax = obYmd.GetElapsedYears(ymd, ymdOld);
