@@ -295,5 +295,48 @@ namespace Tests
             }
             finally { form.Dispose(); }
         }
+
+        // The year before holds all three of 山田's children, this year only two (issue 33, find 8): after ▼ the third is 第3子以降.
+        [Fact]
+        public void YearDownCalculatesWithThatYearsThirdChild()
+        {
+            string db = NewDb("二郎", "三子");
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            {
+                conn.Open();
+                foreach (string name in new[] { "一郎", "二郎", "三子" }) InsertJido(conn, Y - 1, name, 0);
+            }
+            var form = Open(db);
+            try
+            {
+                ClickAnswering(form, "MenuNedoDown_Click");
+                Select(form, "三子");
+                ClickAnswering(form, "MenuCalcA_Click");
+                Assert.Equal("同上第3子以降", Row(form, "三子").Cells["Etc"].Value);
+                Assert.All(Months(Row(form, "三子")), m => Assert.Equal(30000, m));
+            }
+            finally { form.Dispose(); }
+        }
+
+        // An edit not yet saved, then ▼ (issue 33, find 24): the user is asked, and Cancel keeps the year and the edit.
+        [Fact]
+        public void YearChangeAsksBeforeDroppingAnEdit()
+        {
+            string db = NewDb("一郎");
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            {
+                conn.Open();
+                InsertJido(conn, Y - 1, "二郎", 0);
+            }
+            var form = Open(db);
+            try
+            {
+                Row(form, "一郎").Cells["Month03"].Value = 7777;
+                string seen = ClickAnswering(form, "MenuNedoDown_Click", DialogResult.Cancel);
+                Assert.Contains("データの更新をせずに年度を変更しますか?", seen);
+                Assert.Equal(7777L, Convert.ToInt64(Row(form, "一郎").Cells["Month03"].Value));
+            }
+            finally { form.Dispose(); }
+        }
     }
 }

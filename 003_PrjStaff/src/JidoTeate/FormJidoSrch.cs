@@ -992,7 +992,8 @@ namespace PrjStaff.JidoTeate
                 ChkDataGridView();
             }
             // The groups are rebuilt from the grid after every sync so that ChkNo3More in Calc
-            // sees the rows added or changed here. Load builds them the same way.
+            // sees the rows added or changed here. Load and the year buttons build them the same
+            // way.
             cJidoList.Clear();
             cJidoList.Set(dataGridViewEx2);
             cGroupList = cJidoList.GetGroup();
@@ -1032,6 +1033,13 @@ namespace PrjStaff.JidoTeate
         /// <param name="e"></param>
         private void MenuNedoDown_Click(object sender, EventArgs e)
         {
+            // Changes not yet saved are lost with the year's table, so the user is asked first,
+            // as on 終了.
+            dataGridViewEx2.EndEdit();
+            if (ChkRow(true) > 0 && MessageBox.Show("データの更新をせずに年度を変更しますか?", "確認", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
             // The label loses "年度" and gains "年" and "04月02日" before conversion to a Western date.
             // After the year changes, the label is rebuilt from the new Western date rather than
             // by editing the era text.
@@ -1050,6 +1058,12 @@ namespace PrjStaff.JidoTeate
             // This runs after the AcceptChanges in SetJido, so its corrections are pending changes
             // for the new year.
             ChkDataGridView();
+            // The third-child groups are rebuilt from the new year's rows, as Load builds them.
+            cJidoList.Clear();
+            cJidoList.Set(dataGridViewEx2);
+            cGroupList = cJidoList.GetGroup();
+            cGroupList = cGroupList.Get3MoreJido();
+            No3List = cGroupList.GetNo3More();
         }
 
         /// <summary>
@@ -1059,6 +1073,11 @@ namespace PrjStaff.JidoTeate
         /// <param name="e"></param>
         private void MenuNendoUp_Click(object sender, EventArgs e)
         {
+            dataGridViewEx2.EndEdit();
+            if (ChkRow(true) > 0 && MessageBox.Show("データの更新をせずに年度を変更しますか?", "確認", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
             string strWYear = statusStrip1.Items[2].Text.Replace("年度", "年") + "04月02日";
             string Day = cYmdC.WarekiToSeirekiStr(strWYear);
             string[] strBuff = Day.Split('/');
@@ -1071,6 +1090,11 @@ namespace PrjStaff.JidoTeate
             string strWareki = Year.ToString("0000");
             SetJido(strWareki);
             ChkDataGridView();
+            cJidoList.Clear();
+            cJidoList.Set(dataGridViewEx2);
+            cGroupList = cJidoList.GetGroup();
+            cGroupList = cGroupList.Get3MoreJido();
+            No3List = cGroupList.GetNo3More();
         }
 
         private DataGridViewRow Calc(DataGridViewRow dRow)
