@@ -279,5 +279,64 @@ namespace Tests
             }
             finally { form.Dispose(); }
         }
+
+        // A 扶養台帳 row without 続柄コード after rows that have one (issue 33, find 23): the form opens and データ取得 takes the child in.
+        [Fact]
+        public void DependentWithoutZokugaraCodeIsRead()
+        {
+            string db = NewDb("一郎");
+            StaffDb.Sql(db, "insert into FuyouDaichoC (No, SyokuinNo, SyokuinName, SyokunenKubun, HifuyousyaName, BirthdayYMD, Zokugara, Nenrei, FuyouTeateUM, TokureiKyufuUM, SyokuCD)"
+                + " values (6, 'S002', '鈴木花子', '1', '春子', '" + (Y - 4) + "/02/02', '長女', 4, '有', '無', 1)");
+            var form = Open(db);
+            try
+            {
+                Assert.Contains("データの取得を終了しました", ClickAnswering(form, "MenuDataGetA_Click"));
+                Assert.Equal(0L, Row(form, "春子").Cells["ZokugaraCD"].Value);
+            }
+            finally { form.Dispose(); }
+        }
+
+        // The year before holds all three of 山田's children, this year only two (issue 33, find 8): after ▼ the third is 第3子以降.
+        [Fact]
+        public void YearDownCalculatesWithThatYearsThirdChild()
+        {
+            string db = NewDb("二郎", "三子");
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            {
+                conn.Open();
+                foreach (string name in new[] { "一郎", "二郎", "三子" }) InsertJido(conn, Y - 1, name, 0);
+            }
+            var form = Open(db);
+            try
+            {
+                ClickAnswering(form, "MenuNedoDown_Click");
+                Select(form, "三子");
+                ClickAnswering(form, "MenuCalcA_Click");
+                Assert.Equal("同上第3子以降", Row(form, "三子").Cells["Etc"].Value);
+                Assert.All(Months(Row(form, "三子")), m => Assert.Equal(30000, m));
+            }
+            finally { form.Dispose(); }
+        }
+
+        // An edit not yet saved, then ▼ (issue 33, find 24): the user is asked, and Cancel keeps the year and the edit.
+        [Fact]
+        public void YearChangeAsksBeforeDroppingAnEdit()
+        {
+            string db = NewDb("一郎");
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            {
+                conn.Open();
+                InsertJido(conn, Y - 1, "二郎", 0);
+            }
+            var form = Open(db);
+            try
+            {
+                Row(form, "一郎").Cells["Month03"].Value = 7777;
+                string seen = ClickAnswering(form, "MenuNedoDown_Click", DialogResult.Cancel);
+                Assert.Contains("データの更新をせずに年度を変更しますか?", seen);
+                Assert.Equal(7777L, Convert.ToInt64(Row(form, "一郎").Cells["Month03"].Value));
+            }
+            finally { form.Dispose(); }
+        }
     }
 }
