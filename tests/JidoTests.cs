@@ -338,5 +338,20 @@ namespace Tests
             }
             finally { form.Dispose(); }
         }
+
+        // Saved rows while 扶養台帳 is empty: the form opens and lists them as missing from the register.
+        [Fact]
+        public void OpensWithSavedRowsWhenFuyoIsEmpty()
+        {
+            string db = NewDb("一郎");
+            StaffDb.Sql(db, "delete from FuyouDaichoC");
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(db), "bin")).FullName;
+            File.WriteAllText(Path.Combine(bin, "NotePad.exe"), "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "NotePad.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            File.Delete("ErrList.csv");
+            Open(db).Dispose();
+            Assert.Equal(new[] { "扶養者リストにないデータが見つかりました", "No= S001,職員名=山田太郎, 扶養者=一郎" }, File.ReadAllLines("ErrList.csv"));
+        }
     }
 }

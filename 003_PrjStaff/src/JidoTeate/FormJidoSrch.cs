@@ -100,7 +100,7 @@ namespace PrjStaff.JidoTeate
         {
             // 扶養者リストを取得
             ClsFuyouCData cFC = new ClsFuyouCData(appSettings);
-            List<ClsFuyouC> DataList = cFC.GetDbData("");
+            List<ClsFuyouC> DataList = cFC.GetDbData("") ?? new List<ClsFuyouC>();
             ArrayList l = new ArrayList();
             foreach (DataRow dr in dtDtTableJido.Rows)
             {
