@@ -493,5 +493,36 @@ namespace Tests
             Assert.Contains("データの更新をせずに終了しますか?", seen);
             Assert.False(form.IsDisposed);
         }
+
+        // A row the database refuses (here a staff number it holds already) is kept to be saved: once its number is put right, the next save writes it.
+        [Fact]
+        public void RowTheDatabaseRefusedIsSavedOnceCorrected()
+        {
+            Staff("1001", "山田　一郎", 40);
+            Sql("DbStaff.db", "create unique index StaffNo on SyokuinDaichoC (SyokuinNo)");
+            // Error.Tmp is opened with Notepad: a stand-in that does nothing.
+            string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
+            File.WriteAllText(Path.Combine(bin, "NotePad.Exe"), "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "NotePad.Exe")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+            try
+            {
+                Open();
+                string csv = Path.Combine(dir, "staff.csv");
+                Menu("MenuCsvSave_Click", FileThenClose(csv));
+                Menu("MenuCsvLoad_Click", FileThenClose(csv));
+                Assert.Contains("更新なし", Menu("MenuUpdateB_Click"));
+
+                Type(1, "SyokuinNo", "1002");
+                Key(Keys.Tab);
+                Assert.Contains("1件登録しました", Menu("MenuUpdateB_Click"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(new[] { "山田　一郎", "山田　一郎" }, Names());
+        }
     }
 }

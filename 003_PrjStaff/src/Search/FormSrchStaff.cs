@@ -41,6 +41,8 @@ namespace PrjStaff.Search
                 cDbSql.pConn = Conn;
 
                 ArrayList arrData = new ArrayList();
+                // The rows whose database call failed; they are not accepted after the loop.
+                ArrayList arrErrRow = new ArrayList();
                 // ifI counts deletions, ifA insertions and ifU updates. Each one adds up the value
                 // returned by the cDbSql calls, not the number of rows.
                 decimal ifI = 0;
@@ -58,6 +60,7 @@ namespace PrjStaff.Search
                 {
                     string val = "";
                     arrData.Clear();
+                    int nErr = cDbSql.ErrList.Count;
                     int Colcnt = dtDtTable.Columns.Count;
 
                     for (int jj = 0; jj < Colcnt; jj++)
@@ -400,6 +403,11 @@ namespace PrjStaff.Search
                         ifI += ret;
                     }
 
+                    if (cDbSql.ErrList.Count > nErr)
+                    {
+                        arrErrRow.Add(dtDtTable.Rows[ii]);
+                    }
+
                     // Shows progress as a zero-based index out of the total, e.g. 0/5 through 4/5.
                     // Update() repaints the strip during this blocking loop.
                     statusStrip1.Items[9].Text = string.Format("データ更新中{0}/{1}", ii, rCnt);
@@ -432,10 +440,16 @@ namespace PrjStaff.Search
 
                 MessageBox.Show(saveCsv, "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                // AcceptChanges runs even when some rows failed. Failed rows are marked Unchanged
-                // too, so they will not be tried again on the next save; their errors survive only
-                // in Error.Tmp and the log.
-                dtDtTable.AcceptChanges();
+                // Only the rows that were written are accepted (from the last, as an accepted
+                // Deleted row leaves the table). A failed row keeps its Added, Modified or Deleted
+                // state, so the next save tries it again; its error is shown in Error.Tmp and the log.
+                for (int ii = rCnt - 1; ii >= 0; ii--)
+                {
+                    if (!arrErrRow.Contains(dtDtTable.Rows[ii]))
+                    {
+                        dtDtTable.Rows[ii].AcceptChanges();
+                    }
+                }
                 // エラーがあればエラーを表示
                 if (cDbSql.ErrList.Count > 0)
                 {
@@ -449,8 +463,8 @@ namespace PrjStaff.Search
                 }
 
             }
-            // Called after the connection is disposed. It recounts pending changes, which should
-            // be zero after AcceptChanges.
+            // Called after the connection is disposed. It recounts pending changes, which are
+            // only the failed rows after the accepts above.
             SetChkData();
         }
 
