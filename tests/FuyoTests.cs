@@ -253,5 +253,20 @@ namespace Tests
                 Assert.True(f.Visible);
             }
         }
+
+        // A dependent with no 年齢 (nor 続柄CD) is saved with the cell typed, its empty numbers kept empty.
+        [Fact]
+        public void DependentWithEmptyNumbersIsSaved()
+        {
+            Sql(Db, "update FuyouDaichoC set Nenrei = null, ZokugaraCD = null where HifuyousyaName = '山田 一郎'");
+            using (var f = Open())
+            {
+                var grid = Grid(f);
+                Type(grid, 0, 11, "3年");
+                Assert.True(grid.EndEdit());
+                Assert.Contains("1件更新しました。 \n", AnswerAll(() => Call(f, "MenuUpdateB_Click", f, EventArgs.Empty)).Single());
+            }
+            Assert.Equal("3年//", Sql(Db, "select Gakunenn || '/' || ifnull(Nenrei, '') || '/' || ifnull(ZokugaraCD, '') from FuyouDaichoC where HifuyousyaName = '山田 一郎'"));
+        }
     }
 }

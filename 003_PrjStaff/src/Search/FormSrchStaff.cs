@@ -166,9 +166,8 @@ namespace PrjStaff.Search
                             {
                                 switch (jj)
                                 {
-                                    // Dependant numeric columns have no try/catch here, so a null
-                                    // in one of them makes Field<long> throw and stops the whole
-                                    // save partway through.
+                                    // An empty dependant numeric column is passed as null, so it
+                                    // is saved empty.
                                     case 0:
                                     case 7:
                                     case 9:
@@ -178,7 +177,7 @@ namespace PrjStaff.Search
                                             val = "";
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     // Columns 2 and 4 keep their Original value on a deleted
                                     // dependant row, so they carry the delete key.
@@ -238,7 +237,7 @@ namespace PrjStaff.Search
                                             val = dtDtTable.Rows[ii][jj, DataRowVersion.Original].ToString();
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     case 3:
                                     case 4:
@@ -247,7 +246,7 @@ namespace PrjStaff.Search
                                             val = "";
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     case 6:
                                         if (dtDtTable.Rows[ii].RowState == DataRowState.Deleted)
@@ -317,7 +316,7 @@ namespace PrjStaff.Search
                                             val = "";
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     default:
                                         if (dtDtTable.Rows[ii].RowState == DataRowState.Deleted)
@@ -949,7 +948,7 @@ namespace PrjStaff.Search
                                 switch (jj)
                                 {
                                     case 0:
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii][jj].ToString();
                                         break;
                                     case 7:
                                     case 9:
