@@ -258,5 +258,24 @@ namespace Tests
             Assert.Equal(new[] { (y - 1).ToString(), "35", "15", "20", "40" },
                 new[] { "PreKoyomiYear", "PrePreYearDay", "PrePreUsedDay", "PreKurikosiDay", "PreHonnenUsedDay" }.Select(c => rows.Rows[0][c].ToString()));
         }
+
+        // A row with no 氏名 in the table: what is typed in another row is saved.
+        [Fact]
+        public void RowWithoutNameLetsTheOthersBeSaved()
+        {
+            Kuri("101", "", y, "20", "", "", "");
+            Kuri("102", "佐藤　花子", y, "20", "", "", "");
+            Sql("DbStaff.db", "update KurikosiDayC set SyokuinName = null where SyokuinNo = '101'");
+            Reload();
+
+            Grid.CurrentCell = Row("102", y).Cells["A"];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = "x";
+            Grid.NotifyCurrentCellDirty(true);
+            Grid.CurrentCell = Row("102", y).Cells["Flg"];
+
+            Assert.Contains("1件更新しました", Menu("MenuUpdateB_Click"));
+            Assert.Equal("x", Sql("DbStaff.db", "select A from KurikosiDayC where SyokuinNo = '102'").Rows[0][0]);
+        }
     }
 }

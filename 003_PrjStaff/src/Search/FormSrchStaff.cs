@@ -306,7 +306,7 @@ namespace PrjStaff.Search
                                             break;
                                         }
                                         {
-                                            val = dtDtTable.Rows[ii].Field<string>(jj).ToString();
+                                            val = dtDtTable.Rows[ii].Field<string>(jj);
                                             break;
                                         }
                                     case 2:
