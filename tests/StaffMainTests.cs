@@ -245,5 +245,28 @@ namespace Tests
             for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
             Assert.Equal("ConvertLog.txt", File.ReadAllText(opened).Trim());
         }
+
+        // A table written with CSVデータ出力 and read back with CSVデータ入力 gives every row.
+        [Fact]
+        public void MasterCsvWrittenThenReadGivesEveryRow()
+        {
+            string db = NewDb("insert into Gakka values (1, '普通科'); insert into Gakka values (2, '商業科');");
+            string csv = Path.Combine(Path.GetDirectoryName(db), "gakka.csv");
+            using (var f = new FormMaster { TableNo = 1, strDataSource = db, cLog = Log() })
+            {
+                f.Show();
+                Ui.Answer(() => Call(f, "MenuCsvSave_Click", f, EventArgs.Empty), box =>
+                {
+                    All(box).OfType<ComboBox>().First(c => c.Text == "*.csv").Text = csv;
+                    Press(box, "Save");
+                });
+            }
+            using (var f = new FormMaster { TableNo = 1, strDataSource = NewDb(), cLog = Log() })
+            {
+                f.Show();
+                Ui.Answer(() => Call(f, "MenuCsvLoad_Click", f, EventArgs.Empty), box => ChooseFile(box, csv));
+                Assert.Equal(new[] { "普通科", "商業科" }, Field<System.Data.DataTable>(f, "dtTable").Rows.Cast<System.Data.DataRow>().Select(r => r["Name"]));
+            }
+        }
     }
 }

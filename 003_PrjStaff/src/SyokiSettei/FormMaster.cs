@@ -250,10 +250,16 @@ namespace PrjStaff.SyokiSettei {
         // ファイル書込
         ArrayList arrList = new ArrayList();
         String strBuff = "";
+        // The first line names the columns: MenuCsvLoad_Click skips it as the header.
+        arrList.Add(string.Join(",", dtTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
         foreach (DataRow row in dtTable.Rows) {
+          // A row deleted but not yet saved has no values to write.
+          if (row.RowState == DataRowState.Deleted) {
+            continue;
+          }
           object[] objItems = row.ItemArray;
           strBuff = "";
-          // One line per row, with no header line and values joined by plain commas.
+          // One line per row after the header, values joined by plain commas.
           strBuff = string.Join(",", objItems);
           arrList.Add(strBuff);
         }
