@@ -272,12 +272,18 @@ namespace PrjStaff.Search
 			{
 				foreach (DataGridViewRow dr in dataGridViewEx1.Rows)
 				{
-					dataGridViewEx2.Rows.Add(dr);
+					// A row belongs to one grid only, so a copy with the cell values is added.
+					DataGridViewRow row = (DataGridViewRow)dr.Clone();
+					for (int i = 0; i < dr.Cells.Count; i++)
+					{
+						row.Cells[i].Value = dr.Cells[i].Value;
+					}
+					dataGridViewEx2.Rows.Add(row);
 				}
 
 				foreach (DataGridViewRow dr in dataGridViewEx2.Rows)
 				{
-					if (dr.Cells["SyokuMei"].ToString().Equals("事務長"))
+					if (Convert.ToString(dr.Cells["SyokuMei"].Value).Equals("事務長"))
 					{
 						dr.Cells["SyokuCD"].Value = dJimucyo;
 					}
