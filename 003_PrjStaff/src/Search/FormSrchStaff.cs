@@ -5,6 +5,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Windows.Forms;
 using static RenvaRel.SYS.ClsSystem;
 using static RenvaRel.SYS.ClsValue;
@@ -641,8 +642,13 @@ namespace PrjStaff.Search
                case 14:
                     // Column 14 takes one decimal place. The input is accepted when, formatted to
                     // one decimal, it matches the version after strValC. "1.0" is then stored as
-                    // "1" and "0" as an empty cell.
+                    // "1" and "0" as an empty cell. Text that is not a number is rejected.
                     strIn = row.Cells[ColumnIndex].FormattedValue.ToString();
+                    if (strIn.Length > 0 && !double.TryParse(strIn, NumberStyles.Float, CultureInfo.InvariantCulture, out dCnv))
+                    {
+                        RetVal = false;
+                        break;
+                    }
                     strCnv = strValC(strIn);
                     dCnv = StrToDouble(strCnv);
                     strRt = dCnv.ToString("0.0");
@@ -692,9 +698,14 @@ namespace PrjStaff.Search
                 case 22:
                     // Columns 15 and 22 accept quarter steps. The value is truncated toward zero
                     // to a multiple of 0.25: 1.30 gives 1.25, so the compare fails and the input
-                    // is rejected, while 1.50 is kept and stored as "1.5". Values that do not
-                    // parse probably become 0.00 and pass as empty.
+                    // is rejected, while 1.50 is kept and stored as "1.5". Text that is not a
+                    // number is rejected here, as it would read 0.00 and pass as empty.
                     strIn = row.Cells[ColumnIndex].FormattedValue.ToString();
+                    if (strIn.Length > 0 && !double.TryParse(strIn, NumberStyles.Float, CultureInfo.InvariantCulture, out dCnv))
+                    {
+                        RetVal = false;
+                        break;
+                    }
                     strIn = StrToDouble(strIn).ToString("0.00");
                     dCnv = StrToDouble(strIn);
                     dCnv = ((int)(dCnv / 0.25))* 0.25;
@@ -1023,8 +1034,8 @@ namespace PrjStaff.Search
                                 }
                             }
                             // One differing column is enough, so the loop breaks on the first
-                            // mismatch.
-                            if (!org.Equals(val))
+                            // mismatch. An empty text column reads null now and "" as Original.
+                            if (!org.Equals(val ?? ""))
                             {
                                 iDif++;
                                 break;
@@ -1195,9 +1206,8 @@ namespace PrjStaff.Search
             {
                 ArrayList dList = dataGridViewEx1.GetData();
                 PutStringData(saveFileDialog1.FileName, dList);
+                MessageBox.Show("データ書出　終了");
             }
-            // Shown even when the dialog was cancelled.
-            MessageBox.Show("データ書出　終了");
         }
 
         private void MenuCsv_Click(object sender, EventArgs e)
