@@ -291,5 +291,24 @@ namespace Tests
             Assert.Empty(seen);
             Assert.Equal(new[] { "101:3", "102:0" }, NoAndCD(list.Select(k => k.strDat)));
         }
+
+        // A row with no 氏名 in the table: what is typed in another row is saved.
+        [Fact]
+        public void RowWithoutNameLetsTheOthersBeSaved()
+        {
+            Kuri("101", "", y, "20", "", "", "");
+            Kuri("102", "佐藤　花子", y, "20", "", "", "");
+            Sql("DbStaff.db", "update KurikosiDayC set SyokuinName = null where SyokuinNo = '101'");
+            Reload();
+
+            Grid.CurrentCell = Row("102", y).Cells["A"];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = "x";
+            Grid.NotifyCurrentCellDirty(true);
+            Grid.CurrentCell = Row("102", y).Cells["Flg"];
+
+            Assert.Contains("1件更新しました", Menu("MenuUpdateB_Click"));
+            Assert.Equal("x", Sql("DbStaff.db", "select A from KurikosiDayC where SyokuinNo = '102'").Rows[0][0]);
+        }
     }
 }

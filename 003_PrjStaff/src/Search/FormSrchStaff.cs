@@ -5,6 +5,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Windows.Forms;
 using static RenvaRel.SYS.ClsSystem;
 using static RenvaRel.SYS.ClsValue;
@@ -41,6 +42,8 @@ namespace PrjStaff.Search
                 cDbSql.pConn = Conn;
 
                 ArrayList arrData = new ArrayList();
+                // The rows whose database call failed; they are not accepted after the loop.
+                ArrayList arrErrRow = new ArrayList();
                 // ifI counts deletions, ifA insertions and ifU updates. Each one adds up the value
                 // returned by the cDbSql calls, not the number of rows.
                 decimal ifI = 0;
@@ -58,6 +61,7 @@ namespace PrjStaff.Search
                 {
                     string val = "";
                     arrData.Clear();
+                    int nErr = cDbSql.ErrList.Count;
                     int Colcnt = dtDtTable.Columns.Count;
 
                     for (int jj = 0; jj < Colcnt; jj++)
@@ -163,9 +167,8 @@ namespace PrjStaff.Search
                             {
                                 switch (jj)
                                 {
-                                    // Dependant numeric columns have no try/catch here, so a null
-                                    // in one of them makes Field<long> throw and stops the whole
-                                    // save partway through.
+                                    // An empty dependant numeric column is passed as null, so it
+                                    // is saved empty.
                                     case 0:
                                     case 7:
                                     case 9:
@@ -175,7 +178,7 @@ namespace PrjStaff.Search
                                             val = "";
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     // Columns 2 and 4 keep their Original value on a deleted
                                     // dependant row, so they carry the delete key.
@@ -235,7 +238,7 @@ namespace PrjStaff.Search
                                             val = dtDtTable.Rows[ii][jj, DataRowVersion.Original].ToString();
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     case 3:
                                     case 4:
@@ -244,7 +247,7 @@ namespace PrjStaff.Search
                                             val = "";
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     case 6:
                                         if (dtDtTable.Rows[ii].RowState == DataRowState.Deleted)
@@ -304,7 +307,7 @@ namespace PrjStaff.Search
                                             break;
                                         }
                                         {
-                                            val = dtDtTable.Rows[ii].Field<string>(jj).ToString();
+                                            val = dtDtTable.Rows[ii].Field<string>(jj);
                                             break;
                                         }
                                     case 2:
@@ -314,7 +317,7 @@ namespace PrjStaff.Search
                                             val = "";
                                             break;
                                         }
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii].Field<long?>(jj)?.ToString();
                                         break;
                                     default:
                                         if (dtDtTable.Rows[ii].RowState == DataRowState.Deleted)
@@ -400,6 +403,11 @@ namespace PrjStaff.Search
                         ifI += ret;
                     }
 
+                    if (cDbSql.ErrList.Count > nErr)
+                    {
+                        arrErrRow.Add(dtDtTable.Rows[ii]);
+                    }
+
                     // Shows progress as a zero-based index out of the total, e.g. 0/5 through 4/5.
                     // Update() repaints the strip during this blocking loop.
                     statusStrip1.Items[9].Text = string.Format("データ更新中{0}/{1}", ii, rCnt);
@@ -432,10 +440,16 @@ namespace PrjStaff.Search
 
                 MessageBox.Show(saveCsv, "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                // AcceptChanges runs even when some rows failed. Failed rows are marked Unchanged
-                // too, so they will not be tried again on the next save; their errors survive only
-                // in Error.Tmp and the log.
-                dtDtTable.AcceptChanges();
+                // Only the rows that were written are accepted (from the last, as an accepted
+                // Deleted row leaves the table). A failed row keeps its Added, Modified or Deleted
+                // state, so the next save tries it again; its error is shown in Error.Tmp and the log.
+                for (int ii = rCnt - 1; ii >= 0; ii--)
+                {
+                    if (!arrErrRow.Contains(dtDtTable.Rows[ii]))
+                    {
+                        dtDtTable.Rows[ii].AcceptChanges();
+                    }
+                }
                 // エラーがあればエラーを表示
                 if (cDbSql.ErrList.Count > 0)
                 {
@@ -449,8 +463,8 @@ namespace PrjStaff.Search
                 }
 
             }
-            // Called after the connection is disposed. It recounts pending changes, which should
-            // be zero after AcceptChanges.
+            // Called after the connection is disposed. It recounts pending changes, which are
+            // only the failed rows after the accepts above.
             SetChkData();
         }
 
@@ -628,8 +642,13 @@ namespace PrjStaff.Search
                case 14:
                     // Column 14 takes one decimal place. The input is accepted when, formatted to
                     // one decimal, it matches the version after strValC. "1.0" is then stored as
-                    // "1" and "0" as an empty cell.
+                    // "1" and "0" as an empty cell. Text that is not a number is rejected.
                     strIn = row.Cells[ColumnIndex].FormattedValue.ToString();
+                    if (strIn.Length > 0 && !double.TryParse(strIn, NumberStyles.Float, CultureInfo.InvariantCulture, out dCnv))
+                    {
+                        RetVal = false;
+                        break;
+                    }
                     strCnv = strValC(strIn);
                     dCnv = StrToDouble(strCnv);
                     strRt = dCnv.ToString("0.0");
@@ -679,9 +698,14 @@ namespace PrjStaff.Search
                 case 22:
                     // Columns 15 and 22 accept quarter steps. The value is truncated toward zero
                     // to a multiple of 0.25: 1.30 gives 1.25, so the compare fails and the input
-                    // is rejected, while 1.50 is kept and stored as "1.5". Values that do not
-                    // parse probably become 0.00 and pass as empty.
+                    // is rejected, while 1.50 is kept and stored as "1.5". Text that is not a
+                    // number is rejected here, as it would read 0.00 and pass as empty.
                     strIn = row.Cells[ColumnIndex].FormattedValue.ToString();
+                    if (strIn.Length > 0 && !double.TryParse(strIn, NumberStyles.Float, CultureInfo.InvariantCulture, out dCnv))
+                    {
+                        RetVal = false;
+                        break;
+                    }
                     strIn = StrToDouble(strIn).ToString("0.00");
                     dCnv = StrToDouble(strIn);
                     dCnv = ((int)(dCnv / 0.25))* 0.25;
@@ -935,7 +959,7 @@ namespace PrjStaff.Search
                                 switch (jj)
                                 {
                                     case 0:
-                                        val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                        val = dtDtTable.Rows[ii][jj].ToString();
                                         break;
                                     case 7:
                                     case 9:
@@ -1010,8 +1034,8 @@ namespace PrjStaff.Search
                                 }
                             }
                             // One differing column is enough, so the loop breaks on the first
-                            // mismatch.
-                            if (!org.Equals(val))
+                            // mismatch. An empty text column reads null now and "" as Original.
+                            if (!org.Equals(val ?? ""))
                             {
                                 iDif++;
                                 break;
@@ -1182,9 +1206,8 @@ namespace PrjStaff.Search
             {
                 ArrayList dList = dataGridViewEx1.GetData();
                 PutStringData(saveFileDialog1.FileName, dList);
+                MessageBox.Show("データ書出　終了");
             }
-            // Shown even when the dialog was cancelled.
-            MessageBox.Show("データ書出　終了");
         }
 
         private void MenuCsv_Click(object sender, EventArgs e)
