@@ -453,6 +453,8 @@ namespace Tests
         {
             Staff("1001", "山田　一郎", 40);
             Staff("1002", "佐藤　花子", 30);
+            // A number cell left empty is written as an empty field and read back in.
+            Sql("DbStaff.db", "update SyokuinDaichoC set KyoukaCD = null where SyokuinNo = '1002'");
             Open();
             string csv = Path.Combine(dir, "staff.csv");
             Menu("MenuCsvSave_Click", FileThenClose(csv));

@@ -1122,7 +1122,7 @@ namespace PrjStaff.Search
 
                         int tRc = dtRow.ItemArray.Length;
                         // The trailing CheckBox column is left at its default and never copied
-                        // from the parsed fields.
+                        // from the parsed fields. An empty field goes into a number column as DBNull.
                         int mRc = tRc - 1;
                         int aCnt = ary.Length;
 
@@ -1132,7 +1132,7 @@ namespace PrjStaff.Search
                             uSt.Set(ary);
                             for (int ii = 0; ii < mRc; ii++)
                         {
-                            dtRow[ii] = uSt.strDat[ii];
+                            dtRow[ii] = uSt.strDat[ii] == "" && dtDtTable.Columns[ii].DataType != typeof(string) ? DBNull.Value : (object)uSt.strDat[ii];
                         }
                     }
                     else if (TableNo == 1)
@@ -1141,7 +1141,7 @@ namespace PrjStaff.Search
                             uFyu.Set(ary);
                             for (int ii = 0; ii < mRc; ii++)
                         {
-                            dtRow[ii] = uFyu.strDat[ii];
+                            dtRow[ii] = uFyu.strDat[ii] == "" && dtDtTable.Columns[ii].DataType != typeof(string) ? DBNull.Value : (object)uFyu.strDat[ii];
                         }
                     }
                     else if (TableNo == 2)
@@ -1150,7 +1150,7 @@ namespace PrjStaff.Search
                             uKnm.Set(ary);
                         for (int ii = 0; ii < mRc; ii++)
                         {
-                            dtRow[ii] = uKnm.strDat[ii];
+                            dtRow[ii] = uKnm.strDat[ii] == "" && dtDtTable.Columns[ii].DataType != typeof(string) ? DBNull.Value : (object)uKnm.strDat[ii];
                         }
                     }
                     else if (TableNo == 3)
@@ -1159,7 +1159,7 @@ namespace PrjStaff.Search
                             uKuH.SetCsvData(ary);
                             for (int ii = 0; ii < mRc; ii++)
                         {
-                            dtRow[ii] = uKuH.strDat[ii];
+                            dtRow[ii] = uKuH.strDat[ii] == "" && dtDtTable.Columns[ii].DataType != typeof(string) ? DBNull.Value : (object)uKuH.strDat[ii];
                         }
                     }
                         dtDtTable.Rows.Add(dtRow);
