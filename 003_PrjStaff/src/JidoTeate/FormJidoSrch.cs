@@ -1526,12 +1526,13 @@ namespace PrjStaff.JidoTeate
                         // Every column but the last is filled, leaving the CheckBox column DBNull,
                         // so ClsJido.strDat must hold at least that many entries. The rows are in
                         // the Added state, so 保存登録 sends them as new records.
+                        // An empty field goes into a number column as DBNull.
                         int iSu = dr.ItemArray.Length - 1;
                         ClsJido cJido = new ClsJido();
                         cJido.Set(strDat);
                         for (int i = 0; i < iSu; i++)
                         {
-                            dr[i] = cJido.strDat[i];
+                            dr[i] = cJido.strDat[i] == "" && dtDtTableJido.Columns[i].DataType != typeof(string) ? DBNull.Value : (object)cJido.strDat[i];
                         }
                         dtDtTableJido.Rows.Add(dr);
                     }
