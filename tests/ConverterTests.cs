@@ -107,6 +107,21 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData("bnt16500", "Mhsn100")]
+        [InlineData("bnt04500", "MbnruiA")]
+        public void EmptyCsvKeepsItsTableAndTheRunGoesOn(string csv, string table)
+        {
+            StaffDb.Sql(Path.Combine(dir, "DB", "02bunsho.db"), "insert into " + table + " default values");
+            Csv(csv);
+            using (Run())
+            {
+                Assert.Contains("コンバートが正常に終了しました。", seen);
+                Assert.Equal(1, Count("02bunsho", table));
+                Assert.Equal(1, Count("Kihon", "kihon"));
+            }
+        }
+
         [Fact]
         public void MissingCsvOfTickedSetStopsBeforeBackupOrWrite()
         {

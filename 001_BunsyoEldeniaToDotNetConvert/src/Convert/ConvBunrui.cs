@@ -63,11 +63,11 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             // 分類挙説CSVデータ取得
             CsvReader();
-            // One row of the file is not counted as a target record. A file with only that row
-            // ends the import here, before any data is deleted.
+            // One row of the file is not counted as a target record. A file with only that row,
+            // or an empty file, ends the import here, before any data is deleted.
             _eldeniaInputCount = _dataList.Count - 1;
 
-            if (_eldeniaInputCount == 0)
+            if (_eldeniaInputCount <= 0)
             { return _objKekka; }
 
             // データベースの分類データ削除

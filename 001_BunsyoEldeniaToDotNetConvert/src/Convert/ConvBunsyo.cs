@@ -61,11 +61,11 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             // 文書件名簿CSVデータ取得
             CsvReader();
-            // One row of the file is not counted as a target record. With only that row, the
-            // import ends here, before the delete prompt.
+            // One row of the file is not counted as a target record. With only that row, or an
+            // empty file, the import ends here, before the delete prompt.
             _eldeniaInputCount = _dataList.Count - 1;
 
-            if (_eldeniaInputCount == 0)
+            if (_eldeniaInputCount <= 0)
             { return _objKekka; }
 
             // データベースの件数確認

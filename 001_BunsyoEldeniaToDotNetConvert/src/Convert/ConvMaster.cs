@@ -69,11 +69,11 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             // マスタCSVデータ取得
             CsvReader();
-            // One row of the file is not counted as a target record. With only that row, the
-            // import ends before anything is deleted.
+            // One row of the file is not counted as a target record. With only that row, or an
+            // empty file, the import ends before anything is deleted.
             _eldeniaInputCount = _dataList.Count - 1;
 
-            if (_eldeniaInputCount == 0)
+            if (_eldeniaInputCount <= 0)
             { return _objKekka; }
 
             // データベースのマスタデータ削除
