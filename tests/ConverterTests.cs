@@ -75,18 +75,29 @@ namespace Tests
             return Directory.Exists(folder) ? Directory.GetFiles(folder).Length : 0;
         }
 
-        // 実行 as the user presses it: OK / Yes to every box; each box's message is kept in seen.
-        FormMain Run()
+        // A notepad.exe first on PATH that writes the path of the file it opens into the returned file.
+        string Notepad()
+        {
+            string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName, opened = Path.Combine(dir, "opened");
+            File.WriteAllText(Path.Combine(bin, "notepad.exe"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "notepad.exe")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return opened;
+        }
+
+        // 実行 as the user presses it: OK / Yes to every box, unless answer gives another; each box's message is kept in seen.
+        FormMain Run(Action<FormMain> before = null, Func<string, DialogResult?> answer = null)
         {
             var form = new FormMain();
             form.Show();
+            before?.Invoke(form);
             typeof(FormMain).GetField("_pathFolder", Priv).SetValue(form, Path.Combine(dir, "csv"));
             Field<Label>(form, "lblPathFolder").Text = Path.Combine(dir, "csv");
             Ui.Answer<object>(() => typeof(FormMain).GetMethod("CmdExe_Click", Priv).Invoke(form, new object[] { null, EventArgs.Empty }), box =>
             {
                 seen.Add((box.GetType().GetField("msgbox_text", Priv)?.GetValue(box) as string) ?? box.Text);
                 object buttons = box.GetType().GetField("msgbox_buttons", Priv)?.GetValue(box);
-                box.DialogResult = Equals(buttons, MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK;
+                box.DialogResult = answer?.Invoke(seen.Last()) ?? (Equals(buttons, MessageBoxButtons.YesNo) ? DialogResult.Yes : DialogResult.OK);
             });
             return form;
         }
@@ -123,6 +134,32 @@ namespace Tests
         }
 
         [Fact]
+        public void SeqReadFailureStopsSavedDocumentsBeforeWriting()
+        {
+            // 保存文書 alone onto kept documents; another program holds the database while the 削除確認 box is answered No, and lets it go once the SEQ error shows (its read waits about 30 s first).
+            string db = Path.Combine(dir, "DB", "02bunsho.db");
+            StaffDb.Sql(db, "insert into DbunshoD (nendo, title, seq) values (2014, '既存', 5)");
+            Notepad();
+            using (var other = new SQLiteConnection("Data Source=" + db))
+            using (Run(f => Field<CheckBox>(f, "ckbBunsyo").Checked = false, text =>
+            {
+                if (text.StartsWith("文書件名簿データまたは保存文書"))
+                {
+                    other.Open();
+                    using (var cmd = new SQLiteCommand("begin exclusive", other)) cmd.ExecuteNonQuery();
+                    return DialogResult.No;
+                }
+                if (text.Contains("SEQ番号確認中")) other.Close();
+                return null;
+            }))
+            {
+                Assert.DoesNotContain("コンバートが正常に終了しました。", seen);
+                Assert.Contains("\nバックアップから復元しますか？", seen);
+                Assert.Equal(1, Count("02bunsho", "DbunshoD"));
+            }
+        }
+
+        [Fact]
         public void MissingCsvOfTickedSetStopsBeforeBackupOrWrite()
         {
             File.Delete(Path.Combine(dir, "csv", "bnt13500.csv"));
@@ -141,10 +178,7 @@ namespace Tests
         {
             // 保存文書's 年度 must be a number: its second row stops the step after 文書件名簿 and one row are written.
             Csv("bnt06500", "年度", Doc("3", "保存文書"), "令和," + Doc("4", "x").Substring(5));
-            string bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName, opened = Path.Combine(dir, "opened");
-            File.WriteAllText(Path.Combine(bin, "notepad.exe"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "notepad.exe")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string opened = Notepad();
             using (Run())
             {
                 Assert.Contains(seen, s => s.StartsWith("保存文書コンバートにエラーが発生しました。"));

@@ -84,6 +84,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                     { return _objKekka; } 
                 }
             }
+            // 件数確認でエラーになったら終了
+            if (_objKekka.StrKekka == "失敗")
+            { return _objKekka; }
 
             // 対象件数
             _objKekka.TaisyoCnt = _eldeniaInputCount;
@@ -103,6 +106,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             // データベースに最大SEQ番号確認
             long SEQ = MaxSEQ();
+            // SEQ番号の確認でエラーになったら登録せずに終了
+            if (_objKekka.StrKekka == "失敗")
+            { _prg.Close(); return _objKekka; }
 
             // データベースに挿入する
             DBInsert(objDB, SEQ);
@@ -340,7 +346,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				{
 					pDB.read();
 					// All rows are loaded just to be counted. On error the result is marked
-					// failed, but 0 is returned, which skips the delete prompt.
+					// failed and 0 is returned, so the caller stops before the delete prompt.
 					cnt = pDB.pTable.Rows.Count;
 				}
 				catch (Exception E)
@@ -424,8 +430,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 try
                 {
                     pDB.read();
-                    // If the read fails, maxseq stays 0. In that case the first row inserted gets
-                    // seq 0.
+                    // If the read fails, the result is marked failed below and the caller inserts
+                    // nothing.
                     long.TryParse(pDB.pTable.Rows[0]["maxseq"].ToString(), out maxseq);
 
                 }

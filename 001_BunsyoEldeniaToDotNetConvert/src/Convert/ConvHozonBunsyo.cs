@@ -84,8 +84,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 }
                 catch (Exception ex)
                 {
-                    // On failure the count stays 0, so the caller treats the table as empty and
-                    // shows no delete prompt.
+                    // On failure the count stays 0 and the result is marked failed, so the caller
+                    // stops before the delete prompt.
+                    _objKekka.StrKekka = "失敗";
                     System.Windows.Forms.MessageBox.Show(ex.Message +
                                                          "\nデータベースにある文書データの件数確認中にエラーが発生しました。\n詳細はデスクトップに作成されたログファイルを確認してください。\n",
                                                          "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -133,8 +134,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 }
                 catch (Exception ex)
                 {
-                    // Marks the result as failed, but the caller still goes on to insert using the
-                    // returned value.
+                    // Marks the result as failed, so the caller stops before inserting.
                     _objKekka.StrKekka = "失敗";
                     System.Windows.Forms.MessageBox.Show(ex.Message +
                                                          "\nデータベースにある文書データのSEQ番号確認中にエラーが発生しました。\n詳細はデスクトップに作成されたログファイルを確認してください。\n",
@@ -195,6 +195,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             //データベース内にデータがあるかどうか確認　データが0件より大きければ、削除確認メッセージを表示
             int dbCount = DBCount();
+            //件数確認でエラーになったら終了
+            if (_objKekka.StrKekka == "失敗") return _objKekka;
             // The prompt appears only when the run did not come from the 文書 button and the table
             // is not empty. The default button is "No", so pressing Enter keeps the existing data.
             if (!this._bunsyoDoConvert && dbCount > 0)
@@ -235,6 +237,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             // Must run after any delete, so that numbering restarts at 1 on a cleared table and
             // continues after the highest seq on a kept one.
             long maxSEQ = MaxSEQ();
+            //SEQ番号の確認でエラーになったら登録せずに終了
+            if (_objKekka.StrKekka == "失敗") { _prg.Close(); return _objKekka; }
             DBInsert(klist, maxSEQ);
 
             return _objKekka;
