@@ -182,6 +182,71 @@ namespace Tests
             Assert.Equal("hana pw1 1,jiro pw2 0", string.Join(",", Sql("User.db", "select UserName || ' ' || Password || ' ' || Authority1 from User order by UserName").Rows.Cast<DataRow>().Select(r => r[0])));
         }
 
+        private FormUserMaster UserMaster(string sql, out DataGridView grid)
+        {
+            Sql("User.db", sql);
+            StaticDB.UserDBPathName = Path.Combine(dir, "DB", "User.db");
+            var form = new FormUserMaster();
+            form.Show();
+            grid = (DataGridView)Field(form, "dataGridViewEx1");
+            return form;
+        }
+
+        private string Users() => string.Join(",", Sql("User.db", "select UserName || ' ' || Password from User order by UserName").Rows.Cast<DataRow>().Select(r => r[0]));
+
+        // A reinsert refused by the database, as a full disk or a locked file would refuse it.
+        private const string RefuseTaro = "create trigger refuse before insert on User when new.UserName = 'taro' begin select raise(abort, 'refused'); end;";
+
+        // The row that the RowValidated handler marks deleted when an empty new row is left (.NET raises it with
+        // every cell DBNull; Mono's grid drops the untouched row first), then jiro typed in below it.
+        private static void AbandonedNewRowThenJiro(Form form, DataGridView grid)
+        {
+            var table = (DataTable)Field(form, "_tableData");
+            table.Rows.Add(table.NewRow());
+            Call(form, "dataGridViewEx1_RowValidated", grid, new DataGridViewCellEventArgs(1, table.Rows.Count - 1));
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["UserName"];
+            Ui.TypeInto(grid, "jiro");
+            Ui.TypeInto(grid, "pw4");
+            Ui.ClickCell(grid, 0, 1);
+        }
+
+        [Fact]
+        public void UserMasterSavesEveryUserWhenAnAbandonedNewRowIsInTheTable()
+        {
+            var form = UserMaster("insert into User values ('hana', 'pw2', 1); insert into User values ('taro', 'pw3', 0)", out DataGridView grid);
+            AbandonedNewRowThenJiro(form, grid);
+            Assert.Equal(new[] { "データを登録しました。" }, Answer(() => Click(form, "CmdSave_Click")));
+            Assert.Equal("hana pw2,jiro pw4,taro pw3", Users());
+        }
+
+        [Fact]
+        public void UserMasterDeletesOnlyTheTickedUserWhenAnAbandonedNewRowIsInTheTable()
+        {
+            var form = UserMaster("insert into User values ('hana', 'pw2', 1); insert into User values ('taro', 'pw3', 0)", out DataGridView grid);
+            AbandonedNewRowThenJiro(form, grid);
+            ((DataTable)Field(form, "_tableData")).Select("UserName = 'hana'")[0]["selectChkbox"] = true;
+            Assert.Equal(new[] { "選択したデータを削除しますか?", "データを削除しました。" }, Answer(() => Click(form, "CmdDelete_Click"), DialogResult.Yes));
+            Assert.Equal("jiro pw4,taro pw3", Users());
+        }
+
+        [Fact]
+        public void UserMasterSaveThatFailsKeepsTheUsersAsTheyWere()
+        {
+            var form = UserMaster("insert into User values ('hana', 'pw2', 1); insert into User values ('taro', 'pw3', 0);" + RefuseTaro, out DataGridView grid);
+            grid.CurrentCell = grid.Rows[0].Cells["Password"];
+            Ui.TypeInto(grid, "pw9");
+            Assert.Equal("データを登録に失敗しました。", Answer(() => Click(form, "CmdSave_Click")).Last());
+            Assert.Equal("hana pw2,taro pw3", Users());
+        }
+
+        [Fact]
+        public void UserMasterDeleteThatFailsIsNotReportedAsDone()
+        {
+            var form = UserMaster("insert into User values ('hana', 'pw2', 1); insert into User values ('taro', 'pw3', 0);" + RefuseTaro, out DataGridView grid);
+            ((DataTable)Field(form, "_tableData")).Select("UserName = 'hana'")[0]["selectChkbox"] = true;
+            Assert.Equal("データの削除に失敗しました。", Answer(() => Click(form, "CmdDelete_Click"), DialogResult.Yes).Last());
+        }
+
         private FormMain GeneralUserMenu()
         {
             var user = new DataTable();

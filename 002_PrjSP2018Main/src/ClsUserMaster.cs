@@ -42,6 +42,30 @@ namespace PrjSP2018Main
         private string strTable = "User";
 
         ClsDbSql cDbSql;
+        // EndTrans までの DeleteDB_ALL・InsDB を一つのトランザクションにする接続
+        private SQLiteConnection tranConn;
+        private SQLiteTransaction tran;
+
+        /// <summary>
+        /// トランザクション開始（全削除と再登録を一つにまとめる）
+        /// </summary>
+        public void BeginTrans()
+        {
+            tranConn = new SQLiteConnection("Data Source=" + StaticDB.UserDBPathName);
+            tranConn.Open();
+            tran = tranConn.BeginTransaction(IsolationLevel.ReadCommitted);   // 遅延（ロックは最初の書き込みで取る）
+        }
+
+        /// <summary>
+        /// トランザクション終了（false なら全削除も取り消す）
+        /// </summary>
+        /// <param name="commit"></param>
+        public void EndTrans(bool commit)
+        {
+            if (commit) tran.Commit(); else tran.Rollback();
+            tranConn.Close();
+            tranConn = null;
+        }
 
         /// <summary>
         /// ユーザーマスター選択
@@ -138,7 +162,7 @@ namespace PrjSP2018Main
                 {
                     cDbSql = new ClsDbSql();
                     connection.Open();
-                    cDbSql.pConn = connection;
+                    cDbSql.pConn = tranConn ?? connection;
                     //重複チェック
                     string strSql1 = "select UserName from " + strTable + " where UserName= " + ClsDbSql.SqlEescape(userData.UserName);
                     cDbSql.Set(strSql1);
@@ -235,7 +259,7 @@ namespace PrjSP2018Main
                 {
                     cDbSql = new ClsDbSql();
                     connection.Open();
-                    cDbSql.pConn = connection;
+                    cDbSql.pConn = tranConn ?? connection;
                     string strSql = "DELETE FROM " + strTable;
                     cDbSql.UPDATE(strSql);
                 }

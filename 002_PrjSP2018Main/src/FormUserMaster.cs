@@ -112,9 +112,11 @@ namespace PrjSP2018Main
 
             if (result == 1)
             {
-                //変更データを更新する
-                UpdDataTable();
-                Close();
+                //変更データを更新する（登録できたときだけ閉じる）
+                if (UpdDataTable())
+                {
+                    Close();
+                }
             }
             else if (result == 2)
             {
@@ -136,11 +138,18 @@ namespace PrjSP2018Main
 
         }
 
-        //登録処理
+        //登録処理（保存できないデータがあれば登録せず、登録できたときだけ閉じる）
         private void CmdSave_Click(object sender, EventArgs e)
         {
-            UpdDataTable();
-            this.Close();
+            if (!Validation())
+            {
+                MessageBox.Show("保存できないデータが存在します。", "データ登録", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (UpdDataTable())
+            {
+                this.Close();
+            }
         }
 
         /// <summary>
@@ -242,7 +251,8 @@ namespace PrjSP2018Main
         /// <summary>
         /// データグリッドビュー内の変更データを更新する
         /// </summary>
-        private void UpdDataTable()
+        /// <returns>全件登録できたとき true（失敗すれば全クリアも取り消す）</returns>
+        private bool UpdDataTable()
         {
             if (dataGridViewEx1.CurrentRow != null)
             {
@@ -253,22 +263,24 @@ namespace PrjSP2018Main
                 this.Validate();
             }
 
-            //最初にレコード全クリア
+            //最初にレコード全クリア（再登録までを一つのトランザクションにする）
+            objUserMaster.BeginTrans();
             objUserMaster.DeleteDB_ALL();
 
             if (_tableData == null)
             {
-                return;
+                objUserMaster.EndTrans(true);
+                return true;
             }
 
             bool all_rows_insert = true;    //挿入処理が全て成功したか
             int insert_cnt = 0;             //挿入件数
             this.Cursor = Cursors.WaitCursor;
 
-            //全データ挿入
+            //全データ挿入（削除状態の行はグリッドに出ないので、表の行番号でグリッドの行は引けない）
             for (int ri = 0; ri < _tableData.Rows.Count; ri++)
             {
-                if ((!dataGridViewEx1.Rows[ri].IsNewRow) && (_tableData.Rows[ri]["UserName"].ToString() != ""))
+                if ((_tableData.Rows[ri].RowState != DataRowState.Deleted) && (_tableData.Rows[ri]["UserName"].ToString() != ""))
                 {
                     string new_username = _tableData.Rows[ri]["UserName"].ToString();           //ユーザー名
                     string new_password = _tableData.Rows[ri]["Password"].ToString();           //パスワード
@@ -286,6 +298,7 @@ namespace PrjSP2018Main
                     }
                 }
             }
+            objUserMaster.EndTrans(all_rows_insert);
 
             if (!Del_Flag)      //レコード削除時はこの処理を通さない
             {
@@ -309,6 +322,7 @@ namespace PrjSP2018Main
             }
 
             this.Cursor = Cursors.Arrow;
+            return all_rows_insert;
         }
         #endregion
 
@@ -370,10 +384,10 @@ namespace PrjSP2018Main
                 return;
             }
 
-            //削除処理
+            //削除処理（選択は上で判定した表の行の値で見る）
             for (int i = _tableData.Rows.Count - 1; i >= 0; i--)
             {
-                if ((bool)(dataGridViewEx1.Rows[i].Cells[0].Value ?? true))
+                if (_tableData.Rows[i].RowState != DataRowState.Deleted && (bool)_tableData.Rows[i]["selectChkbox"])
                 {
                     _tableData.Rows.RemoveAt(i);
                 }
@@ -385,8 +399,14 @@ namespace PrjSP2018Main
             //削除したデータを確定する
             if (Del_Flag)
             {
-                UpdDataTable();
-                MessageBox.Show("データを削除しました。", "データ削除", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (UpdDataTable())
+                {
+                    MessageBox.Show("データを削除しました。", "データ削除", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    MessageBox.Show("データの削除に失敗しました。", "データ削除失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 Del_Flag = false;
             }
             this.Cursor = Cursors.Arrow;
