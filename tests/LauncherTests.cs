@@ -247,6 +247,18 @@ namespace Tests
             Assert.Equal("データの削除に失敗しました。", Answer(() => Click(form, "CmdDelete_Click"), DialogResult.Yes).Last());
         }
 
+        [Fact]
+        public void KihonClosedWithYesAndNoSchoolNameStaysOpen()
+        {
+            Sql("Kihon.db", "insert into kihon (keyno, schoolname, schoolno) values (1, '第一高校', '12')");
+            var form = new FormKihon();
+            form.Show();
+            ((TextBox)Field(form, "TxtSchoolName")).Text = "";
+            Assert.Equal(new[] { "変更されたデータが保存されていません。\n保存して終了しますか？", "学校名と学校番号は必須項目です。" }, Answer(() => form.Close(), DialogResult.Yes));
+            Assert.True(form.Visible);
+            Assert.Equal("第一高校", Sql("Kihon.db", "select schoolname from kihon").Rows[0][0]);
+        }
+
         private FormMain GeneralUserMenu()
         {
             var user = new DataTable();

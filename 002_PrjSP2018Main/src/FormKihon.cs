@@ -73,14 +73,14 @@ namespace PrjSP2018Main
             if (!SaveChkAndCloseBool()) { return; }
 
             // The FormClosing handler is taken off before Close so that it does not ask a second
-            // time: under Mono, Close validates every box, and the Validating handlers set the flag.
+            // time: after No the flag is still set.
             FormClosing -= FormKihon_FormClosing;
             Close();
         }
 
         private void FormKihon_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!SaveChkAndCloseBool()) { return; }
+            if (!SaveChkAndCloseBool()) { e.Cancel = true; return; }
 
             _isChanged = false;
         }
@@ -251,7 +251,7 @@ namespace PrjSP2018Main
             double schoolNo;
             // An empty value is let through here so the user can leave the box. The required check
             // runs at save time.
-            if (TxtSchoolno.Text.Trim() == "") { _isChanged = true; return; }
+            if (TxtSchoolno.Text.Trim() == "") { return; }
             if (!double.TryParse(TxtSchoolno.Text, out schoolNo))
             {
                 MessageBox.Show("学校番号は数字のみ入力可能です。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -259,7 +259,6 @@ namespace PrjSP2018Main
                 // parsing accepts gets through, such as a sign or a decimal point.
                 e.Cancel = true;
             }
-            _isChanged = true;
         }
 
         private void MtxtPostno_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -274,7 +273,6 @@ namespace PrjSP2018Main
                 MessageBox.Show("郵便番号の入力が正しくありません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 e.Cancel = true;
             }
-            _isChanged = true;
         }
 
         private void TxtTel_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -296,7 +294,6 @@ namespace PrjSP2018Main
                 e.Cancel = true;
                 return;
             }
-            _isChanged = true;
         }
 
         private void TxtFax_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -315,7 +312,6 @@ namespace PrjSP2018Main
                 e.Cancel = true;
                 return;
             }
-            _isChanged = true;
         }
 
         private void TxtEmail_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -327,7 +323,6 @@ namespace PrjSP2018Main
                 MessageBox.Show("E-mailの形式が正しくありません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 e.Cancel = true;
             }
-            _isChanged = true;
         }
 
         // メールアドレスの形式チェック
