@@ -291,6 +291,7 @@ namespace PrjSP2018Main
 
             p.Start();
             p.WaitForExit();
+            p.Dispose();
 
             this.Show();
             SetFocus();
@@ -350,6 +351,7 @@ namespace PrjSP2018Main
 
             p.Start();
             p.WaitForExit();
+            p.Dispose();
 
             this.Show();
             SetFocus();
@@ -410,6 +412,7 @@ namespace PrjSP2018Main
 
             p.Start();
             p.WaitForExit();
+            p.Dispose();
 
             this.Show();
             SetFocus();
@@ -470,6 +473,7 @@ namespace PrjSP2018Main
 
             p.Start();
             p.WaitForExit();
+            p.Dispose();
 
             this.Show();
             SetFocus();
