@@ -247,6 +247,10 @@ namespace Tests
             var form = Open(db);
             try
             {
+                // An edit not yet saved (issue 33, find 24): ▼ asks first, and Cancel keeps the year and the edit.
+                Row(form, "一郎").Cells["Month03"].Value = 7777;
+                Assert.Contains("データの更新をせずに年度を変更しますか?", ClickAnswering(form, "MenuNedoDown_Click", DialogResult.Cancel));
+                Assert.Equal(7777L, Convert.ToInt64(Row(form, "一郎").Cells["Month03"].Value));
                 ClickAnswering(form, "MenuNedoDown_Click");
                 Assert.Equal("二郎", Grid(form).Rows.Cast<DataGridViewRow>().Single().Cells["HifuyousyaName"].Value);
                 Assert.Equal((long)(Y - 1), Grid(form).Rows[0].Cells["Nendo"].Value);
@@ -314,27 +318,6 @@ namespace Tests
                 ClickAnswering(form, "MenuCalcA_Click");
                 Assert.Equal("同上第3子以降", Row(form, "三子").Cells["Etc"].Value);
                 Assert.All(Months(Row(form, "三子")), m => Assert.Equal(30000, m));
-            }
-            finally { form.Dispose(); }
-        }
-
-        // An edit not yet saved, then ▼ (issue 33, find 24): the user is asked, and Cancel keeps the year and the edit.
-        [Fact]
-        public void YearChangeAsksBeforeDroppingAnEdit()
-        {
-            string db = NewDb("一郎");
-            using (var conn = new SQLiteConnection("Data Source=" + db))
-            {
-                conn.Open();
-                InsertJido(conn, Y - 1, "二郎", 0);
-            }
-            var form = Open(db);
-            try
-            {
-                Row(form, "一郎").Cells["Month03"].Value = 7777;
-                string seen = ClickAnswering(form, "MenuNedoDown_Click", DialogResult.Cancel);
-                Assert.Contains("データの更新をせずに年度を変更しますか?", seen);
-                Assert.Equal(7777L, Convert.ToInt64(Row(form, "一郎").Cells["Month03"].Value));
             }
             finally { form.Dispose(); }
         }

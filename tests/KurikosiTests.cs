@@ -259,37 +259,21 @@ namespace Tests
                 new[] { "PreKoyomiYear", "PrePreYearDay", "PrePreUsedDay", "PreKurikosiDay", "PreHonnenUsedDay" }.Select(c => rows.Rows[0][c].ToString()));
         }
 
-        // KurikosiDay as ClsKurikosiCData / ClsKurikosiData read it (column 4 named as each names it): one row with 職名コード, one without.
-        private void KurikosiDay(string col4)
+        // KurikosiDay as ClsKurikosiCData and ClsKurikosiData read it (each names column 4 its own way, so both are there), one row with
+        // 職名コード and one without (issue 33, finds 11 and 25): both readers read both rows.
+        [Fact]
+        public void KurikosiReadersReadRowWithoutSyokuCD()
         {
-            Sql("DbStaff.db", "create table KurikosiDay (SyokunenKubun TEXT, SyokuinNo TEXT, SyokuCD INTEGER, SyokuMei TEXT, " + col4 + " TEXT, SaiyouYMD TEXT,"
+            Sql("DbStaff.db", "create table KurikosiDay (SyokunenKubun TEXT, SyokuinNo TEXT, SyokuCD INTEGER, SyokuMei TEXT, SaiyouWaYMD TEXT, SaiyouGengo TEXT, SaiyouYMD TEXT,"
                 + " SyokuinName TEXT, KoyomiYear TEXT, KinmuYear TEXT, SaiyouMonth TEXT, PreYearDay TEXT, PreUsedDay TEXT, KurikosiDay TEXT, HonnenUsedDay TEXT,"
                 + " A TEXT, Flg TEXT, PreKoyomiYear TEXT, PrePreYearDay TEXT, PrePreUsedDay TEXT, PreKurikosiDay TEXT, PreHonnenUsedDay TEXT);"
                 + "insert into KurikosiDay (SyokunenKubun, SyokuinNo, SyokuCD, SyokuinName) values ('1', '101', 3, '山田　一郎'), ('1', '102', NULL, '鈴木　花子')");
-        }
-
-        private static string[] NoAndCD(IEnumerable<string[]> rows) => rows.Select(d => d[1] + ":" + d[2]).ToArray();
-
-        // issue 33, find 11
-        [Fact]
-        public void KurikosiCDataReadsRowWithoutSyokuCD()
-        {
-            KurikosiDay("SaiyouWaYMD");
             var seen = new List<string>();
-            var list = Ui.Answer(() => new PrjStaff.Lib.ClsKurikosiCData(form.appSettings).GetDbData(" order by SyokuinNo"), box => box.Close(), seen.Add);
-            Assert.Empty(seen);
-            Assert.Equal(new[] { "101:3", "102:0" }, NoAndCD(list.Select(k => k.strDat)));
-        }
-
-        // issue 33, find 25
-        [Fact]
-        public void KurikosiDataReadsRowWithoutSyokuCD()
-        {
-            KurikosiDay("SaiyouGengo");
-            var seen = new List<string>();
+            var listC = Ui.Answer(() => new PrjStaff.Lib.ClsKurikosiCData(form.appSettings).GetDbData(" order by SyokuinNo"), box => box.Close(), seen.Add);
             var list = Ui.Answer(() => new PrjStaff.Lib.ClsKurikosiData(form.appSettings).GetDbData(" order by SyokuinNo"), box => box.Close(), seen.Add);
             Assert.Empty(seen);
-            Assert.Equal(new[] { "101:3", "102:0" }, NoAndCD(list.Select(k => k.strDat)));
+            Assert.Equal(new[] { "101:3", "102:0" }, listC.Select(k => k.strDat[1] + ":" + k.strDat[2]));
+            Assert.Equal(new[] { "101:3", "102:0" }, list.Select(k => k.strDat[1] + ":" + k.strDat[2]));
         }
 
         // A row with no 氏名 in the table: what is typed in another row is saved.
