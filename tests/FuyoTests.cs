@@ -235,7 +235,7 @@ namespace Tests
         {
             string layout = Path.Combine(Application.StartupPath, "report", "扶養者年齢一覧.rrpt");
             Directory.CreateDirectory(Path.GetDirectoryName(layout));
-            File.Copy(Path.Combine("..", "..", "..", "003_PrjStaff", "report", "扶養者年齢一覧.rrpt"), layout, true);
+            File.Copy(Path.Combine("..", "..", "..", "PrjStaff", "report", "扶養者年齢一覧.rrpt"), layout, true);
             using (var f = Open())
             {
                 Call(f, "CmdAllON_Click", f, EventArgs.Empty);
@@ -259,7 +259,7 @@ namespace Tests
         {
             string layout = Path.Combine(Application.StartupPath, "report", report);
             Directory.CreateDirectory(Path.GetDirectoryName(layout));
-            File.Copy(Path.Combine("..", "..", "..", "003_PrjStaff", "report", report), layout, true);
+            File.Copy(Path.Combine("..", "..", "..", "PrjStaff", "report", report), layout, true);
             using (var f = Open())
             {
                 Call(f, "CmdAllON_Click", f, EventArgs.Empty);

@@ -265,7 +265,7 @@ namespace Tests
         {
             string report = Path.Combine(Application.StartupPath, "report");
             Directory.CreateDirectory(report);
-            File.Copy(Path.GetFullPath("../../../003_PrjStaff/report/児童手当計算表.rrpt"), Path.Combine(report, "児童手当計算表.rrpt"), true);
+            File.Copy(Path.GetFullPath("../../../PrjStaff/report/児童手当計算表.rrpt"), Path.Combine(report, "児童手当計算表.rrpt"), true);
             var form = Open(NewDb("一郎", "健太"));
             try
             {

@@ -181,7 +181,7 @@ namespace Tests
         {
             string layout = Path.Combine(Application.StartupPath, "report", "教職員勤務状況報告書.rrpt");
             Directory.CreateDirectory(Path.GetDirectoryName(layout));
-            File.Copy(Path.Combine("..", "..", "..", "003_PrjStaff", "report", "教職員勤務状況報告書.rrpt"), layout, true);
+            File.Copy(Path.Combine("..", "..", "..", "PrjStaff", "report", "教職員勤務状況報告書.rrpt"), layout, true);
             const string cols = ", SyutuNitisu, NenkyuDay, NenkyuHour, NenkyuMin";
             Kinmu(2023, 5, "A01", cols, ", '20', '5', '', ''");
             Kinmu(2024, 4, "A01", cols, ", '20', '', '4', '30'");
