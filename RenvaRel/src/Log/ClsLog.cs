@@ -27,8 +27,8 @@ namespace RenvaRel.Log
             }
 
             DateTime dt = DateTime.Today;
-            string S = null;
-            string s2 = null;
+            string strToday = null;
+            string strWritten = null;
 
             // Log File 만들기
             if (!Directory.Exists(strPath + "Log"))
@@ -43,15 +43,15 @@ namespace RenvaRel.Log
 
             if (System.IO.File.Exists(strFlnmLog) == true)
             {
-                DateTime xx = System.IO.File.GetLastWriteTime(strFlnmLog);
+                DateTime dtWritten = System.IO.File.GetLastWriteTime(strFlnmLog);
 
-                S = dt.ToString("yyyy/MM/dd");
-                s2 = xx.ToString("yyyy/MM/dd");
+                strToday = dt.ToString("yyyy/MM/dd");
+                strWritten = dtWritten.ToString("yyyy/MM/dd");
 
                 // Comparing only the date text means a file last written earlier today is kept and
                 // appended to, while one from the same day number of an earlier month is deleted,
                 // e.g. Log05.Log last written on March 5 is removed on April 5.
-                if (S.Equals(s2) == false)
+                if (strToday.Equals(strWritten) == false)
                 {
                     System.IO.File.Delete(strFlnmLog);
                 }
@@ -64,12 +64,12 @@ namespace RenvaRel.Log
 
             if (System.IO.File.Exists(strFlnmErr) == true)
             {
-                DateTime xx = System.IO.File.GetLastWriteTime(strFlnmErr);
+                DateTime dtWritten = System.IO.File.GetLastWriteTime(strFlnmErr);
 
-                S = dt.ToString("yyyy/MM/dd");
-                s2 = xx.ToString("yyyy/MM/dd");
+                strToday = dt.ToString("yyyy/MM/dd");
+                strWritten = dtWritten.ToString("yyyy/MM/dd");
 
-                if (S.Equals(s2) == false)
+                if (strToday.Equals(strWritten) == false)
                 {
                     System.IO.File.Delete(strFlnmErr);
                 }
