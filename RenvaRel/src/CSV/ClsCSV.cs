@@ -11,7 +11,6 @@ namespace RenvaRel.CSV
         {
             strList.Clear();
             string[] strs = str.Split(',');
-            int len = strs.Length;
             int quaut = 0;
             string strTmp = "";
             foreach (string s in strs)
