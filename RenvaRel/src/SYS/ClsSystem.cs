@@ -18,9 +18,9 @@ namespace RenvaRel.SYS
         {
             using (StreamWriter sw = new StreamWriter(strFileName, false, Encoding.UTF8))
             {
-                foreach (object obj in dList)
+                foreach (object objLine in dList)
                 {
-                    sw.Write(obj + "\r\n");
+                    sw.Write(objLine + "\r\n");
                 }
             }
         }
