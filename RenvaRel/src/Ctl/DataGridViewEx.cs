@@ -455,7 +455,7 @@ namespace RenvaRel.Ctl
             protected override object GetValue(int rowIndex)
             {
                 object value = base.GetValue(rowIndex);
-                return (value is long || value is int) ? (object)(Convert.ToInt64(value) != 0) : value;
+                return (value is long || value is int) ? Convert.ToInt64(value) != 0 : value;
             }
         }
 
