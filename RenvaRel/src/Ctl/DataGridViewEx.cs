@@ -311,7 +311,7 @@ namespace RenvaRel.Ctl
         {
             DataGridViewCell cell = CurrentCell;
             DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { cell.ColumnIndex, cell.RowIndex, cell.EditedFormattedValue }, null);
+                Inner, null, new object[] { cell.ColumnIndex, cell.RowIndex, cell.EditedFormattedValue }, null);
             OnCellValidating(e);
             if (e.Cancel || !PushEdit())
             {
