@@ -16,7 +16,6 @@ namespace PrjStaff.SyokuMeiConvert
 
         public bool BackUp(string strFlnm)
         {
-            bool flag = true;
             try
             {
                 if (File.Exists(strFlnm))
@@ -37,10 +36,10 @@ namespace PrjStaff.SyokuMeiConvert
                 // Every failure, including a declined overwrite, ends here with a message and
                 // false.
                 MessageBox.Show("DBバックアップ中にエラーが発生しました。エラー詳細：\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return flag = false;
+                return false;
             }
 
-            return flag;
+            return true;
         }
 
         public bool Restore(string strFlnm)
