@@ -44,7 +44,7 @@ namespace PrjStaff.SyokuMeiConvert
 
         public bool Restore(string strFlnm)
         {
-            bool flag = true;
+            bool blnRestore = true;
             // The current database is deleted before the copy. If strFlnm is missing or the copy
             // fails, no database file is left, and nothing here catches that exception.
             if (File.Exists(_dbFileName))
@@ -55,12 +55,12 @@ namespace PrjStaff.SyokuMeiConvert
                 }
                 else
                 {
-                    // flag false means the user cancelled; the database is left untouched and
+                    // blnRestore false means the user cancelled; the database is left untouched and
                     // false is returned.
-                    flag = false;
+                    blnRestore = false;
                 }
             }
-            if (flag)
+            if (blnRestore)
             {
                 File.Copy(strFlnm, _dbFileName);
                 MessageBox.Show("リストアは終了しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -69,7 +69,7 @@ namespace PrjStaff.SyokuMeiConvert
             {
                 MessageBox.Show("リストアを中断しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return flag;
+            return blnRestore;
         }
     }
 }
