@@ -16,7 +16,6 @@ namespace PrjStaff.SyokuMeiConvert
 
         public bool BackUp(string strFlnm)
         {
-            bool flag = true;
             try
             {
                 if (File.Exists(strFlnm))
@@ -37,15 +36,15 @@ namespace PrjStaff.SyokuMeiConvert
                 // Every failure, including a declined overwrite, ends here with a message and
                 // false.
                 MessageBox.Show("DBバックアップ中にエラーが発生しました。エラー詳細：\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return flag = false;
+                return false;
             }
 
-            return flag;
+            return true;
         }
 
         public bool Restore(string strFlnm)
         {
-            bool flag = true;
+            bool blnRestore = true;
             // The current database is deleted before the copy. If strFlnm is missing or the copy
             // fails, no database file is left, and nothing here catches that exception.
             if (File.Exists(_dbFileName))
@@ -56,12 +55,12 @@ namespace PrjStaff.SyokuMeiConvert
                 }
                 else
                 {
-                    // flag false means the user cancelled; the database is left untouched and
+                    // blnRestore false means the user cancelled; the database is left untouched and
                     // false is returned.
-                    flag = false;
+                    blnRestore = false;
                 }
             }
-            if (flag)
+            if (blnRestore)
             {
                 File.Copy(strFlnm, _dbFileName);
                 MessageBox.Show("リストアは終了しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -70,7 +69,7 @@ namespace PrjStaff.SyokuMeiConvert
             {
                 MessageBox.Show("リストアを中断しました", "確認", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            return flag;
+            return blnRestore;
         }
     }
 }

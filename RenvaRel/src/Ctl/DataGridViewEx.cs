@@ -311,7 +311,7 @@ namespace RenvaRel.Ctl
         {
             DataGridViewCell cell = CurrentCell;
             DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { cell.ColumnIndex, cell.RowIndex, cell.EditedFormattedValue }, null);
+                Inner, null, new object[] { cell.ColumnIndex, cell.RowIndex, cell.EditedFormattedValue }, null);
             OnCellValidating(e);
             if (e.Cancel || !PushEdit())
             {
@@ -455,7 +455,7 @@ namespace RenvaRel.Ctl
             protected override object GetValue(int rowIndex)
             {
                 object value = base.GetValue(rowIndex);
-                return (value is long || value is int) ? (object)(Convert.ToInt64(value) != 0) : value;
+                return (value is long || value is int) ? Convert.ToInt64(value) != 0 : value;
             }
         }
 
