@@ -130,10 +130,10 @@ namespace PrjSP2018Main
             UserAuthoritySet();
 
             //5：基本設定データベースの存在チェック
-            string strFlName3 = Path.Combine(TbDBPath, TbKihonDBName);
+            string strKihonDBFile = Path.Combine(TbDBPath, TbKihonDBName);
             // This uses the paths IniLoad just set. A missing basic-info database disables menu 5
             // and skips KihonLoad, which is built from the loaded settings.
-            if (DBFileChk(strFlName3) == true)
+            if (DBFileChk(strKihonDBFile) == true)
             {
                 CmdBasic.Enabled = false;
                 pathErrMsg = pathErrMsg + "・ 5：基本情報設定" + "\n";
@@ -144,10 +144,10 @@ namespace PrjSP2018Main
             }
 
             //8：ユーザーデータベースの存在チェック
-            string strFlName4 = Path.Combine(TbDBPath, TbUserDBName);
+            string strUserDBFile = Path.Combine(TbDBPath, TbUserDBName);
             // A missing user database disables menu 8. The numbers added to pathErrMsg match the
             // menu numbers typed into TbFunc.
-            if (DBFileChk(strFlName4) == true)
+            if (DBFileChk(strUserDBFile) == true)
             {
                 CmdUser.Enabled = false;
                 pathErrMsg = pathErrMsg + "・ 8：ユーザー登録" + "\n";
@@ -249,8 +249,8 @@ namespace PrjSP2018Main
                 return;
             }
             //生徒システムのフォルダ存在チェック
-            string strFlName2 = Path.Combine(TbSystemPath, TbFlName2);
-            if (FlChk(strFlName2) == true)
+            string strSystemFolder = Path.Combine(TbSystemPath, TbFlName2);
+            if (FlChk(strSystemFolder) == true)
             {
                 MessageBox.Show("システムフォルダ設定エラー\n\n"
                               + "1:生徒システムは使用できません。"
@@ -315,8 +315,8 @@ namespace PrjSP2018Main
                 return;
             }
             //文書システムのフォルダ存在チェック
-            string strFlName2 = Path.Combine(TbSystemPath, TbFlName3);
-            if (FlChk(strFlName2) == true)
+            string strSystemFolder = Path.Combine(TbSystemPath, TbFlName3);
+            if (FlChk(strSystemFolder) == true)
             {
                 MessageBox.Show("システムフォルダ設定エラー\n\n"
                               + "2:文書システムは使用できません。"
@@ -376,8 +376,8 @@ namespace PrjSP2018Main
                 return;
             }
             //職員システムのフォルダ存在チェック
-            string strFlName2 = Path.Combine(TbSystemPath, TbFlName4);
-            if (FlChk(strFlName2) == true)
+            string strSystemFolder = Path.Combine(TbSystemPath, TbFlName4);
+            if (FlChk(strSystemFolder) == true)
             {
                 MessageBox.Show("システムフォルダ設定エラー\n\n"
                               + "3:職員システムは使用できません。"
@@ -437,8 +437,8 @@ namespace PrjSP2018Main
                 return;
             }
             //授業料システムのフォルダ存在チェック
-            string strFlName2 = Path.Combine(TbSystemPath, TbFlName1);
-            if (FlChk(strFlName2) == true)
+            string strSystemFolder = Path.Combine(TbSystemPath, TbFlName1);
+            if (FlChk(strSystemFolder) == true)
             {
                 MessageBox.Show("システムフォルダ設定エラー\n\n"
                               + "4:授業料システムは使用できません。"
@@ -561,16 +561,16 @@ namespace PrjSP2018Main
             UserAuthoritySet();
 
             //基本設定データベースの存在チェック
-            string strFlName2 = Path.Combine(TbDBPath, TbKihonDBName);
+            string strKihonDBFile = Path.Combine(TbDBPath, TbKihonDBName);
             // After new database settings, menus 5 and 8 are re-enabled if their databases now
             // exist. They are not disabled here if a database has gone missing.
-            if (DBFileChk(strFlName2) == false)
+            if (DBFileChk(strKihonDBFile) == false)
             {
                 CmdBasic.Enabled = true;
             }
             //ユーザーデータベースの存在チェック
-            string strFlName3 = Path.Combine(TbDBPath, TbUserDBName);
-            if (DBFileChk(strFlName3) == false)
+            string strUserDBFile = Path.Combine(TbDBPath, TbUserDBName);
+            if (DBFileChk(strUserDBFile) == false)
             {
                 CmdUser.Enabled = true;
             }
