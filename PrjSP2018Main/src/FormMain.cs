@@ -858,10 +858,8 @@ namespace PrjSP2018Main
         {
             Dictionary<string, string> dic =
                 new Dictionary<string, string>();
-            string FlName = "";
-            // This local hides the signed-in user field. Here it holds the user database file
-            // name.
-            string UserName = "";
+            string FlPathUser = "";
+            string FlNameUser = "";
 
 
             if (I == 0)
@@ -882,8 +880,8 @@ namespace PrjSP2018Main
                 dic.Add("xmlDBPath", Path.Combine(CurrentPath, "DB"));
                 dic.Add("xmlSystemPath", CurrentPath);
 
-                FlName = Path.Combine(CurrentPath, "DB");
-                UserName = "User.db";
+                FlPathUser = Path.Combine(CurrentPath, "DB");
+                FlNameUser = "User.db";
             }
             else
             {
@@ -900,8 +898,8 @@ namespace PrjSP2018Main
                 dic.Add("xmlDBPath", TbDBPath.Trim());
                 dic.Add("xmlSystemPath", TbSystemPath.Trim());
 
-                FlName = TbDBPath.Trim();
-                UserName = TbUserDBName.Trim();
+                FlPathUser = TbDBPath.Trim();
+                FlNameUser = TbUserDBName.Trim();
             }
 
             objIni = new ClsIni(ConfigPath);
@@ -909,8 +907,8 @@ namespace PrjSP2018Main
             objIni.IniSetSave(dic);
 
             //static変数に保存
-            StaticDB.UserDBPathName = Path.Combine(FlName,
-                                                   UserName);
+            StaticDB.UserDBPathName = Path.Combine(FlPathUser,
+                                                   FlNameUser);
 
 
         }
