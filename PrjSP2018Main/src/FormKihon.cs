@@ -155,24 +155,24 @@ namespace PrjSP2018Main
 
             dt.Rows.Add(keyno, TxtSchoolName.Text.Trim(), TxtAbbreviation.Text.Trim(), TxtHeadmastername.Text.Trim(), TxtPursername.Text.Trim(), TxtSchoolno.Text.Trim(), CmbCourse.Text.Trim(),postno,TxtAddress.Text.Trim(), TxtTel.Text.Trim(), TxtFax.Text.Trim(), TxtEmail.Text.Trim());
             
-            ClsKihonData kkihon = new ClsKihonData(dt);
+            ClsKihonData kihonData = new ClsKihonData(dt);
 
-            bool sudeniAri = false;
+            bool isSaved = false;
             string strMessage = "";
             // A key of zero means no row was loaded, so the record is inserted. A hidden key that
             // is empty or not numeric also parses to zero and takes this path.
             if (keyno == 0)
             {
-                sudeniAri = _kihon.InsertDB(kkihon);
+                isSaved = _kihon.InsertDB(kihonData);
                 strMessage = "基本情報を登録しました。";
             }
             else
             {
-                sudeniAri = _kihon.UpdateDB(kkihon);
+                isSaved = _kihon.UpdateDB(kihonData);
                 strMessage = "基本情報を更新しました。";
             }
             // The message appears only when the insert or update call reports true.
-            if (sudeniAri)
+            if (isSaved)
             {
                 MessageBox.Show(strMessage, "登録", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
