@@ -76,17 +76,17 @@ namespace PrjSP2018Main
 
             //データグリッド（データ格納用）初期化処理
             DG_Init();
-            DataTable DT1 = objUserMaster.SelectDB();
+            DataTable userTable = objUserMaster.SelectDB();
 
-            for (int i = 0; i < DT1.Rows.Count; i++)
+            for (int i = 0; i < userTable.Rows.Count; i++)
             {
-                DataRow _row1 = _tableData.NewRow();
+                DataRow row = _tableData.NewRow();
 
-                _row1["selectChkbox"] = false;                    // 選択チェック
-                _row1["UserName"] = DT1.Rows[i]["UserName"];           // ユーザー名
-                _row1["Password"] = DT1.Rows[i]["Password"];           // パスワード
-                _row1["Authority1ChkBox"] = DT1.Rows[i]["Authority1"];        // 管理者権限
-                _tableData.Rows.Add(_row1);
+                row["selectChkbox"] = false;                    // 選択チェック
+                row["UserName"] = userTable.Rows[i]["UserName"];           // ユーザー名
+                row["Password"] = userTable.Rows[i]["Password"];           // パスワード
+                row["Authority1ChkBox"] = userTable.Rows[i]["Authority1"];        // 管理者権限
+                _tableData.Rows.Add(row);
             }
             _tableData.AcceptChanges();
 
@@ -418,24 +418,24 @@ namespace PrjSP2018Main
         /// <param name="w_Str">文字列</param>
         public long Authority_Henkan(string w_Str)
         {
-            long weight = 0;
+            long authority = 0;
 
             if (string.IsNullOrEmpty(w_Str))
             {
-                weight = 0;
+                authority = 0;
 
             }
             else if (w_Str == "1")
             {
-                weight = 1;
+                authority = 1;
 
             }
             else
             {
-                weight = 0;
+                authority = 0;
 
             }
-            return weight;
+            return authority;
         }
 
 
