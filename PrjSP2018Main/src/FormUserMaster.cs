@@ -195,7 +195,6 @@ namespace PrjSP2018Main
         /// <param name="e">データグリッドビューのセル単位でのイベント</param>
         private void dataGridViewEx1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            int rowIndex = e.RowIndex;
         }
 
         private void dataGridViewEx1_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -444,7 +443,6 @@ namespace PrjSP2018Main
         /// </summary>
         public int FormCloseChk(DataTable _tableData)
         {
-            DataTable DT3 = new DataTable();
             bool Henkou_Umu = false;
             //DataTableの削除分または、変更分をチェック
             foreach (DataRow r in _tableData.Rows)
