@@ -652,7 +652,7 @@ namespace PrjSP2018Main
                         break;
                     }
 
-                    if ((from System.Data.DataRow x in _tableData.AsEnumerable()
+                    if ((from x in _tableData.AsEnumerable()
                          where x.RowState != DataRowState.Deleted
                          where x["UserName"].ToString() == username
                          select x).Count() > 1)
