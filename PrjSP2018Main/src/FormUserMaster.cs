@@ -76,17 +76,17 @@ namespace PrjSP2018Main
 
             //データグリッド（データ格納用）初期化処理
             DG_Init();
-            DataTable DT1 = objUserMaster.SelectDB();
+            DataTable userTable = objUserMaster.SelectDB();
 
-            for (int i = 0; i < DT1.Rows.Count; i++)
+            for (int i = 0; i < userTable.Rows.Count; i++)
             {
-                DataRow _row1 = _tableData.NewRow();
+                DataRow row = _tableData.NewRow();
 
-                _row1["selectChkbox"] = false;                    // 選択チェック
-                _row1["UserName"] = DT1.Rows[i]["UserName"];           // ユーザー名
-                _row1["Password"] = DT1.Rows[i]["Password"];           // パスワード
-                _row1["Authority1ChkBox"] = DT1.Rows[i]["Authority1"];        // 管理者権限
-                _tableData.Rows.Add(_row1);
+                row["selectChkbox"] = false;                    // 選択チェック
+                row["UserName"] = userTable.Rows[i]["UserName"];           // ユーザー名
+                row["Password"] = userTable.Rows[i]["Password"];           // パスワード
+                row["Authority1ChkBox"] = userTable.Rows[i]["Authority1"];        // 管理者権限
+                _tableData.Rows.Add(row);
             }
             _tableData.AcceptChanges();
 
@@ -195,7 +195,6 @@ namespace PrjSP2018Main
         /// <param name="e">データグリッドビューのセル単位でのイベント</param>
         private void dataGridViewEx1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            int rowIndex = e.RowIndex;
         }
 
         private void dataGridViewEx1_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -418,24 +417,24 @@ namespace PrjSP2018Main
         /// <param name="w_Str">文字列</param>
         public long Authority_Henkan(string w_Str)
         {
-            long weight = 0;
+            long authority = 0;
 
             if (string.IsNullOrEmpty(w_Str))
             {
-                weight = 0;
+                authority = 0;
 
             }
             else if (w_Str == "1")
             {
-                weight = 1;
+                authority = 1;
 
             }
             else
             {
-                weight = 0;
+                authority = 0;
 
             }
-            return weight;
+            return authority;
         }
 
 
@@ -444,7 +443,6 @@ namespace PrjSP2018Main
         /// </summary>
         public int FormCloseChk(DataTable _tableData)
         {
-            DataTable DT3 = new DataTable();
             bool Henkou_Umu = false;
             //DataTableの削除分または、変更分をチェック
             foreach (DataRow r in _tableData.Rows)
@@ -654,7 +652,7 @@ namespace PrjSP2018Main
                         break;
                     }
 
-                    if ((from System.Data.DataRow x in _tableData.AsEnumerable()
+                    if ((from x in _tableData.AsEnumerable()
                          where x.RowState != DataRowState.Deleted
                          where x["UserName"].ToString() == username
                          select x).Count() > 1)
