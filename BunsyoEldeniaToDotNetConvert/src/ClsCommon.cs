@@ -28,7 +28,7 @@ namespace BunsyoEldeniaToDotNetConvert
         public static int GetTodaySeirekiNendo(bool isKonNendo = true)
         {
             DateTime today = DateTime.Today;
-            int izonNendo = Int32.Parse(today.ToString("yyyy"));
+            int thisYear = Int32.Parse(today.ToString("yyyy"));
             int thisMonth = Int32.Parse(today.ToString("MM"));
 
             if (isKonNendo)
@@ -37,17 +37,17 @@ namespace BunsyoEldeniaToDotNetConvert
                 // previous calendar year.
                 if (4 <= thisMonth && thisMonth <= 12)
                 {
-                    return izonNendo;
+                    return thisYear;
                 }
-                return izonNendo - 1;
+                return thisYear - 1;
             }
 
             if (4 <= thisMonth && thisMonth <= 12)
             {
-                return izonNendo - 1;
+                return thisYear - 1;
             }
 
-            return izonNendo - 2;
+            return thisYear - 2;
         }
     }
 }
