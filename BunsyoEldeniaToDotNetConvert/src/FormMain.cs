@@ -118,28 +118,28 @@ namespace BunsyoEldeniaToDotNetConvert
             // Every step is built and run even when its box is unchecked. DoConvert carries the
             // checked state, and the converter decides whether to skip. Steps run in a fixed order
             // and the first result of "失敗" stops the run, so later tables are left untouched.
-            ConvBunsyo cli = new ConvBunsyo(cArg);
-            ClsKekka cKekka = cli.EldeniaToDotNetConvert();
+            ConvBunsyo convBunsyo = new ConvBunsyo(cArg);
+            ClsKekka cKekkaBunsyo = convBunsyo.EldeniaToDotNetConvert();
 
             //結果リストに追加  
-            cKekkaList.Add(cKekka);
+            cKekkaList.Add(cKekkaBunsyo);
             // Total is shown as text exactly as the converter returns it.
-            lblBunsyoCount.Text = (cKekka.Total);
+            lblBunsyoCount.Text = (cKekkaBunsyo.Total);
             // All conversion runs on the UI thread. Update repaints so each count appears while
             // the next step is still running.
             Update();
             // Only an exact "失敗" stops the run. The cursor is reset before Restore and LogDisplay,
             // because Restore shows dialogs.
-            if ((cKekka.StrKekka) == "失敗")
+            if ((cKekkaBunsyo.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 // リストアを促す
                 Restore();
-                LogDisplay(cKekka.LogExists);
+                LogDisplay(cKekkaBunsyo.LogExists);
                 return;
             }
             //保存文書
-            ConvHozonBunsyo cli2 = new ConvHozonBunsyo(
+            ConvHozonBunsyo convHozonBunsyo = new ConvHozonBunsyo(
                 new ClsParameter
                 {
                     AppSettings = _appSettings,
@@ -150,20 +150,20 @@ namespace BunsyoEldeniaToDotNetConvert
                 }, ckbBunsyo.Checked);
             // Both document sets write to DbunshoD. The saved-document step is also told whether
             // the main document set was selected in the same run.
-            ClsKekka cKekka2 = cli2.EldeniaToDotNetConvert();
+            ClsKekka cKekkaHozonBunsyo = convHozonBunsyo.EldeniaToDotNetConvert();
 
-            cKekkaList.Add(cKekka2);
-            lblHozonBunsyoCount.Text = (cKekka2.Total);
+            cKekkaList.Add(cKekkaHozonBunsyo);
+            lblHozonBunsyoCount.Text = (cKekkaHozonBunsyo.Total);
             Update();
-            if ((cKekka2.StrKekka) == "失敗")
+            if ((cKekkaHozonBunsyo.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
-                LogDisplay(cKekka2.LogExists);
+                LogDisplay(cKekkaHozonBunsyo.LogExists);
                 return;
             }
             // 発信人
-            ConvMaster cli3 = new ConvMaster(new ClsParameter
+            ConvMaster convHasshin = new ConvMaster(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbHasshin.Checked,
@@ -173,21 +173,21 @@ namespace BunsyoEldeniaToDotNetConvert
             });
             // One converter class serves the four master tables. Only TableName and the CSV file
             // differ between them.
-            ClsKekka cKekka3 = cli3.EldeniaToDotNetConvert();
+            ClsKekka cKekkaHasshin = convHasshin.EldeniaToDotNetConvert();
 
             //結果リストに追加
-            cKekkaList.Add(cKekka3);
-            lblHasshinCount.Text = (cKekka3.Total);
+            cKekkaList.Add(cKekkaHasshin);
+            lblHasshinCount.Text = (cKekkaHasshin.Total);
             Update();
-            if ((cKekka3.StrKekka) == "失敗")
+            if ((cKekkaHasshin.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
-                LogDisplay(cKekka3.LogExists);
+                LogDisplay(cKekkaHasshin.LogExists);
                 return;
             }
             // 受信人
-            ConvMaster cli4 = new ConvMaster(new ClsParameter
+            ConvMaster convJyushin = new ConvMaster(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbJyushin.Checked,
@@ -195,22 +195,22 @@ namespace BunsyoEldeniaToDotNetConvert
                 ParentForm = this,
                 TableName = "Mjsn100",
             });
-            ClsKekka cKekka4 = cli4.EldeniaToDotNetConvert();
+            ClsKekka cKekkaJyushin = convJyushin.EldeniaToDotNetConvert();
 
             //結果リストに追加
-            cKekkaList.Add(cKekka4);
-            lblJyushinCount.Text = (cKekka4.Total);
+            cKekkaList.Add(cKekkaJyushin);
+            lblJyushinCount.Text = (cKekkaJyushin.Total);
             Update();
-            if ((cKekka4.StrKekka) == "失敗")
+            if ((cKekkaJyushin.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
 
-                LogDisplay(cKekka4.LogExists);
+                LogDisplay(cKekkaJyushin.LogExists);
                 return;
             }
             // 用務地
-            ConvMaster cli5 = new ConvMaster(new ClsParameter
+            ConvMaster convYoumuchi = new ConvMaster(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbYoumuchi.Checked,
@@ -218,21 +218,21 @@ namespace BunsyoEldeniaToDotNetConvert
                 ParentForm = this,
                 TableName = "Myyt100",
             });
-            ClsKekka cKekka5 = cli5.EldeniaToDotNetConvert();
+            ClsKekka cKekkaYoumuchi = convYoumuchi.EldeniaToDotNetConvert();
 
             //結果リストに追加
-            cKekkaList.Add(cKekka5);
-            lblYoumuCount.Text = (cKekka5.Total);
+            cKekkaList.Add(cKekkaYoumuchi);
+            lblYoumuCount.Text = (cKekkaYoumuchi.Total);
             Update();
-            if ((cKekka5.StrKekka) == "失敗")
+            if ((cKekkaYoumuchi.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
-                LogDisplay(cKekka5.LogExists);
+                LogDisplay(cKekkaYoumuchi.LogExists);
                 return;
             }
             // 用務場所
-            ConvMaster cli6 = new ConvMaster(new ClsParameter
+            ConvMaster convYoumuBasyo = new ConvMaster(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbYoumuBasyo.Checked,
@@ -240,21 +240,21 @@ namespace BunsyoEldeniaToDotNetConvert
                 ParentForm = this,
                 TableName = "Myyb100",
             });
-            ClsKekka cKekka6 = cli6.EldeniaToDotNetConvert();
+            ClsKekka cKekkaYoumuBasyo = convYoumuBasyo.EldeniaToDotNetConvert();
             //結果リストに追加
-            cKekkaList.Add(cKekka6);
-            lblYoumuBasyoCount.Text = (cKekka6.Total);
+            cKekkaList.Add(cKekkaYoumuBasyo);
+            lblYoumuBasyoCount.Text = (cKekkaYoumuBasyo.Total);
             Update();
-            if ((cKekka6.StrKekka) == "失敗")
+            if ((cKekkaYoumuBasyo.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
 
-                LogDisplay(cKekka6.LogExists);
+                LogDisplay(cKekkaYoumuBasyo.LogExists);
                 return;
             }
             // 配布先
-            ConvMaster cli7 = new ConvMaster(new ClsParameter
+            ConvMaster convHaihusaki = new ConvMaster(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbHaihusaki.Checked,
@@ -262,21 +262,21 @@ namespace BunsyoEldeniaToDotNetConvert
                 ParentForm = this,
                 TableName = "Haifusaki",
             });
-            ClsKekka cKekka7 = cli7.EldeniaToDotNetConvert();
+            ClsKekka cKekkaHaihusaki = convHaihusaki.EldeniaToDotNetConvert();
 
             //結果リストに追加
-            cKekkaList.Add(cKekka7);
-            lblHaihusakiCount.Text = (cKekka7.Total);
+            cKekkaList.Add(cKekkaHaihusaki);
+            lblHaihusakiCount.Text = (cKekkaHaihusaki.Total);
             Update();
-            if ((cKekka7.StrKekka) == "失敗")
+            if ((cKekkaHaihusaki.StrKekka) == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
-                LogDisplay(cKekka7.LogExists);
+                LogDisplay(cKekkaHaihusaki.LogExists);
                 return;
             }
             //分類取込
-            ConvBunrui cli8 = new ConvBunrui(new ClsParameter
+            ConvBunrui convBunrui = new ConvBunrui(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbBunrui.Checked,
@@ -284,19 +284,19 @@ namespace BunsyoEldeniaToDotNetConvert
                 ParentForm = this,
                 TableName = "MbnruiA",
             });
-            ClsKekka cKekka8 = cli8.EldeniaToDotNetConvert();
-            cKekkaList.Add(cKekka8);
-            lblBunruiCount.Text = (cKekka8.Total);
+            ClsKekka cKekkaBunrui = convBunrui.EldeniaToDotNetConvert();
+            cKekkaList.Add(cKekkaBunrui);
+            lblBunruiCount.Text = (cKekkaBunrui.Total);
             Update();
-            if (cKekka8.StrKekka == "失敗")
+            if (cKekkaBunrui.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
-                LogDisplay(cKekka8.LogExists);
+                LogDisplay(cKekkaBunrui.LogExists);
                 return;
             }
             // 基本情報
-            ConvKihon cli9 = new ConvKihon(new ClsParameter
+            ConvKihon convKihon = new ConvKihon(new ClsParameter
             {
                 AppSettings = _appSettings,
                 DoConvert = ckbKihon.Checked,
@@ -304,17 +304,17 @@ namespace BunsyoEldeniaToDotNetConvert
                 ParentForm = this,
                 TableName = "kihon",
             });
-            ClsKekka cKekka9 = cli9.EldeniaToDotNetConvert();
+            ClsKekka cKekkaKihon = convKihon.EldeniaToDotNetConvert();
 
-            cKekkaList.Add(cKekka9);
-            lblKihonCount.Text = (cKekka9.Total);
+            cKekkaList.Add(cKekkaKihon);
+            lblKihonCount.Text = (cKekkaKihon.Total);
             Update();
-            if (cKekka9.StrKekka == "失敗")
+            if (cKekkaKihon.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
 
-                LogDisplay(cKekka9.LogExists);
+                LogDisplay(cKekkaKihon.LogExists);
                 return;
             }
 
