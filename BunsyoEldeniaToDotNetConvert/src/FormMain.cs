@@ -124,13 +124,13 @@ namespace BunsyoEldeniaToDotNetConvert
             //結果リストに追加  
             cKekkaList.Add(cKekkaBunsyo);
             // Total is shown as text exactly as the converter returns it.
-            lblBunsyoCount.Text = (cKekkaBunsyo.Total);
+            lblBunsyoCount.Text = cKekkaBunsyo.Total;
             // All conversion runs on the UI thread. Update repaints so each count appears while
             // the next step is still running.
             Update();
             // Only an exact "失敗" stops the run. The cursor is reset before Restore and LogDisplay,
             // because Restore shows dialogs.
-            if ((cKekkaBunsyo.StrKekka) == "失敗")
+            if (cKekkaBunsyo.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 // リストアを促す
@@ -153,9 +153,9 @@ namespace BunsyoEldeniaToDotNetConvert
             ClsKekka cKekkaHozonBunsyo = convHozonBunsyo.EldeniaToDotNetConvert();
 
             cKekkaList.Add(cKekkaHozonBunsyo);
-            lblHozonBunsyoCount.Text = (cKekkaHozonBunsyo.Total);
+            lblHozonBunsyoCount.Text = cKekkaHozonBunsyo.Total;
             Update();
-            if ((cKekkaHozonBunsyo.StrKekka) == "失敗")
+            if (cKekkaHozonBunsyo.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
@@ -177,9 +177,9 @@ namespace BunsyoEldeniaToDotNetConvert
 
             //結果リストに追加
             cKekkaList.Add(cKekkaHasshin);
-            lblHasshinCount.Text = (cKekkaHasshin.Total);
+            lblHasshinCount.Text = cKekkaHasshin.Total;
             Update();
-            if ((cKekkaHasshin.StrKekka) == "失敗")
+            if (cKekkaHasshin.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
@@ -199,9 +199,9 @@ namespace BunsyoEldeniaToDotNetConvert
 
             //結果リストに追加
             cKekkaList.Add(cKekkaJyushin);
-            lblJyushinCount.Text = (cKekkaJyushin.Total);
+            lblJyushinCount.Text = cKekkaJyushin.Total;
             Update();
-            if ((cKekkaJyushin.StrKekka) == "失敗")
+            if (cKekkaJyushin.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
@@ -222,9 +222,9 @@ namespace BunsyoEldeniaToDotNetConvert
 
             //結果リストに追加
             cKekkaList.Add(cKekkaYoumuchi);
-            lblYoumuCount.Text = (cKekkaYoumuchi.Total);
+            lblYoumuCount.Text = cKekkaYoumuchi.Total;
             Update();
-            if ((cKekkaYoumuchi.StrKekka) == "失敗")
+            if (cKekkaYoumuchi.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
@@ -243,9 +243,9 @@ namespace BunsyoEldeniaToDotNetConvert
             ClsKekka cKekkaYoumuBasyo = convYoumuBasyo.EldeniaToDotNetConvert();
             //結果リストに追加
             cKekkaList.Add(cKekkaYoumuBasyo);
-            lblYoumuBasyoCount.Text = (cKekkaYoumuBasyo.Total);
+            lblYoumuBasyoCount.Text = cKekkaYoumuBasyo.Total;
             Update();
-            if ((cKekkaYoumuBasyo.StrKekka) == "失敗")
+            if (cKekkaYoumuBasyo.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
@@ -266,9 +266,9 @@ namespace BunsyoEldeniaToDotNetConvert
 
             //結果リストに追加
             cKekkaList.Add(cKekkaHaihusaki);
-            lblHaihusakiCount.Text = (cKekkaHaihusaki.Total);
+            lblHaihusakiCount.Text = cKekkaHaihusaki.Total;
             Update();
-            if ((cKekkaHaihusaki.StrKekka) == "失敗")
+            if (cKekkaHaihusaki.StrKekka == "失敗")
             {
                 this.Cursor = Cursors.Default;
                 Restore();
@@ -286,7 +286,7 @@ namespace BunsyoEldeniaToDotNetConvert
             });
             ClsKekka cKekkaBunrui = convBunrui.EldeniaToDotNetConvert();
             cKekkaList.Add(cKekkaBunrui);
-            lblBunruiCount.Text = (cKekkaBunrui.Total);
+            lblBunruiCount.Text = cKekkaBunrui.Total;
             Update();
             if (cKekkaBunrui.StrKekka == "失敗")
             {
@@ -307,7 +307,7 @@ namespace BunsyoEldeniaToDotNetConvert
             ClsKekka cKekkaKihon = convKihon.EldeniaToDotNetConvert();
 
             cKekkaList.Add(cKekkaKihon);
-            lblKihonCount.Text = (cKekkaKihon.Total);
+            lblKihonCount.Text = cKekkaKihon.Total;
             Update();
             if (cKekkaKihon.StrKekka == "失敗")
             {
@@ -493,7 +493,7 @@ namespace BunsyoEldeniaToDotNetConvert
         private bool FileExistChk(bool chekedFlg, string dataName, string inputVal)
         {
             //CSVパスに指定したCSVファイルがあるかチェック
-            if ((chekedFlg == true && File.Exists(Path.Combine(_pathFolder, inputVal.Trim() + ".csv")) == false))
+            if (chekedFlg == true && File.Exists(Path.Combine(_pathFolder, inputVal.Trim() + ".csv")) == false)
             {
                 // Unchecked data sets always pass. The file name is trimmed and ".csv" is added,
                 // the same way CmdExe builds the path, so validation and import look at the same
@@ -626,7 +626,7 @@ namespace BunsyoEldeniaToDotNetConvert
                 return false;
             }
             //取込データにチェックする項目があるか?
-            if ((this.groupBox1.Controls.OfType<CheckBox>().Where(c => c.Checked == true).Count()) == 0)
+            if (this.groupBox1.Controls.OfType<CheckBox>().Where(c => c.Checked == true).Count() == 0)
             {
                 MessageBox.Show("取り込むデータ名が指定してされていません。\n取り込み対象データにチェックを入れて下さい。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
