@@ -90,9 +90,7 @@ namespace BunsyoEldeniaToDotNetConvert
 
             // The data source is read from settings each time. Restore reads it again, so backup
             // and restore use the same target.
-            var Database = _appSettings.GetDataSource();
-
-            DBBackup dbBackup = new DBBackup(Database);
+            DBBackup dbBackup = new DBBackup(_appSettings.GetDataSource());
 
             // The backup must succeed before any table is touched. On failure the path is cleared
             // so no half-written backup file is later offered to Restore, and nothing is
@@ -685,9 +683,7 @@ namespace BunsyoEldeniaToDotNetConvert
                 {
                     this.Cursor = Cursors.Arrow;
 
-                    var Database = _appSettings.GetDataSource();
-
-                    DBBackup dbBackup = new DBBackup(Database);
+                    DBBackup dbBackup = new DBBackup(_appSettings.GetDataSource());
 
                     dbBackup.Restore(_strFlnm);
 
@@ -724,8 +720,7 @@ namespace BunsyoEldeniaToDotNetConvert
         /// </summary>
         private void getVersion()
         {
-            string str = Application.ProductVersion;
-            LblVer.Text = "Ver." + str.Substring(0, 3);
+            LblVer.Text = "Ver." + Application.ProductVersion.Substring(0, 3);
         }
     }
 }
