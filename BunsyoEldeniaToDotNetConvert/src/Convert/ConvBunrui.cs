@@ -118,9 +118,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
 			SQLiteConnection pConn = default(SQLiteConnection);
 			PrjStaff.Lib.ClsDbSql pDB = null;
-			string tmpStr = "";
+			string errMsg = "";
 
-            bool c = true;
+            bool ret = true;
 			try
 			{
 				pConn = new SQLiteConnection();
@@ -141,7 +141,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 {
                     // The message is built before the insert. If this row throws, the log then
                     // names this row and not the previous one.
-                    tmpStr = CreateMsg(data);
+                    errMsg = CreateMsg(data);
 
                     sbSQL.Clear();
 
@@ -197,7 +197,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				// second time.
 				if (_prg != null) 	{ _prg.Close(); _prg = null; }
 				_objKekka.StrKekka = "失敗";
-				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + errMsg ,E);
 
                 // The message points the user to the log file that WriteTraceLog has just written.
                 MessageBox.Show(_tableNameAlias + "コンバートにエラーが発生しました。\n詳細はデスクトップに作成されたログファイルを確認してください。\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -216,7 +216,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn.Dispose();
 			}
 
-			return c;
+			return ret;
 
         }
 

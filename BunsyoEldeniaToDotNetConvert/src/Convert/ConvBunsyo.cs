@@ -132,10 +132,10 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
 			SQLiteConnection		pConn = default(SQLiteConnection);
 			PrjStaff.Lib.ClsDbSql	pDB = null;
-			string tmpStr = "";
+			string errMsg = "";
 
 
-            bool c = true;
+            bool ret = true;
 			try
 			{
 				pConn = new SQLiteConnection();
@@ -156,7 +156,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 foreach (ClsDbData data in cDBList)
                 {
                     // データベースに登録する文書件名簿データとSEQ番号をメッセージに追加
-                    tmpStr = CreateMsg(data);
+                    errMsg = CreateMsg(data);
 
                     sbSQL.Clear();
 
@@ -261,7 +261,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				// closed.
 				if (_prg != null) 	{ _prg.Close();  _prg = null; }
 				_objKekka.StrKekka = "失敗";
-				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + errMsg ,E);
                 MessageBox.Show("文書件名簿コンバートにエラーが発生しました。\n詳細はデスクトップに作成されたログファイルを確認してください。\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
 			}
@@ -275,7 +275,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn.Dispose();
 			}
 
-			return c;
+			return ret;
 
         }
 

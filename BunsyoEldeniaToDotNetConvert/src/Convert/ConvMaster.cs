@@ -116,9 +116,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			SQLiteConnection pConn = default(SQLiteConnection);
 			PrjStaff.Lib.ClsDbSql pDB = null;
 
-            string tmpStr = "";
+            string errMsg = "";
 
-            bool c = true;
+            bool ret = true;
 			try
 			{
 				pConn = new SQLiteConnection();
@@ -145,7 +145,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                         continue;
                     }
 
-                    tmpStr = CreateMsg(data);
+                    errMsg = CreateMsg(data);
 
                     sbSQL.Clear();
 
@@ -181,7 +181,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			{
 				_objKekka.StrKekka = "失敗";
 				// The message does not mention a log file.
-				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + errMsg ,E);
                 MessageBox.Show(_tableNameAlias + "コンバートにエラーが発生しました\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
 			}
@@ -195,7 +195,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn.Dispose();
 			}
 
-			return c;
+			return ret;
 
         }
 
