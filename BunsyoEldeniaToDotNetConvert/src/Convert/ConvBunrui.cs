@@ -223,19 +223,19 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <summary>
         /// エラー対象データのメッセージを作成する
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private string CreateMsg(ClsBunruiDB obj)
+        private string CreateMsg(ClsBunruiDB data)
         {
             StringBuilder sbMsg = new StringBuilder();
 
             // Columns and strD are read with the same index, so strD must have at least as many
             // entries as Columns.
-            for (int i = 0; i < obj.Columns.Length; i++)
+            for (int i = 0; i < data.Columns.Length; i++)
             {
                 // Each field is written as "name：value。" so that one log line shows the whole
                 // record.
-                sbMsg.Append(obj.Columns[i] + "：" + obj.strD[i] + "。");
+                sbMsg.Append(data.Columns[i] + "：" + data.strD[i] + "。");
             }
 
             return sbMsg.ToString();

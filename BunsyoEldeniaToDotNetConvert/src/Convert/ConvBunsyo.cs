@@ -300,14 +300,14 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <summary>
         /// エラー対象データのメッセージを作成する
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private string CreateMsg(ClsDbData obj)
+        private string CreateMsg(ClsDbData data)
 		{
 			StringBuilder sbMsg = new StringBuilder();
             string strSeq = "";
 
-            for (int i = 0; i < obj.Columns.Length; i++)
+            for (int i = 0; i < data.Columns.Length; i++)
             {
                 if (i == 0)
                 {
@@ -316,7 +316,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                     strSeq = " SEQ：" + _seq;
                 }
 
-                sbMsg.Append(obj.Columns[i] + "：" + obj.strD[i] + "。");
+                sbMsg.Append(data.Columns[i] + "：" + data.strD[i] + "。");
             }
 
             return sbMsg.ToString() + strSeq;

@@ -450,19 +450,19 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             return value.Trim();
         }
 
-        string CreateMsg(ClsDbData obj)
+        string CreateMsg(ClsDbData data)
         {
 
             StringBuilder msg = new StringBuilder();
 
             string cnt = "";
 
-            for (int i = 0; i < obj.Columns.Length; i++)
+            for (int i = 0; i < data.Columns.Length; i++)
             {
                 // The SEQ note is added once, at the end of the message, and only when the row has
                 // at least one column.
                 if (i == 0) cnt = " SEQ：" + _seq;
-                msg.Append(obj.Columns[i] + "：" + obj.strD[i] + "。");
+                msg.Append(data.Columns[i] + "：" + data.strD[i] + "。");
             }
 
             return msg.ToString() + cnt;

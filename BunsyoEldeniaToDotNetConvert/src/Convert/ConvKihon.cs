@@ -281,20 +281,20 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
         }
 
-        string CreateMsg(string[] obj)
+        string CreateMsg(string[] data)
         {
 
             StringBuilder msg = new StringBuilder();
 
             // These labels follow the same order as the columns in the insert, so label i
-            // describes obj[i].
-            string[] s = new string[] { "学校名", "略称", "校長名", "事務長名", "学校番号", "課程", "郵便番号", "住所", "電話番号", "Fax", "email", "ドライブ" };
+            // describes data[i].
+            string[] strColumns = new string[] { "学校名", "略称", "校長名", "事務長名", "学校番号", "課程", "郵便番号", "住所", "電話番号", "Fax", "email", "ドライブ" };
 
-            for (int i = 0; i < s.Length; i++)
+            for (int i = 0; i < strColumns.Length; i++)
             {
                 // Like the insert, this reads 12 fields, so a short row also throws here, before
                 // the insert is attempted.
-                msg.Append(s[i] + "：" + obj[i] + "。");
+                msg.Append(strColumns[i] + "：" + data[i] + "。");
             }
 
             return msg.ToString();

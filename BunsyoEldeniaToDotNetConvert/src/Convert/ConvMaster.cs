@@ -215,9 +215,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <summary>
         /// エラー対象データのメッセージを作成する
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private string CreateMsg(string[] obj)
+        private string CreateMsg(string[] data)
 		{
 			StringBuilder sbMsg = new StringBuilder();
 
@@ -228,7 +228,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
 			for (int i = 0; i < strColumns.Length; i++)
 			{
-				sbMsg.Append(strColumns[i] + "：" + obj[i] + "。");
+				sbMsg.Append(strColumns[i] + "：" + data[i] + "。");
 			}
 
 			return sbMsg.ToString();
