@@ -29,7 +29,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// The table name comes from the parameter object, and all three SQL statements in this
         /// class use it.
         /// </summary>
-        private string _dbName;
+        private string _tableName;
         private string _tableNameAlias;
         private static readonly Dictionary<string, string> _aliases = new Dictionary<string, string>
         {
@@ -50,8 +50,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			_doConvert = param.DoConvert;
             _csvPathAndFileName = param.CsvPathAndFileName;
             _parentForm = param.ParentForm;
-            _dbName = param.TableName;
-            _tableNameAlias = _aliases[_dbName];
+            _tableName = param.TableName;
+            _tableNameAlias = _aliases[_tableName];
 		}
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
                     sbSQL.Clear();
 
-                    sbSQL.Append("Insert into " + _dbName + " ( ");
+                    sbSQL.Append("Insert into " + _tableName + " ( ");
                     
                     sbSQL.Append(" no ");
                     sbSQL.Append(" ,name ");
@@ -247,7 +247,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             try
             {
-                SQL = "select * from " + _dbName;
+                SQL = "select * from " + _tableName;
 
                 pConn = new SQLiteConnection();
 
@@ -283,7 +283,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBDelete()
         {
-            string strSQL = "Delete from " + _dbName;
+            string strSQL = "Delete from " + _tableName;
             bool ret = true;
 
             PrjStaff.Lib.ClsDbSql pDB = new PrjStaff.Lib.ClsDbSql(strSQL);
