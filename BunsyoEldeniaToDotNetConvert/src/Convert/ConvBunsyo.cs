@@ -105,13 +105,13 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             objDB.BunsyoCsvDataSet(_dataList); // 読込データセット + データベースパラメータにコンバートする
 
             // データベースに最大SEQ番号確認
-            long SEQ = MaxSEQ();
+            long maxSEQ = MaxSEQ();
             // SEQ番号の確認でエラーになったら登録せずに終了
             if (_objKekka.StrKekka == "失敗")
             { _prg.Close(); return _objKekka; }
 
             // データベースに挿入する
-            DBInsert(objDB, SEQ);
+            DBInsert(objDB, maxSEQ);
 
             return _objKekka;
 		}

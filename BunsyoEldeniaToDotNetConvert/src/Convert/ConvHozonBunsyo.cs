@@ -63,7 +63,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
             string strSQL = "";
             ClsDbSql sql;
-            int i = 0;
+            int cnt = 0;
 
             using (SQLiteConnection conn = new SQLiteConnection())
             {
@@ -79,7 +79,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 try
                 {
                     sql.read();
-                    i = sql.pTable.Rows.Count;
+                    cnt = sql.pTable.Rows.Count;
 
                 }
                 catch (Exception ex)
@@ -97,7 +97,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             }
 
-            return i;
+            return cnt;
 
         }
 
@@ -109,9 +109,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
             string strSQL = "";
             ClsDbSql sql;
-            long l;
 
-            long i = 0;
+            long maxseq = 0;
 
             using (SQLiteConnection conn = new SQLiteConnection())
             {
@@ -127,9 +126,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 try
                 {
                     sql.read();
-                    // If the value does not parse, l is 0 and new rows start at seq 0.
-                    long.TryParse(sql.pTable.Rows[0]["maxseq"].ToString(), out l);
-                    i = l;
+                    // If the value does not parse, maxseq is 0 and new rows start at seq 0.
+                    long.TryParse(sql.pTable.Rows[0]["maxseq"].ToString(), out maxseq);
 
                 }
                 catch (Exception ex)
@@ -147,7 +145,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             }
 
-            return i;
+            return maxseq;
 
         }
 
@@ -455,17 +453,17 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             StringBuilder msg = new StringBuilder();
 
-            string cnt = "";
+            string strSeq = "";
 
             for (int i = 0; i < data.Columns.Length; i++)
             {
                 // The SEQ note is added once, at the end of the message, and only when the row has
                 // at least one column.
-                if (i == 0) cnt = " SEQ：" + _seq;
+                if (i == 0) strSeq = " SEQ：" + _seq;
                 msg.Append(data.Columns[i] + "：" + data.strD[i] + "。");
             }
 
-            return msg.ToString() + cnt;
+            return msg.ToString() + strSeq;
         }
         #endregion
 

@@ -52,7 +52,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
             string strSQL = "";
             ClsDbSql sql;
-            int i = 0;
+            int cnt = 0;
 
             using (SQLiteConnection conn = new SQLiteConnection())
             {
@@ -66,7 +66,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 try
                 {
                     sql.read();
-                    i = sql.pTable.Rows.Count;
+                    cnt = sql.pTable.Rows.Count;
 
                 }
                 catch (Exception ex)
@@ -82,7 +82,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             }
 
-            return i;
+            return cnt;
 
         }
 
