@@ -263,7 +263,6 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
 
             bool ret = true;
-            string strSQL = "";
             string errMsg = "";
             StringBuilder sb;
             ClsDbSql sql;
