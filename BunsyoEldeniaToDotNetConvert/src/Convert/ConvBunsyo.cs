@@ -130,7 +130,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBInsert(ClsDbDataList cDBList, long maxSEQ)
         {
-			SQLiteConnection		pConn = default(SQLiteConnection);
+			SQLiteConnection		pConn = null;
 			PrjStaff.Lib.ClsDbSql	pDB = null;
 			string errMsg = "";
 
@@ -329,7 +329,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private int DBCount()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
 			int cnt = 0;
 			PrjStaff.Lib.ClsDbSql pDB = null;
 
@@ -412,7 +412,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private long MaxSEQ()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
             long maxseq = 0;
             PrjStaff.Lib.ClsDbSql pDB = null;
 

@@ -113,7 +113,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBInsert()
         {
-			SQLiteConnection pConn = default(SQLiteConnection);
+			SQLiteConnection pConn = null;
 			PrjStaff.Lib.ClsDbSql pDB = null;
 
             string errMsg = "";
@@ -241,7 +241,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private int DBCount()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
             int cnt = 0;
             PrjStaff.Lib.ClsDbSql pDB = null;
 
