@@ -15,15 +15,15 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 	/// </summary>
 	public class ConvBunrui
 	{
-        /// <summary>
-        /// Only the classification import uses this field. The other converters build their rows
-        /// from the CSV in a different way.
-        /// </summary>
         private bool _doConvert;
         private PrjStaff.Ini.ClsIniSettings _appSettings;
         private string _csvPathAndFileName;
         private ArrayList _dataList;
         private ClsKekka _objKekka = new ClsKekka();
+        /// <summary>
+        /// Only the classification import uses this field. The other converters build their rows
+        /// from the CSV in a different way.
+        /// </summary>
         private ClsBunruiDBList _convDataList;
         private int _insertCnt;
         private int _eldeniaInputCount;
