@@ -15,15 +15,15 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 	/// </summary>
 	public class ConvBunrui
 	{
-        /// <summary>
-        /// Only the classification import uses this field. The other converters build their rows
-        /// from the CSV in a different way.
-        /// </summary>
         private bool _doConvert;
         private PrjStaff.Ini.ClsIniSettings _appSettings;
         private string _csvPathAndFileName;
         private ArrayList _dataList;
         private ClsKekka _objKekka = new ClsKekka();
+        /// <summary>
+        /// Only the classification import uses this field. The other converters build their rows
+        /// from the CSV in a different way.
+        /// </summary>
         private ClsBunruiDBList _convDataList;
         private int _insertCnt;
         private int _eldeniaInputCount;
@@ -116,11 +116,11 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBInsert()
         {
-			SQLiteConnection pConn = default(SQLiteConnection);
+			SQLiteConnection pConn = null;
 			PrjStaff.Lib.ClsDbSql pDB = null;
-			string tmpStr = "";
+			string errMsg = "";
 
-            bool c = true;
+            bool ret = true;
 			try
 			{
 				pConn = new SQLiteConnection();
@@ -141,7 +141,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 {
                     // The message is built before the insert. If this row throws, the log then
                     // names this row and not the previous one.
-                    tmpStr = CreateMsg(data);
+                    errMsg = CreateMsg(data);
 
                     sbSQL.Clear();
 
@@ -197,7 +197,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				// second time.
 				if (_prg != null) 	{ _prg.Close(); _prg = null; }
 				_objKekka.StrKekka = "失敗";
-				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + errMsg ,E);
 
                 // The message points the user to the log file that WriteTraceLog has just written.
                 MessageBox.Show(_tableNameAlias + "コンバートにエラーが発生しました。\n詳細はデスクトップに作成されたログファイルを確認してください。\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -216,26 +216,26 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn.Dispose();
 			}
 
-			return c;
+			return ret;
 
         }
 
         /// <summary>
         /// エラー対象データのメッセージを作成する
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private string CreateMsg(ClsBunruiDB obj)
+        private string CreateMsg(ClsBunruiDB data)
         {
             StringBuilder sbMsg = new StringBuilder();
 
             // Columns and strD are read with the same index, so strD must have at least as many
             // entries as Columns.
-            for (int i = 0; i < obj.Columns.Length; i++)
+            for (int i = 0; i < data.Columns.Length; i++)
             {
                 // Each field is written as "name：value。" so that one log line shows the whole
                 // record.
-                sbMsg.Append(obj.Columns[i] + "：" + obj.strD[i] + "。");
+                sbMsg.Append(data.Columns[i] + "：" + data.strD[i] + "。");
             }
 
             return sbMsg.ToString();
@@ -248,7 +248,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private int DBCount()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
 			int cnt = 0;
 			PrjStaff.Lib.ClsDbSql pDB = null;
 

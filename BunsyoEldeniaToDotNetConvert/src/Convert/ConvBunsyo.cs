@@ -105,13 +105,13 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
             objDB.BunsyoCsvDataSet(_dataList); // 読込データセット + データベースパラメータにコンバートする
 
             // データベースに最大SEQ番号確認
-            long SEQ = MaxSEQ();
+            long maxSEQ = MaxSEQ();
             // SEQ番号の確認でエラーになったら登録せずに終了
             if (_objKekka.StrKekka == "失敗")
             { _prg.Close(); return _objKekka; }
 
             // データベースに挿入する
-            DBInsert(objDB, SEQ);
+            DBInsert(objDB, maxSEQ);
 
             return _objKekka;
 		}
@@ -130,12 +130,12 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBInsert(ClsDbDataList cDBList, long maxSEQ)
         {
-			SQLiteConnection		pConn = default(SQLiteConnection);
+			SQLiteConnection		pConn = null;
 			PrjStaff.Lib.ClsDbSql	pDB = null;
-			string tmpStr = "";
+			string errMsg = "";
 
 
-            bool c = true;
+            bool ret = true;
 			try
 			{
 				pConn = new SQLiteConnection();
@@ -156,7 +156,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 foreach (ClsDbData data in cDBList)
                 {
                     // データベースに登録する文書件名簿データとSEQ番号をメッセージに追加
-                    tmpStr = CreateMsg(data);
+                    errMsg = CreateMsg(data);
 
                     sbSQL.Clear();
 
@@ -261,7 +261,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 				// closed.
 				if (_prg != null) 	{ _prg.Close();  _prg = null; }
 				_objKekka.StrKekka = "失敗";
-				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + errMsg ,E);
                 MessageBox.Show("文書件名簿コンバートにエラーが発生しました。\n詳細はデスクトップに作成されたログファイルを確認してください。\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
 			}
@@ -275,7 +275,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn.Dispose();
 			}
 
-			return c;
+			return ret;
 
         }
 
@@ -300,14 +300,14 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <summary>
         /// エラー対象データのメッセージを作成する
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private string CreateMsg(ClsDbData obj)
+        private string CreateMsg(ClsDbData data)
 		{
 			StringBuilder sbMsg = new StringBuilder();
             string strSeq = "";
 
-            for (int i = 0; i < obj.Columns.Length; i++)
+            for (int i = 0; i < data.Columns.Length; i++)
             {
                 if (i == 0)
                 {
@@ -316,7 +316,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                     strSeq = " SEQ：" + _seq;
                 }
 
-                sbMsg.Append(obj.Columns[i] + "：" + obj.strD[i] + "。");
+                sbMsg.Append(data.Columns[i] + "：" + data.strD[i] + "。");
             }
 
             return sbMsg.ToString() + strSeq;
@@ -329,7 +329,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private int DBCount()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
 			int cnt = 0;
 			PrjStaff.Lib.ClsDbSql pDB = null;
 
@@ -412,7 +412,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private long MaxSEQ()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
             long maxseq = 0;
             PrjStaff.Lib.ClsDbSql pDB = null;
 

@@ -52,7 +52,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
             string strSQL = "";
             ClsDbSql sql;
-            int i = 0;
+            int cnt = 0;
 
             using (SQLiteConnection conn = new SQLiteConnection())
             {
@@ -66,7 +66,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 try
                 {
                     sql.read();
-                    i = sql.pTable.Rows.Count;
+                    cnt = sql.pTable.Rows.Count;
 
                 }
                 catch (Exception ex)
@@ -82,7 +82,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
             }
 
-            return i;
+            return cnt;
 
         }
 
@@ -169,7 +169,6 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         {
 
             bool ret = true;
-            string strSQL = "";
             string errMsg = "";
             StringBuilder sb;
             ClsDbSql sql;
@@ -281,20 +280,20 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
         }
 
-        string CreateMsg(string[] obj)
+        string CreateMsg(string[] data)
         {
 
             StringBuilder msg = new StringBuilder();
 
             // These labels follow the same order as the columns in the insert, so label i
-            // describes obj[i].
-            string[] s = new string[] { "学校名", "略称", "校長名", "事務長名", "学校番号", "課程", "郵便番号", "住所", "電話番号", "Fax", "email", "ドライブ" };
+            // describes data[i].
+            string[] strColumns = new string[] { "学校名", "略称", "校長名", "事務長名", "学校番号", "課程", "郵便番号", "住所", "電話番号", "Fax", "email", "ドライブ" };
 
-            for (int i = 0; i < s.Length; i++)
+            for (int i = 0; i < strColumns.Length; i++)
             {
                 // Like the insert, this reads 12 fields, so a short row also throws here, before
                 // the insert is attempted.
-                msg.Append(s[i] + "：" + obj[i] + "。");
+                msg.Append(strColumns[i] + "：" + data[i] + "。");
             }
 
             return msg.ToString();

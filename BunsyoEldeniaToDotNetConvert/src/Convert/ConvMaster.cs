@@ -29,7 +29,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// The table name comes from the parameter object, and all three SQL statements in this
         /// class use it.
         /// </summary>
-        private string _dbName;
+        private string _tableName;
         private string _tableNameAlias;
         private static readonly Dictionary<string, string> _aliases = new Dictionary<string, string>
         {
@@ -50,8 +50,8 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			_doConvert = param.DoConvert;
             _csvPathAndFileName = param.CsvPathAndFileName;
             _parentForm = param.ParentForm;
-            _dbName = param.TableName;
-            _tableNameAlias = _aliases[_dbName];
+            _tableName = param.TableName;
+            _tableNameAlias = _aliases[_tableName];
 		}
 
         /// <summary>
@@ -113,12 +113,12 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBInsert()
         {
-			SQLiteConnection pConn = default(SQLiteConnection);
+			SQLiteConnection pConn = null;
 			PrjStaff.Lib.ClsDbSql pDB = null;
 
-            string tmpStr = "";
+            string errMsg = "";
 
-            bool c = true;
+            bool ret = true;
 			try
 			{
 				pConn = new SQLiteConnection();
@@ -145,11 +145,11 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                         continue;
                     }
 
-                    tmpStr = CreateMsg(data);
+                    errMsg = CreateMsg(data);
 
                     sbSQL.Clear();
 
-                    sbSQL.Append("Insert into " + _dbName + " ( ");
+                    sbSQL.Append("Insert into " + _tableName + " ( ");
                     
                     sbSQL.Append(" no ");
                     sbSQL.Append(" ,name ");
@@ -181,7 +181,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 			{
 				_objKekka.StrKekka = "失敗";
 				// The message does not mention a log file.
-				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + tmpStr ,E);
+				_objKekka.LogExists = BunsyoEldeniaToDotNetConvert.Cls.ClsLog.WriteTraceLog("エラー対象データ" + errMsg ,E);
                 MessageBox.Show(_tableNameAlias + "コンバートにエラーが発生しました\n" + E.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
 			}
@@ -195,7 +195,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
                 pConn.Dispose();
 			}
 
-			return c;
+			return ret;
 
         }
 
@@ -215,9 +215,9 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <summary>
         /// エラー対象データのメッセージを作成する
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="data"></param>
         /// <returns></returns>
-        private string CreateMsg(string[] obj)
+        private string CreateMsg(string[] data)
 		{
 			StringBuilder sbMsg = new StringBuilder();
 
@@ -228,7 +228,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
 
 			for (int i = 0; i < strColumns.Length; i++)
 			{
-				sbMsg.Append(strColumns[i] + "：" + obj[i] + "。");
+				sbMsg.Append(strColumns[i] + "：" + data[i] + "。");
 			}
 
 			return sbMsg.ToString();
@@ -241,13 +241,13 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         private int DBCount()
         {
             string SQL;
-            SQLiteConnection pConn = default(SQLiteConnection);
+            SQLiteConnection pConn = null;
             int cnt = 0;
             PrjStaff.Lib.ClsDbSql pDB = null;
 
             try
             {
-                SQL = "select * from " + _dbName;
+                SQL = "select * from " + _tableName;
 
                 pConn = new SQLiteConnection();
 
@@ -283,7 +283,7 @@ namespace BunsyoEldeniaToDotNetConvert.Convert
         /// <returns></returns>
         private bool DBDelete()
         {
-            string strSQL = "Delete from " + _dbName;
+            string strSQL = "Delete from " + _tableName;
             bool ret = true;
 
             PrjStaff.Lib.ClsDbSql pDB = new PrjStaff.Lib.ClsDbSql(strSQL);
