@@ -128,7 +128,7 @@ namespace PrjStaff.Search
                                         val = "0";
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         { 
@@ -942,7 +942,7 @@ namespace PrjStaff.Search
                                             // version turns null into "" through ToString. A
                                             // cleared cell therefore compares equal to an
                                             // originally empty one.
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -966,7 +966,7 @@ namespace PrjStaff.Search
                                     case 22:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -987,7 +987,7 @@ namespace PrjStaff.Search
                                     case 3:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -1001,7 +1001,7 @@ namespace PrjStaff.Search
                                     case 4:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -1021,7 +1021,7 @@ namespace PrjStaff.Search
                                     case 8:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
