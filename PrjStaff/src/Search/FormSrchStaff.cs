@@ -44,12 +44,12 @@ namespace PrjStaff.Search
                 ArrayList arrData = new ArrayList();
                 // The rows whose database call failed; they are not accepted after the loop.
                 ArrayList arrErrRow = new ArrayList();
-                // ifI counts deletions, ifA insertions and ifU updates. Each one adds up the value
+                // ifD counts deletions, ifA insertions and ifU updates. Each one adds up the value
                 // returned by the cDbSql calls, not the number of rows.
-                decimal ifI = 0;
+                decimal ifD = 0;
                 decimal ifA = 0;
                 decimal ifU = 0;
-                string saveCsv = "";
+                string strMsg = "";
                 decimal ret = 0;
 
                 // Cleared so the error file written after the loop only holds failures from this
@@ -400,7 +400,7 @@ namespace PrjStaff.Search
                         {
                             ret = cDbSql.intKurikosiDbDelete(arrData, strTable[TableNo]);
                         }
-                        ifI += ret;
+                        ifD += ret;
                     }
 
                     if (cDbSql.ErrList.Count > nErr)
@@ -420,25 +420,25 @@ namespace PrjStaff.Search
                 // all three are zero.
                 if (ifA > 0)
                 {
-                    saveCsv = saveCsv + ifA.ToString("0") + "件登録しました。 \n";
+                    strMsg = strMsg + ifA.ToString("0") + "件登録しました。 \n";
                 }
 
                 if (ifU > 0)
                 {
-                    saveCsv = saveCsv + ifU.ToString("0") + "件更新しました。 \n";
+                    strMsg = strMsg + ifU.ToString("0") + "件更新しました。 \n";
                 }
 
-                if (ifI > 0)
+                if (ifD > 0)
                 {
-                    saveCsv = saveCsv + ifI.ToString("0") + "件削除 しました。 \n";
+                    strMsg = strMsg + ifD.ToString("0") + "件削除 しました。 \n";
                 }
 
-                if (saveCsv.Length == 0)
+                if (strMsg.Length == 0)
                 {
-                    saveCsv = "更新なし";
+                    strMsg = "更新なし";
                 }
 
-                MessageBox.Show(saveCsv, "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(strMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 // Only the rows that were written are accepted (from the last, as an accepted
                 // Deleted row leaves the table). A failed row keeps its Added, Modified or Deleted
