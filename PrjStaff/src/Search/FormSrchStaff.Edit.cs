@@ -185,8 +185,7 @@ namespace PrjStaff.Search
             }
             FormSyokuinDaichyo cFrmSy = new FormSyokuinDaichyo();
             cFrmSy.appSettings = appSettings;
-            var dgvRow = dataGridViewEx1.Rows[this.SelNo];
-            cFrmSy.DgvDat = dgvRow;
+            cFrmSy.DgvDat = dataGridViewEx1.Rows[this.SelNo];
             cFrmSy.SwMod = 1;
             cFrmSy.CellIndex = this.SelNo;
             if (cFrmSy.ShowDialog(this) == DialogResult.OK)

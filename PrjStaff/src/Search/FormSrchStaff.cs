@@ -481,11 +481,9 @@ namespace PrjStaff.Search
                 return;
             }
 
-            var val = dataGridViewEx1.CurrentCell.Value.ToString();
+            dataGridViewEx1.CurrentCell.Value.ToString();
             dataGridViewEx1.EndEdit();
-            var colIndex = dataGridViewEx1.CurrentCell.ColumnIndex;
-            var val2 = dataGridViewEx1.CurrentCell.Value.ToString();
-            var row = dataGridViewEx1.CurrentRow;
+            dataGridViewEx1.CurrentCell.Value.ToString();
             dataGridViewEx1.EndEdit();
             dataGridViewEx1.RefreshEdit();
             dataGridViewEx1.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -1124,7 +1122,6 @@ namespace PrjStaff.Search
                         // The trailing CheckBox column is left at its default and never copied
                         // from the parsed fields. An empty field goes into a number column as DBNull.
                         int mRc = tRc - 1;
-                        int aCnt = ary.Length;
 
                     if (TableNo == 0)
                     {
@@ -1238,7 +1235,6 @@ namespace PrjStaff.Search
             {
                 return;            }
             Clipboard.Clear();
-            DataObject dat = new DataObject();
             // Copies only the first selected cell. The second argument keeps the text on the
             // clipboard after the program exits.
             Clipboard.SetDataObject(dataGridViewEx1.SelectedCells[0].Value.ToString(), true);
