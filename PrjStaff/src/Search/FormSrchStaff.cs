@@ -816,13 +816,13 @@ namespace PrjStaff.Search
         /// Keeps only the part before the first '.', so "12.5" counts as 12. A null Value throws
         /// here.
         /// </summary>
-        private int ChkCell(DataGridViewCell obj)
+        private int ChkCell(DataGridViewCell cell)
         {
-            return StrToInt(obj.Value.ToString().Split('.')[0]);
+            return StrToInt(cell.Value.ToString().Split('.')[0]);
         }
-        private double ChkCellDouble(DataGridViewCell obj)
+        private double ChkCellDouble(DataGridViewCell cell)
         {
-            return StrToDouble(obj.Value.ToString());
+            return StrToDouble(cell.Value.ToString());
         }
 
         /// <summary>
@@ -1107,14 +1107,14 @@ namespace PrjStaff.Search
             int iCnt = 0;
             RenvaRel.CSV.ClsCSV uCSV = new RenvaRel.CSV.ClsCSV();
 
-            foreach (string tmp in dList)
+            foreach (string strLine in dList)
             {
                 if (iCnt > 0)
                 {
                     // A new row is only attached by Rows.Add, so skipped lines leave nothing
                     // behind.
                     DataRow dtRow = dtDtTable.NewRow();
-                    string[] ary = uCSV.GetCsvNonQuaut(tmp);
+                    string[] ary = uCSV.GetCsvNonQuaut(strLine);
                     if (ary[0].Length > 0)
                     {
 
@@ -1265,7 +1265,7 @@ namespace PrjStaff.Search
         /// <summary>
         /// Opens the selection form on list 2, starting from the value in column 10 of the given
         /// row. The reply is expected as "value:label" and is split into columns 10 and 11. A reply
-        /// with no ':' makes tmp[1] throw.
+        /// with no ':' makes strData[1] throw.
         /// </summary>
         private void DbKyoukaSrch(DataGridViewRow row)
         {
@@ -1280,9 +1280,9 @@ namespace PrjStaff.Search
             if (uFrm.ShowDialog() == DialogResult.OK)
             {
                 Ans = uFrm.strAnswer;
-                string[] tmp = Ans.Split(':');
-                row.Cells[10].Value = tmp[0];
-                row.Cells[11].Value = tmp[1];
+                string[] strData = Ans.Split(':');
+                row.Cells[10].Value = strData[0];
+                row.Cells[11].Value = strData[1];
             }
 
         }
