@@ -908,8 +908,8 @@ namespace PrjStaff.Search
             iRetMod = 0;
             do
             {
-                FormFuyo cFrmSy = new FormFuyo();
-                cFrmSy.appSettings = appSettings;
+                FormFuyo cFrmFuyo = new FormFuyo();
+                cFrmFuyo.appSettings = appSettings;
                 this.dataGridViewEx1.EndEdit();
 
                 // ソート状態が解除されるので現在のを保存しておく
@@ -940,17 +940,17 @@ namespace PrjStaff.Search
                     row = this.dataGridViewEx1.Rows[0];
                 }
 
-                cFrmSy.DtView = dg;
-                cFrmSy.CellIndex = this.SelNo;
-                cFrmSy.DgvDat = row;
-                cFrmSy.SwMod = SwMod;
-                cFrmSy.strCon = cSrcCon.GetCondition();
-                cFrmSy._sortColumn = sortedColumn;
-                cFrmSy._sortOrder = sortOrder;
-                cFrmSy.ChkItem = ChkData;
+                cFrmFuyo.DtView = dg;
+                cFrmFuyo.CellIndex = this.SelNo;
+                cFrmFuyo.DgvDat = row;
+                cFrmFuyo.SwMod = SwMod;
+                cFrmFuyo.strCon = cSrcCon.GetCondition();
+                cFrmFuyo._sortColumn = sortedColumn;
+                cFrmFuyo._sortOrder = sortOrder;
+                cFrmFuyo.ChkItem = ChkData;
 
                 iRetMod = 0;
-                if (cFrmSy.ShowDialog(this) == DialogResult.OK)
+                if (cFrmFuyo.ShowDialog(this) == DialogResult.OK)
                 {
                     // 元の表示行を再表示
                     cDbSql = new ClsDbSql("Select * From " + strTable[TableNo] + strSort[TableNo]);
@@ -960,7 +960,7 @@ namespace PrjStaff.Search
                     this.dataGridViewEx1.CurrentCell = this.dataGridViewEx1[0, this.ChangeCurrentCellIndex];
 
                     // 次・前の行へ移動
-                    iRetMod = cFrmSy.RetMod;
+                    iRetMod = cFrmFuyo.RetMod;
                     if (iRetMod == 1)
                     {
                         iKeepSelNo++;
@@ -1024,8 +1024,8 @@ namespace PrjStaff.Search
             iRetMod = 0;
             do
             {
-                FormKinmu cFrmSy = new FormKinmu();
-                cFrmSy.appSettings = appSettings;
+                FormKinmu cFrmKinmu = new FormKinmu();
+                cFrmKinmu.appSettings = appSettings;
                 this.dataGridViewEx1.EndEdit();
 
                 // ソート状態が解除されるので現在のを保存しておく
@@ -1056,17 +1056,17 @@ namespace PrjStaff.Search
                     row = this.dataGridViewEx1.Rows[0];
                 }
 
-                cFrmSy.DtView = dg;
-                cFrmSy.CellIndex = this.SelNo;
-                cFrmSy.DgvDat = row;
-                cFrmSy.SwMod = SwMod;
-                cFrmSy.strCon = cSrcCon.GetCondition();
-                cFrmSy._sortColumn = sortedColumn;
-                cFrmSy._sortOrder = sortOrder;
-                cFrmSy.ChkItem = ChkData;
+                cFrmKinmu.DtView = dg;
+                cFrmKinmu.CellIndex = this.SelNo;
+                cFrmKinmu.DgvDat = row;
+                cFrmKinmu.SwMod = SwMod;
+                cFrmKinmu.strCon = cSrcCon.GetCondition();
+                cFrmKinmu._sortColumn = sortedColumn;
+                cFrmKinmu._sortOrder = sortOrder;
+                cFrmKinmu.ChkItem = ChkData;
 
                 iRetMod = 0;
-                if (cFrmSy.ShowDialog(this) == DialogResult.OK)
+                if (cFrmKinmu.ShowDialog(this) == DialogResult.OK)
                 {
                     // 元の表示行を再表示
                     cDbSql = new ClsDbSql("Select * From " + strTable[TableNo] + strSort[TableNo]);
@@ -1078,7 +1078,7 @@ namespace PrjStaff.Search
                     this.dataGridViewEx1.CurrentCell = this.dataGridViewEx1[0, this.ChangeCurrentCellIndex];
 
                     // 次・前の行へ移動
-                    iRetMod = cFrmSy.RetMod;
+                    iRetMod = cFrmKinmu.RetMod;
                     if (iRetMod == 1)
                     {
                         iKeepSelNo++;
