@@ -862,9 +862,9 @@ namespace PrjStaff.Search
 
 			if (cList2.Count > 0)
 			{
-				ArrayList arrayList = cList2.GetDataList();
+				ArrayList dList = cList2.GetDataList();
 				cList2.Insert(0, "職員台帳のデータと一致しないデータ");
-				ClsSystem.PutStringData("FuyoErrList.csv", arrayList);
+				ClsSystem.PutStringData("FuyoErrList.csv", dList);
 				System.Diagnostics.Process.Start("Notepad.exe", "FuyoErrList.csv");
 			}
 
@@ -998,14 +998,14 @@ namespace PrjStaff.Search
 
 					// The first of the chosen month is converted to wareki, and "01日" is replaced
 					// with "分" so the header names the month rather than a day.
-					string strData2 = string.Format("{0}/{1}/01", strY, strM);
+					string strYM = string.Format("{0}/{1}/01", strY, strM);
 
-					strData2 = cYmd.SeirekiToWareki(strData2) ;
-					strData2 = strData2.Replace("01日", "分");
+					strYM = cYmd.SeirekiToWareki(strYM) ;
+					strYM = strYM.Replace("01日", "分");
 					// This needs at least one entry in KinmSeirisya. Field 2 of the first entry is
 					// what gets printed.
-					string strData3 = ((ClsCode)KinmSeirisya[0]).GetData(2);
-					cKinmuJyokyoPrint.Exec(strAppPath, strData2, cKihonDb.SchoolName, cKihonDb.HeadMasterName, strData3);
+					string strSeiri = ((ClsCode)KinmSeirisya[0]).GetData(2);
+					cKinmuJyokyoPrint.Exec(strAppPath, strYM, cKihonDb.SchoolName, cKihonDb.HeadMasterName, strSeiri);
 					this.Show();
 
 					this.Cursor = System.Windows.Forms.Cursors.Arrow;
