@@ -198,7 +198,7 @@ namespace PrjStaff.Search
 						{
 							dgv_cpy.Columns.Add(c.Clone() as DataGridViewColumn);
 						}
-						i++;;
+						i++;
 					}
 				}
 
