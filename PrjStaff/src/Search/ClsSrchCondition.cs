@@ -72,104 +72,104 @@ namespace PrjStaff.Search
 		}
 		public void SetNenrei(string strA, string strB)
 		{
-			string	str1 = "";
-			string	str2 = "";
+			string	strCondition = "";
+			string	strContents = "";
 
 			// "0" in strB means no upper bound and "0" in strA no lower bound. When both are "0"
 			// this branch wins, giving a lower bound of 0.
 			if (strB == "0") {
-				str1 = string.Format("Nenrei >= {0} ", Number(strA));
+				strCondition = string.Format("Nenrei >= {0} ", Number(strA));
 				// The label uses the raw input rather than the parsed number, so it shows what the
 				// user typed.
-				str2 = string.Format("{0} <= 年齢 ", strA);
+				strContents = string.Format("{0} <= 年齢 ", strA);
 			} else if (strA == "0") {
-				str1 = string.Format("{0} >= Nenrei ", Number(strB));
-				str2 = string.Format("{0} >= 年齢   ", strB);
+				strCondition = string.Format("{0} >= Nenrei ", Number(strB));
+				strContents = string.Format("{0} >= 年齢   ", strB);
 			} else {
 				// Bounds are inclusive; strA and strB are not reordered, so a reversed range
 				// matches nothing.
-				str1 = string.Format("{0} <= Nenrei AND Nenrei <= {1}", Number(strA), Number(strB));
-				str2 = string.Format("{0} <= 年齢 AND 年齢 <= {1}", strA, strB);
+				strCondition = string.Format("{0} <= Nenrei AND Nenrei <= {1}", Number(strA), Number(strB));
+				strContents = string.Format("{0} <= 年齢 AND 年齢 <= {1}", strA, strB);
 			}
-			Set(str1, str2);
+			Set(strCondition, strContents);
 		}
 
 		public void SetKinmuYear(string strA, string strB)
 		{
-			string	str1 = "";
-			string	str2 = "";
+			string	strCondition = "";
+			string	strContents = "";
 
 			if (strB == "0") {
-				str1 = string.Format("KinzokuNensu >= {0} ", Number(strA));
-				str2 = string.Format("勤務年数 >= {0} ", strA);
+				strCondition = string.Format("KinzokuNensu >= {0} ", Number(strA));
+				strContents = string.Format("勤務年数 >= {0} ", strA);
 			} else if (strA == "0") {
-				str1 = string.Format("KinzokuNensu <= {0} ", Number(strB));
-				str2 = string.Format("勤務年数 <= {0} ", strB);
+				strCondition = string.Format("KinzokuNensu <= {0} ", Number(strB));
+				strContents = string.Format("勤務年数 <= {0} ", strB);
 			} else {
 				// This uses the same inclusive bounds and "0" rules as the age condition.
-				str1 = string.Format("KinzokuNensu >= {0} AND KinzokuNensu <= {1}", Number(strA), Number(strB));
-				str2 = string.Format("勤務年数 >= {0} AND 勤務年数 <= {1}", strA, strB);
+				strCondition = string.Format("KinzokuNensu >= {0} AND KinzokuNensu <= {1}", Number(strA), Number(strB));
+				strContents = string.Format("勤務年数 >= {0} AND 勤務年数 <= {1}", strA, strB);
 			}
-			Set(str1, str2);
+			Set(strCondition, strContents);
 		}
 
 		public void SetKinmuYearB(string strA, string strB)
 		{
-			string	str1 = "";
-			string	str2 = "";
+			string	strCondition = "";
+			string	strContents = "";
 
 			if (strB == "0") {
-				str1 = string.Format("KinmuYear >= {0} ", Number(strA));
-				str2 = string.Format("勤務年数 >= {0} ", strA);
+				strCondition = string.Format("KinmuYear >= {0} ", Number(strA));
+				strContents = string.Format("勤務年数 >= {0} ", strA);
 			} else if (strA == "0") {
-				str1 = string.Format("KinmuYear <= {0} ", Number(strB));
-				str2 = string.Format("勤務年数 <= {0} ", strB);
+				strCondition = string.Format("KinmuYear <= {0} ", Number(strB));
+				strContents = string.Format("勤務年数 <= {0} ", strB);
 			} else {
-				str1 = string.Format("KinmuYear >= {0} AND KinmuYear <= {1}", Number(strA), Number(strB));
-				str2 = string.Format("勤務年数 >= {0} AND 勤務年数 <= {1}", strA, strB);
+				strCondition = string.Format("KinmuYear >= {0} AND KinmuYear <= {1}", Number(strA), Number(strB));
+				strContents = string.Format("勤務年数 >= {0} AND 勤務年数 <= {1}", strA, strB);
 			}
-			Set(str1, str2);
+			Set(strCondition, strContents);
 		}
 
 		public void SetGenzaiKoYearB(string strA, string strB)
 		{
-			string	str1 = "";
-			string	str2 = "";
+			string	strCondition = "";
+			string	strContents = "";
 
 			if (strB == "0") {
-				str1 = string.Format("GenzaiKonensu >= {0} ", Number(strA));
-				str2 = string.Format("現在校勤務年数 >= {0} ", strA);
+				strCondition = string.Format("GenzaiKonensu >= {0} ", Number(strA));
+				strContents = string.Format("現在校勤務年数 >= {0} ", strA);
 			} else if (strA == "0") {
-				str1 = string.Format("GenzaiKonensu <= {0} ", Number(strB));
-				str2 = string.Format("現在校勤務年数 <= {0} ", strB);
+				strCondition = string.Format("GenzaiKonensu <= {0} ", Number(strB));
+				strContents = string.Format("現在校勤務年数 <= {0} ", strB);
 			} else {
-				str1 = string.Format("GenzaiKonensu >= {0} AND GenzaiKonensu <= {1}", Number(strA), Number(strB));
-				str2 = string.Format("現在校勤務年数 >= {0} AND 現在校勤務年数 <= {1}", strA, strB);
+				strCondition = string.Format("GenzaiKonensu >= {0} AND GenzaiKonensu <= {1}", Number(strA), Number(strB));
+				strContents = string.Format("現在校勤務年数 >= {0} AND 現在校勤務年数 <= {1}", strA, strB);
 			}
-			Set(str1, str2);
+			Set(strCondition, strContents);
 		}
 
 
 		public void SetSyokuinNo(string strA)
 		{
-			string	str1 = "";
-			string	str2 = "";
+			string	strCondition = "";
+			string	strContents = "";
 
-			str1 = string.Format("SyokuinNo = '{0}' ", Quote(strA));
-			str2 = string.Format("職員番号 = '{0}' ", strA);
+			strCondition = string.Format("SyokuinNo = '{0}' ", Quote(strA));
+			strContents = string.Format("職員番号 = '{0}' ", strA);
 			
-			Set(str1, str2);
+			Set(strCondition, strContents);
 		}
 
 		public void SetSyokuinNoB(string strA)
 		{
-			string	str1 = "";
-			string	str2 = "";
+			string	strCondition = "";
+			string	strContents = "";
 
-			str1 = string.Format("SyokuNo = '{0}' ", Quote(strA));
-			str2 = string.Format("職員番号 = '{0}' ", strA);
+			strCondition = string.Format("SyokuNo = '{0}' ", Quote(strA));
+			strContents = string.Format("職員番号 = '{0}' ", strA);
 			
-			Set(str1, str2);
+			Set(strCondition, strContents);
 		}
 
 		public ClsSrchCondition GetData(int nn)
