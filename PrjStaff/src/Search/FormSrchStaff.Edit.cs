@@ -109,7 +109,7 @@ namespace PrjStaff.Search
                         break;
                 }
             }
-            else if (TableNo == 1)          // 交通ﾃﾞｰﾀ
+            else if (TableNo == 1)          // 扶養台帳
             {
                 switch (SelCol)
                 {
@@ -363,7 +363,7 @@ namespace PrjStaff.Search
 
 
             }
-            else if (TableNo == 1)       // 交通データ
+            else if (TableNo == 1)       // 扶養台帳
             {
                 if (iCol == 5)      // 続柄生年月日(５だけ入力して項目をタブで移動するとエラーとなるので省略)
                 {
@@ -442,7 +442,7 @@ namespace PrjStaff.Search
             {
                 rBool = ChkKinmuJyokyoChkData(row, iCol) && ChkKinmuJyokyo(row, iCol);
             }
-            else if (TableNo == 3)      // 扶養控除データ
+            else if (TableNo == 3)      // 年次休暇繰越
             {
                 // The result of this check is not used, so validation for this table always passes
                 // here.
@@ -560,7 +560,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(2);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(2);
             }
@@ -586,7 +586,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(1);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(1);
             }
@@ -691,8 +691,8 @@ namespace PrjStaff.Search
                 }
                 else
                 {
-                    // Both branches only ever set the first unchecked index, whether or not a
-                    // checked row came before it.
+                    // Until the first checked row every unchecked row is taken, so NoFalse ends as
+                    // the unchecked row just above it; after a checked row only the first one is.
                     if (iCnt == 0)
                         NoFalse = i;
                     else if (NoFalse == -1)
@@ -707,7 +707,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(1);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(1);
             }
@@ -723,7 +723,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(2);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(2);
             }
