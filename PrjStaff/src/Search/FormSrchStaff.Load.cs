@@ -178,7 +178,7 @@ namespace PrjStaff.Search
         /// </summary>
         private void SetNendoData()
         {
-            statusStrip1.Items[2].Text = cYmdC.GetWarekiNendoStr(iNendo.ToString("0000") + "/04/02") + "年度";
+            Nendo.Text = cYmdC.GetWarekiNendoStr(iNendo.ToString("0000") + "/04/02") + "年度";
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace PrjStaff.Search
                 return;
             }
             this.Hide();
-            cKurikosiPrint.Exec(strAppPath, statusStrip1.Items[2].Text.Replace("年度", "年"), cKihonDb.SchoolName, KessaisyaList);
+            cKurikosiPrint.Exec(strAppPath, Nendo.Text.Replace("年度", "年"), cKihonDb.SchoolName, KessaisyaList);
             this.Show();
         }
 
@@ -552,7 +552,7 @@ namespace PrjStaff.Search
         private void MenuGetKurikosi_Click(object sender, EventArgs e)
         {
             dataGridViewEx1.EndEdit();
-            string strY = cYmd.GetWarekiToSeirekiYear(statusStrip1.Items[2].Text.Replace("年度", ""));
+            string strY = cYmd.GetWarekiToSeirekiYear(Nendo.Text.Replace("年度", ""));
             var lStaff = new ClsStaffCData(appSettings).GetDbData("");
             if (lStaff == null)
             {
@@ -595,7 +595,7 @@ namespace PrjStaff.Search
         private void CalcKurikosi(bool blnSel)
         {
             dataGridViewEx1.EndEdit();
-            string strY = cYmd.GetWarekiToSeirekiYear(statusStrip1.Items[2].Text.Replace("年度", ""));
+            string strY = cYmd.GetWarekiToSeirekiYear(Nendo.Text.Replace("年度", ""));
             var cList = CalcKinmuJyokyo();
             foreach (DataGridViewRow row in dataGridViewEx1.Rows)
             {

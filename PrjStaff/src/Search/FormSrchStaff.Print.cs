@@ -34,9 +34,9 @@ namespace PrjStaff.Search
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 this.Hide();
 
-                // The status bar item 2 holds the fiscal year. "年度" becomes "年" for the report
+                // The label Nendo holds the fiscal year. "年度" becomes "年" for the report
                 // header.
-                string strYear = statusStrip1.Items[2].Text;
+                string strYear = Nendo.Text;
                 strYear = strYear.Replace("年度", "年");
 
                 cKurikosiPrint.Exec(strAppPath, strYear, cKihonDb.SchoolName, KessaisyaList);
@@ -68,7 +68,7 @@ namespace PrjStaff.Search
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 this.Hide();
 
-                string strYear = statusStrip1.Items[2].Text;
+                string strYear = Nendo.Text;
                 strYear = strYear.Replace("年度", "年");
 
                 cKurikosiPrint.Exec(strAppPath, strYear, cKihonDb.SchoolName, KessaisyaList);
@@ -741,10 +741,10 @@ namespace PrjStaff.Search
 
 				CalcNensu(strYmd);
 
-				// The status bar item 8 shows the base date used for the age calculation, in
+				// The label CalcNenrei shows the base date used for the age calculation, in
 				// wareki.
 				strNenreiBaseDay = "年齢計算基準日=" + cYmd.SeirekiToWareki(strYmd);
-				statusStrip1.Items[8].Text = strNenreiBaseDay;
+				CalcNenrei.Text = strNenreiBaseDay;
 			}
 		}
 
@@ -756,7 +756,7 @@ namespace PrjStaff.Search
 			CalcNensu(strYmd);
 
 			strNenreiBaseDay = "年齢計算基準日=" + cYmd.SeirekiToWareki(strYmd);
-			statusStrip1.Items[8].Text = strNenreiBaseDay;
+			CalcNenrei.Text = strNenreiBaseDay;
 		}
 
 		#endregion
@@ -790,7 +790,7 @@ namespace PrjStaff.Search
 		/// </summary>
 		private ClsPersonList CalcKinmuJyokyo()
 		{
-			string strNendo = statusStrip1.Items[2].Text;
+			string strNendo = Nendo.Text;
 			strNendo = strNendo.Replace("年度", "");
 			strNendo = strNendo.Replace("年", "");
 			int intNendo = ClsValue.StrToInt(cYmd.GetWarekiToSeirekiYear(strNendo));
@@ -925,10 +925,10 @@ namespace PrjStaff.Search
 			this.Validate();
 
 			FormKinmuAdd frm = new FormKinmuAdd();
-			// The status bar item 2 holds the year in wareki. "年" is stripped, the year is
+			// The label Nendo holds the year in wareki. "年" is stripped, the year is
 			// converted to a seireki year, and January 1 of that year is the dialog's starting
 			// value.
-			string strData = statusStrip1.Items[2].Text;
+			string strData = Nendo.Text;
 			strData = strData.Replace("年", "");
 			string strYear = cYmd.GetWarekiToSeirekiYear(strData) + "/01/01";
 			frm.strYear = strYear;

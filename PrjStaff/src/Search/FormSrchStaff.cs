@@ -410,11 +410,11 @@ namespace PrjStaff.Search
 
                     // Shows progress as a zero-based index out of the total, e.g. 0/5 through 4/5.
                     // Update() repaints the strip during this blocking loop.
-                    statusStrip1.Items[9].Text = string.Format("データ更新中{0}/{1}", ii, rCnt);
+                    UpDate.Text = string.Format("データ更新中{0}/{1}", ii, rCnt);
                     statusStrip1.Update();
                 }
 
-                statusStrip1.Items[9].Text = "";
+                UpDate.Text = "";
 
                 // The message lists only the non-zero counts. "更新なし" (no updates) is shown when
                 // all three are zero.
