@@ -817,9 +817,6 @@ namespace PrjStaff.Search
 			ClsPersonList cList = new ClsPersonList();
 			foreach (DataGridViewRow dr in dgvEx1.Rows)
 			{
-				string strY = dr.Cells["Year"].Value.ToString();
-				string strM = dr.Cells["Month"].Value.ToString();
-				string strN = dr.Cells["SyokuNo"].Value.ToString();
 				cList.SetSum(dr);
 			}
 			cList.SumCalc(dSiteiJikan);
@@ -964,7 +961,6 @@ namespace PrjStaff.Search
 					{
 						string strY2 = dr.Cells["Year"].Value.ToString();
 						string strM2 = dr.Cells["Month"].Value.ToString();
-						string strN = dr.Cells["SyokuNo"].Value.ToString();
 						// Year is compared as text. Months before the chosen month are added up
 						// with SetSum, the chosen month is set with Set, and later months are
 						// skipped. For month 6, months 1 to 5 are summed and month 6 is set.
