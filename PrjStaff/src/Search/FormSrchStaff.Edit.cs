@@ -485,14 +485,12 @@ namespace PrjStaff.Search
 
                 //和暦をセットする
                 // 正しい和暦にセットする
-                string strW2 = cYmd.SeirekiToWareki(strW);
-                row.Cells[Colmn].Value = strW2;
+                row.Cells[Colmn].Value = cYmd.SeirekiToWareki(strW);
             }
             else
             {
                 // 正しい和暦にセットする
-                string strW2 = cYmd.SeirekiToWareki(strW);
-                row.Cells[Colmn].Value = strW2;
+                row.Cells[Colmn].Value = cYmd.SeirekiToWareki(strW);
                 row.Cells[Colmn + 1].Value = strW;
 
                 int iAge = cYmd.GetElapsedYears(strW, strBaseYmd);
