@@ -657,9 +657,8 @@ namespace PrjStaff.Search
                         strCnv = dCnv.ToString("0.0");
                         if (strCnv.EndsWith(".0"))
                         {
-                            // Replace removes every ".0", not only the trailing one, so a value
-                            // such as "10.0" would become "1" here. Keep that in mind before
-                            // widening the allowed range.
+                            // Formatted with "0.0", the text holds one '.', so only the trailing
+                            // ".0" is removed: "10.0" becomes "10".
                             strCnv = strCnv.Replace(".0", "");
                         }
 
