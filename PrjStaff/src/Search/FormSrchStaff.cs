@@ -44,12 +44,12 @@ namespace PrjStaff.Search
                 ArrayList arrData = new ArrayList();
                 // The rows whose database call failed; they are not accepted after the loop.
                 ArrayList arrErrRow = new ArrayList();
-                // ifI counts deletions, ifA insertions and ifU updates. Each one adds up the value
+                // ifD counts deletions, ifA insertions and ifU updates. Each one adds up the value
                 // returned by the cDbSql calls, not the number of rows.
-                decimal ifI = 0;
+                decimal ifD = 0;
                 decimal ifA = 0;
                 decimal ifU = 0;
-                string saveCsv = "";
+                string strMsg = "";
                 decimal ret = 0;
 
                 // Cleared so the error file written after the loop only holds failures from this
@@ -128,7 +128,7 @@ namespace PrjStaff.Search
                                         val = "0";
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         { 
@@ -400,7 +400,7 @@ namespace PrjStaff.Search
                         {
                             ret = cDbSql.intKurikosiDbDelete(arrData, strTable[TableNo]);
                         }
-                        ifI += ret;
+                        ifD += ret;
                     }
 
                     if (cDbSql.ErrList.Count > nErr)
@@ -410,35 +410,35 @@ namespace PrjStaff.Search
 
                     // Shows progress as a zero-based index out of the total, e.g. 0/5 through 4/5.
                     // Update() repaints the strip during this blocking loop.
-                    statusStrip1.Items[9].Text = string.Format("データ更新中{0}/{1}", ii, rCnt);
+                    UpDate.Text = string.Format("データ更新中{0}/{1}", ii, rCnt);
                     statusStrip1.Update();
                 }
 
-                statusStrip1.Items[9].Text = "";
+                UpDate.Text = "";
 
                 // The message lists only the non-zero counts. "更新なし" (no updates) is shown when
                 // all three are zero.
                 if (ifA > 0)
                 {
-                    saveCsv = saveCsv + ifA.ToString("0") + "件登録しました。 \n";
+                    strMsg = strMsg + ifA.ToString("0") + "件登録しました。 \n";
                 }
 
                 if (ifU > 0)
                 {
-                    saveCsv = saveCsv + ifU.ToString("0") + "件更新しました。 \n";
+                    strMsg = strMsg + ifU.ToString("0") + "件更新しました。 \n";
                 }
 
-                if (ifI > 0)
+                if (ifD > 0)
                 {
-                    saveCsv = saveCsv + ifI.ToString("0") + "件削除 しました。 \n";
+                    strMsg = strMsg + ifD.ToString("0") + "件削除 しました。 \n";
                 }
 
-                if (saveCsv.Length == 0)
+                if (strMsg.Length == 0)
                 {
-                    saveCsv = "更新なし";
+                    strMsg = "更新なし";
                 }
 
-                MessageBox.Show(saveCsv, "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(strMsg, "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 // Only the rows that were written are accepted (from the last, as an accepted
                 // Deleted row leaves the table). A failed row keeps its Added, Modified or Deleted
@@ -481,11 +481,9 @@ namespace PrjStaff.Search
                 return;
             }
 
-            var val = dataGridViewEx1.CurrentCell.Value.ToString();
+            dataGridViewEx1.CurrentCell.Value.ToString();
             dataGridViewEx1.EndEdit();
-            var colIndex = dataGridViewEx1.CurrentCell.ColumnIndex;
-            var val2 = dataGridViewEx1.CurrentCell.Value.ToString();
-            var row = dataGridViewEx1.CurrentRow;
+            dataGridViewEx1.CurrentCell.Value.ToString();
             dataGridViewEx1.EndEdit();
             dataGridViewEx1.RefreshEdit();
             dataGridViewEx1.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -659,9 +657,8 @@ namespace PrjStaff.Search
                         strCnv = dCnv.ToString("0.0");
                         if (strCnv.EndsWith(".0"))
                         {
-                            // Replace removes every ".0", not only the trailing one, so a value
-                            // such as "10.0" would become "1" here. Keep that in mind before
-                            // widening the allowed range.
+                            // Formatted with "0.0", the text holds one '.', so only the trailing
+                            // ".0" is removed: "10.0" becomes "10".
                             strCnv = strCnv.Replace(".0", "");
                         }
 
@@ -818,13 +815,13 @@ namespace PrjStaff.Search
         /// Keeps only the part before the first '.', so "12.5" counts as 12. A null Value throws
         /// here.
         /// </summary>
-        private int ChkCell(DataGridViewCell obj)
+        private int ChkCell(DataGridViewCell cell)
         {
-            return StrToInt(obj.Value.ToString().Split('.')[0]);
+            return StrToInt(cell.Value.ToString().Split('.')[0]);
         }
-        private double ChkCellDouble(DataGridViewCell obj)
+        private double ChkCellDouble(DataGridViewCell cell)
         {
-            return StrToDouble(obj.Value.ToString());
+            return StrToDouble(cell.Value.ToString());
         }
 
         /// <summary>
@@ -942,7 +939,7 @@ namespace PrjStaff.Search
                                             // version turns null into "" through ToString. A
                                             // cleared cell therefore compares equal to an
                                             // originally empty one.
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -966,7 +963,7 @@ namespace PrjStaff.Search
                                     case 22:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -987,7 +984,7 @@ namespace PrjStaff.Search
                                     case 3:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -1001,7 +998,7 @@ namespace PrjStaff.Search
                                     case 4:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -1021,7 +1018,7 @@ namespace PrjStaff.Search
                                     case 8:
                                         try
                                         {
-                                            val = ((long)dtDtTable.Rows[ii].Field<long>(jj)).ToString();
+                                            val = dtDtTable.Rows[ii].Field<long>(jj).ToString();
                                         }
                                         catch
                                         {
@@ -1109,14 +1106,14 @@ namespace PrjStaff.Search
             int iCnt = 0;
             RenvaRel.CSV.ClsCSV uCSV = new RenvaRel.CSV.ClsCSV();
 
-            foreach (string tmp in dList)
+            foreach (string strLine in dList)
             {
                 if (iCnt > 0)
                 {
                     // A new row is only attached by Rows.Add, so skipped lines leave nothing
                     // behind.
                     DataRow dtRow = dtDtTable.NewRow();
-                    string[] ary = uCSV.GetCsvNonQuaut(tmp);
+                    string[] ary = uCSV.GetCsvNonQuaut(strLine);
                     if (ary[0].Length > 0)
                     {
 
@@ -1124,7 +1121,6 @@ namespace PrjStaff.Search
                         // The trailing CheckBox column is left at its default and never copied
                         // from the parsed fields. An empty field goes into a number column as DBNull.
                         int mRc = tRc - 1;
-                        int aCnt = ary.Length;
 
                     if (TableNo == 0)
                     {
@@ -1238,7 +1234,6 @@ namespace PrjStaff.Search
             {
                 return;            }
             Clipboard.Clear();
-            DataObject dat = new DataObject();
             // Copies only the first selected cell. The second argument keeps the text on the
             // clipboard after the program exits.
             Clipboard.SetDataObject(dataGridViewEx1.SelectedCells[0].Value.ToString(), true);
@@ -1269,7 +1264,7 @@ namespace PrjStaff.Search
         /// <summary>
         /// Opens the selection form on list 2, starting from the value in column 10 of the given
         /// row. The reply is expected as "value:label" and is split into columns 10 and 11. A reply
-        /// with no ':' makes tmp[1] throw.
+        /// with no ':' makes strData[1] throw.
         /// </summary>
         private void DbKyoukaSrch(DataGridViewRow row)
         {
@@ -1284,9 +1279,9 @@ namespace PrjStaff.Search
             if (uFrm.ShowDialog() == DialogResult.OK)
             {
                 Ans = uFrm.strAnswer;
-                string[] tmp = Ans.Split(':');
-                row.Cells[10].Value = tmp[0];
-                row.Cells[11].Value = tmp[1];
+                string[] strData = Ans.Split(':');
+                row.Cells[10].Value = strData[0];
+                row.Cells[11].Value = strData[1];
             }
 
         }

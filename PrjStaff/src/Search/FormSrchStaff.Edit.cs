@@ -109,7 +109,7 @@ namespace PrjStaff.Search
                         break;
                 }
             }
-            else if (TableNo == 1)          // 交通ﾃﾞｰﾀ
+            else if (TableNo == 1)          // 扶養台帳
             {
                 switch (SelCol)
                 {
@@ -185,8 +185,7 @@ namespace PrjStaff.Search
             }
             FormSyokuinDaichyo cFrmSy = new FormSyokuinDaichyo();
             cFrmSy.appSettings = appSettings;
-            var dgvRow = dataGridViewEx1.Rows[this.SelNo];
-            cFrmSy.DgvDat = dgvRow;
+            cFrmSy.DgvDat = dataGridViewEx1.Rows[this.SelNo];
             cFrmSy.SwMod = 1;
             cFrmSy.CellIndex = this.SelNo;
             if (cFrmSy.ShowDialog(this) == DialogResult.OK)
@@ -364,7 +363,7 @@ namespace PrjStaff.Search
 
 
             }
-            else if (TableNo == 1)       // 交通データ
+            else if (TableNo == 1)       // 扶養台帳
             {
                 if (iCol == 5)      // 続柄生年月日(５だけ入力して項目をタブで移動するとエラーとなるので省略)
                 {
@@ -443,7 +442,7 @@ namespace PrjStaff.Search
             {
                 rBool = ChkKinmuJyokyoChkData(row, iCol) && ChkKinmuJyokyo(row, iCol);
             }
-            else if (TableNo == 3)      // 扶養控除データ
+            else if (TableNo == 3)      // 年次休暇繰越
             {
                 // The result of this check is not used, so validation for this table always passes
                 // here.
@@ -486,14 +485,12 @@ namespace PrjStaff.Search
 
                 //和暦をセットする
                 // 正しい和暦にセットする
-                string strW2 = cYmd.SeirekiToWareki(strW);
-                row.Cells[Colmn].Value = strW2;
+                row.Cells[Colmn].Value = cYmd.SeirekiToWareki(strW);
             }
             else
             {
                 // 正しい和暦にセットする
-                string strW2 = cYmd.SeirekiToWareki(strW);
-                row.Cells[Colmn].Value = strW2;
+                row.Cells[Colmn].Value = cYmd.SeirekiToWareki(strW);
                 row.Cells[Colmn + 1].Value = strW;
 
                 int iAge = cYmd.GetElapsedYears(strW, strBaseYmd);
@@ -561,7 +558,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(2);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(2);
             }
@@ -587,7 +584,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(1);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(1);
             }
@@ -692,8 +689,8 @@ namespace PrjStaff.Search
                 }
                 else
                 {
-                    // Both branches only ever set the first unchecked index, whether or not a
-                    // checked row came before it.
+                    // Until the first checked row every unchecked row is taken, so NoFalse ends as
+                    // the unchecked row just above it; after a checked row only the first one is.
                     if (iCnt == 0)
                         NoFalse = i;
                     else if (NoFalse == -1)
@@ -708,7 +705,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(1);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(1);
             }
@@ -724,7 +721,7 @@ namespace PrjStaff.Search
             {
                 EditExeStaff(2);
             }
-            else if (TableNo == 1)   // 交通データ
+            else if (TableNo == 1)   // 扶養台帳
             {
                 EditExeFuyo(2);
             }
@@ -909,8 +906,8 @@ namespace PrjStaff.Search
             iRetMod = 0;
             do
             {
-                FormFuyo cFrmSy = new FormFuyo();
-                cFrmSy.appSettings = appSettings;
+                FormFuyo cFrmFuyo = new FormFuyo();
+                cFrmFuyo.appSettings = appSettings;
                 this.dataGridViewEx1.EndEdit();
 
                 // ソート状態が解除されるので現在のを保存しておく
@@ -941,17 +938,17 @@ namespace PrjStaff.Search
                     row = this.dataGridViewEx1.Rows[0];
                 }
 
-                cFrmSy.DtView = dg;
-                cFrmSy.CellIndex = this.SelNo;
-                cFrmSy.DgvDat = row;
-                cFrmSy.SwMod = SwMod;
-                cFrmSy.strCon = cSrcCon.GetCondition();
-                cFrmSy._sortColumn = sortedColumn;
-                cFrmSy._sortOrder = sortOrder;
-                cFrmSy.ChkItem = ChkData;
+                cFrmFuyo.DtView = dg;
+                cFrmFuyo.CellIndex = this.SelNo;
+                cFrmFuyo.DgvDat = row;
+                cFrmFuyo.SwMod = SwMod;
+                cFrmFuyo.strCon = cSrcCon.GetCondition();
+                cFrmFuyo._sortColumn = sortedColumn;
+                cFrmFuyo._sortOrder = sortOrder;
+                cFrmFuyo.ChkItem = ChkData;
 
                 iRetMod = 0;
-                if (cFrmSy.ShowDialog(this) == DialogResult.OK)
+                if (cFrmFuyo.ShowDialog(this) == DialogResult.OK)
                 {
                     // 元の表示行を再表示
                     cDbSql = new ClsDbSql("Select * From " + strTable[TableNo] + strSort[TableNo]);
@@ -961,7 +958,7 @@ namespace PrjStaff.Search
                     this.dataGridViewEx1.CurrentCell = this.dataGridViewEx1[0, this.ChangeCurrentCellIndex];
 
                     // 次・前の行へ移動
-                    iRetMod = cFrmSy.RetMod;
+                    iRetMod = cFrmFuyo.RetMod;
                     if (iRetMod == 1)
                     {
                         iKeepSelNo++;
@@ -1025,8 +1022,8 @@ namespace PrjStaff.Search
             iRetMod = 0;
             do
             {
-                FormKinmu cFrmSy = new FormKinmu();
-                cFrmSy.appSettings = appSettings;
+                FormKinmu cFrmKinmu = new FormKinmu();
+                cFrmKinmu.appSettings = appSettings;
                 this.dataGridViewEx1.EndEdit();
 
                 // ソート状態が解除されるので現在のを保存しておく
@@ -1057,17 +1054,17 @@ namespace PrjStaff.Search
                     row = this.dataGridViewEx1.Rows[0];
                 }
 
-                cFrmSy.DtView = dg;
-                cFrmSy.CellIndex = this.SelNo;
-                cFrmSy.DgvDat = row;
-                cFrmSy.SwMod = SwMod;
-                cFrmSy.strCon = cSrcCon.GetCondition();
-                cFrmSy._sortColumn = sortedColumn;
-                cFrmSy._sortOrder = sortOrder;
-                cFrmSy.ChkItem = ChkData;
+                cFrmKinmu.DtView = dg;
+                cFrmKinmu.CellIndex = this.SelNo;
+                cFrmKinmu.DgvDat = row;
+                cFrmKinmu.SwMod = SwMod;
+                cFrmKinmu.strCon = cSrcCon.GetCondition();
+                cFrmKinmu._sortColumn = sortedColumn;
+                cFrmKinmu._sortOrder = sortOrder;
+                cFrmKinmu.ChkItem = ChkData;
 
                 iRetMod = 0;
-                if (cFrmSy.ShowDialog(this) == DialogResult.OK)
+                if (cFrmKinmu.ShowDialog(this) == DialogResult.OK)
                 {
                     // 元の表示行を再表示
                     cDbSql = new ClsDbSql("Select * From " + strTable[TableNo] + strSort[TableNo]);
@@ -1079,7 +1076,7 @@ namespace PrjStaff.Search
                     this.dataGridViewEx1.CurrentCell = this.dataGridViewEx1[0, this.ChangeCurrentCellIndex];
 
                     // 次・前の行へ移動
-                    iRetMod = cFrmSy.RetMod;
+                    iRetMod = cFrmKinmu.RetMod;
                     if (iRetMod == 1)
                     {
                         iKeepSelNo++;

@@ -34,9 +34,9 @@ namespace PrjStaff.Search
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 this.Hide();
 
-                // The status bar item 2 holds the fiscal year. "年度" becomes "年" for the report
+                // The label Nendo holds the fiscal year. "年度" becomes "年" for the report
                 // header.
-                string strYear = statusStrip1.Items[2].Text;
+                string strYear = Nendo.Text;
                 strYear = strYear.Replace("年度", "年");
 
                 cKurikosiPrint.Exec(strAppPath, strYear, cKihonDb.SchoolName, KessaisyaList);
@@ -68,7 +68,7 @@ namespace PrjStaff.Search
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 this.Hide();
 
-                string strYear = statusStrip1.Items[2].Text;
+                string strYear = Nendo.Text;
                 strYear = strYear.Replace("年度", "年");
 
                 cKurikosiPrint.Exec(strAppPath, strYear, cKihonDb.SchoolName, KessaisyaList);
@@ -198,7 +198,7 @@ namespace PrjStaff.Search
 						{
 							dgv_cpy.Columns.Add(c.Clone() as DataGridViewColumn);
 						}
-						i++;;
+						i++;
 					}
 				}
 
@@ -741,10 +741,10 @@ namespace PrjStaff.Search
 
 				CalcNensu(strYmd);
 
-				// The status bar item 8 shows the base date used for the age calculation, in
+				// The label CalcNenrei shows the base date used for the age calculation, in
 				// wareki.
 				strNenreiBaseDay = "年齢計算基準日=" + cYmd.SeirekiToWareki(strYmd);
-				statusStrip1.Items[8].Text = strNenreiBaseDay;
+				CalcNenrei.Text = strNenreiBaseDay;
 			}
 		}
 
@@ -756,7 +756,7 @@ namespace PrjStaff.Search
 			CalcNensu(strYmd);
 
 			strNenreiBaseDay = "年齢計算基準日=" + cYmd.SeirekiToWareki(strYmd);
-			statusStrip1.Items[8].Text = strNenreiBaseDay;
+			CalcNenrei.Text = strNenreiBaseDay;
 		}
 
 		#endregion
@@ -790,7 +790,7 @@ namespace PrjStaff.Search
 		/// </summary>
 		private ClsPersonList CalcKinmuJyokyo()
 		{
-			string strNendo = statusStrip1.Items[2].Text;
+			string strNendo = Nendo.Text;
 			strNendo = strNendo.Replace("年度", "");
 			strNendo = strNendo.Replace("年", "");
 			int intNendo = ClsValue.StrToInt(cYmd.GetWarekiToSeirekiYear(strNendo));
@@ -817,9 +817,6 @@ namespace PrjStaff.Search
 			ClsPersonList cList = new ClsPersonList();
 			foreach (DataGridViewRow dr in dgvEx1.Rows)
 			{
-				string strY = dr.Cells["Year"].Value.ToString();
-				string strM = dr.Cells["Month"].Value.ToString();
-				string strN = dr.Cells["SyokuNo"].Value.ToString();
 				cList.SetSum(dr);
 			}
 			cList.SumCalc(dSiteiJikan);
@@ -862,9 +859,9 @@ namespace PrjStaff.Search
 
 			if (cList2.Count > 0)
 			{
-				ArrayList arrayList = cList2.GetDataList();
+				ArrayList dList = cList2.GetDataList();
 				cList2.Insert(0, "職員台帳のデータと一致しないデータ");
-				ClsSystem.PutStringData("FuyoErrList.csv", arrayList);
+				ClsSystem.PutStringData("FuyoErrList.csv", dList);
 				System.Diagnostics.Process.Start("Notepad.exe", "FuyoErrList.csv");
 			}
 
@@ -925,10 +922,10 @@ namespace PrjStaff.Search
 			this.Validate();
 
 			FormKinmuAdd frm = new FormKinmuAdd();
-			// The status bar item 2 holds the year in wareki. "年" is stripped, the year is
+			// The label Nendo holds the year in wareki. "年" is stripped, the year is
 			// converted to a seireki year, and January 1 of that year is the dialog's starting
 			// value.
-			string strData = statusStrip1.Items[2].Text;
+			string strData = Nendo.Text;
 			strData = strData.Replace("年", "");
 			string strYear = cYmd.GetWarekiToSeirekiYear(strData) + "/01/01";
 			frm.strYear = strYear;
@@ -964,7 +961,6 @@ namespace PrjStaff.Search
 					{
 						string strY2 = dr.Cells["Year"].Value.ToString();
 						string strM2 = dr.Cells["Month"].Value.ToString();
-						string strN = dr.Cells["SyokuNo"].Value.ToString();
 						// Year is compared as text. Months before the chosen month are added up
 						// with SetSum, the chosen month is set with Set, and later months are
 						// skipped. For month 6, months 1 to 5 are summed and month 6 is set.
@@ -998,14 +994,14 @@ namespace PrjStaff.Search
 
 					// The first of the chosen month is converted to wareki, and "01日" is replaced
 					// with "分" so the header names the month rather than a day.
-					string strData2 = string.Format("{0}/{1}/01", strY, strM);
+					string strYM = string.Format("{0}/{1}/01", strY, strM);
 
-					strData2 = cYmd.SeirekiToWareki(strData2) ;
-					strData2 = strData2.Replace("01日", "分");
+					strYM = cYmd.SeirekiToWareki(strYM) ;
+					strYM = strYM.Replace("01日", "分");
 					// This needs at least one entry in KinmSeirisya. Field 2 of the first entry is
 					// what gets printed.
-					string strData3 = ((ClsCode)KinmSeirisya[0]).GetData(2);
-					cKinmuJyokyoPrint.Exec(strAppPath, strData2, cKihonDb.SchoolName, cKihonDb.HeadMasterName, strData3);
+					string strSeiri = ((ClsCode)KinmSeirisya[0]).GetData(2);
+					cKinmuJyokyoPrint.Exec(strAppPath, strYM, cKihonDb.SchoolName, cKihonDb.HeadMasterName, strSeiri);
 					this.Show();
 
 					this.Cursor = System.Windows.Forms.Cursors.Arrow;
