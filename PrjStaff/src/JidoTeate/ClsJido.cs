@@ -180,11 +180,11 @@ namespace PrjStaff.JidoTeate
             Int32 iTargetDay = Math.Min(dtNow.Day, DateTime.DaysInMonth(iTargetYear, iTargetMonth));
             DateTime ymdOld = DateTime.Parse(iTargetYear.ToString() + "/"
                                             + iTargetMonth + "/" + iTargetDay);
-            int iMax = obYmd.GetElapsedYears(ymd, ymdOld);
+            int iNenrei = obYmd.GetElapsedYears(ymd, ymdOld);
             // Years between birth year and target year pick the age band. A birth year after the
             // target year leaves all amounts empty.
-            int iMmax = iTargetYear - ymd.Year;
-            if (iMmax < 0)
+            int iYearDiff = iTargetYear - ymd.Year;
+            if (iYearDiff < 0)
             {
                 return ;
             }
@@ -193,12 +193,12 @@ namespace PrjStaff.JidoTeate
             // fiscal year.
             DateTime targetYMD = DateTime.Parse(string.Format("{0}/04/01",
                     iTargetYear));
-            int iSetYMD = obYmd.GetElapsedYears(ymd, targetYMD);
-            strDat[10] = iMax.ToString();
+            int iNextAprilNenrei = obYmd.GetElapsedYears(ymd, targetYMD);
+            strDat[10] = iNenrei.ToString();
 
             int mm = ymd.Month;
             int dd = ymd.Day;
-            if (iMmax == 0)
+            if (iYearDiff == 0)
             {
                 if (cf)
                 {
@@ -213,7 +213,7 @@ namespace PrjStaff.JidoTeate
                     SetMoney(mm, cJidoSet.strDat[1]);
                 }
             }
-            else if (iMmax < 3)
+            else if (iYearDiff < 3)
             {
                 if (cf)
                 {
@@ -226,7 +226,7 @@ namespace PrjStaff.JidoTeate
                     SetMoney(1, cJidoSet.strDat[1]);
                 }
             }
-            else if (iMmax == 3)
+            else if (iYearDiff == 3)
             {
                 if (cf)
                 {
@@ -265,7 +265,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax < 12)
+            else if (iYearDiff < 12)
             {
                 if (No3More)
                 {
@@ -294,7 +294,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax == 12)
+            else if (iYearDiff == 12)
             {
                 if (No3More)
                 {
@@ -338,7 +338,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax == 13)
+            else if (iYearDiff == 13)
             {
                 if (ChkMonthDay123401(mm, dd))
                 {
@@ -393,9 +393,9 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax < 16)
+            else if (iYearDiff < 16)
             {
-                if (iSetYMD == 16)
+                if (iNextAprilNenrei == 16)
                 {
                     if ((mm == 4) && (dd == 1))
                     {
@@ -429,7 +429,7 @@ namespace PrjStaff.JidoTeate
                 }
             }
             // This runs after the band chain, so it overrides any amounts set above.
-            if (iSetYMD == 16)
+            if (iNextAprilNenrei == 16)
             {
                 if ((mm != 4) || (dd != 1))
                 {
@@ -459,14 +459,14 @@ namespace PrjStaff.JidoTeate
             if (Mod == 0 ) MonthMoneyClear();
             DateTime ymd = DateTime.Parse(this.strDat[7]);
             Int32 iTargetYear = ClsValue.StrToInt(strYear);
-            int iMmax = iTargetYear - ymd.Year;
-            if (iMmax < 0)
+            int iYearDiff = iTargetYear - ymd.Year;
+            if (iYearDiff < 0)
             {
                 return;
             }
             int mm = ymd.Month;
             int dd = ymd.Day;
-            if (iMmax == 0)
+            if (iYearDiff == 0)
             {
                 if (cf)
                 {
@@ -479,7 +479,7 @@ namespace PrjStaff.JidoTeate
                     SetMoney(Mod,mm, cJidoSet.strDat[1]);
                 }
             }
-            else if (iMmax < 3)
+            else if (iYearDiff < 3)
             {
                 if (cf)
                 {
@@ -492,7 +492,7 @@ namespace PrjStaff.JidoTeate
                     SetMoney(Mod,1, cJidoSet.strDat[1]);
                 }
             }
-            else if (iMmax == 3)
+            else if (iYearDiff == 3)
             {
                 if (cf)
                 {
@@ -531,7 +531,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax < 12)
+            else if (iYearDiff < 12)
             {
                 if (No3More)
                 {
@@ -560,7 +560,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax == 12)
+            else if (iYearDiff == 12)
             {
                 if (No3More)
                 {
@@ -602,7 +602,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax == 13)
+            else if (iYearDiff == 13)
             {
                 if (ChkMonthDay123401(mm, dd))
                 {
@@ -657,7 +657,7 @@ namespace PrjStaff.JidoTeate
                     }
                 }
             }
-            else if (iMmax < 15)
+            else if (iYearDiff < 15)
             {
                 if (cf)
                 {
@@ -670,7 +670,7 @@ namespace PrjStaff.JidoTeate
                     SetMoney(Mod, 1, cJidoSet.strDat[4]);
                 }
             }
-            else if (iMmax == 15)
+            else if (iYearDiff == 15)
             {
                 if (ChkMonthDay123401(mm, dd))
                 {
