@@ -6,7 +6,7 @@ namespace PrjStaff.JidoTeate
 	/// Keeps one ClsMoney per employee number; the two Set overloads differ in how Total is built,
 	/// so one list should use only one of them.
 	/// </summary>
-	public class ClsMOneyList : ArrayList
+	public class ClsMoneyList : ArrayList
 	{
 		public void Init()
 		{
