@@ -386,14 +386,14 @@ namespace PrjStaff.JidoTeate
                 ArrayList al = new ArrayList();
                 decimal DelCnt = 0, InsCtr = 0, SetCnt = 0;
                 string strMsg = "";
-                int su = (int)dtDtTableJido.Rows.Count;
+                int su = dtDtTableJido.Rows.Count;
                 cDbSqlJido.ErrList.Clear();
                 decimal nRet;
                 for (int r = 0; r < su; r++)
                 {
                     string strBuff = "";
                     al.Clear();
-                    int cols = (int)dtDtTableJido.Columns.Count;
+                    int cols = dtDtTableJido.Columns.Count;
                     // Stopping one short of the column count skips the trailing CheckBox column,
                     // so al holds one entry per database column in table order.
                     for (int c = 0; c < (cols - 1); c++)
