@@ -542,30 +542,30 @@ namespace PrjStaff.JidoTeate
             {
                 // The first pass registers every row's column 2 value with cNLst, so the second
                 // pass checks each row against data from the whole grid.
-                string BngYear = Line.Cells[2].Value.ToString();
-                cNLst.Set(BngYear);
+                string SyokuinNo = Line.Cells[2].Value.ToString();
+                cNLst.Set(SyokuinNo);
             }
 
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
-                string strBngYear = Line.Cells[2].Value.ToString();
-                string strNinu = Line.Cells[31].Value.ToString();
-                ClsNinzu cNaz = cNLst.GetData(strBngYear);
+                string strSyokuinNo = Line.Cells[2].Value.ToString();
+                string strNinzu = Line.Cells[31].Value.ToString();
+                ClsNinzu cNinzu = cNLst.GetData(strSyokuinNo);
                 // Column 31 is overwritten with the stored Ninzu only when ChkNinzu rejects the
                 // current text. Calc reads this column later.
-                if (!cNaz.ChkNinzu(strNinu))
+                if (!cNinzu.ChkNinzu(strNinzu))
                 {
-                    Line.Cells[31].Value = cNaz.Ninzu.ToString();
+                    Line.Cells[31].Value = cNinzu.Ninzu.ToString();
                 }
             }
 
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
                 string strYear = Line.Cells[0].Value.ToString();
-                string strBngYear = Line.Cells[1].Value.ToString();
+                string strNendo = Line.Cells[1].Value.ToString();
                 // Column 0 is recomputed from column 1 using April 2 of that year, so after this
                 // pass it always agrees with column 1.
-                int nWaYear = cYmdC.GetWarekiNendo(strBngYear + "/04/02");
+                int nWaYear = cYmdC.GetWarekiNendo(strNendo + "/04/02");
                 string strWaYear = nWaYear.ToString();
                 if (!strYear.Equals(strWaYear))
                 {
