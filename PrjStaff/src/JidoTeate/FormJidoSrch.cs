@@ -604,21 +604,21 @@ namespace PrjStaff.JidoTeate
 
         private string ChkYmd(string strYmd)
         {
-            string rtBirth = strYmd;
+            string rtYmd = strYmd;
             // "0" becomes empty, and an eight-character "yyyyMMdd" gets slashes, so "20230610"
             // gives "2023/06/10". Any other text is returned unchanged.
             if (strYmd == "0")
             {
-                rtBirth = "";
+                rtYmd = "";
             }
             else if (strYmd.Length == 8)
             {
                 string strYear = strYmd.Substring(0, 4);
                 string strMonth = strYmd.Substring(4, 2);
                 string strDay = strYmd.Substring(6, 2);
-                rtBirth = string.Format("{0}/{1}/{2}", strYear, strMonth, strDay);
+                rtYmd = string.Format("{0}/{1}/{2}", strYear, strMonth, strDay);
             }
-            return rtBirth;
+            return rtYmd;
         }
 
         /// <summary>
