@@ -734,18 +734,18 @@ namespace PrjStaff.JidoTeate
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
                 string SikyuM06 = Line.Cells["SyokuinNo"].Value.ToString();
-                string intSu = Line.Cells["Ninsu"].Value.ToString();
+                string strNinsu = Line.Cells["Ninsu"].Value.ToString();
                 string strMonth = "";
                 // Each print line is every cell value followed by the birthday, the Ninsu value
                 // and an empty month field.
-                string strBuff = GetRowData(Line, Line.Cells["Birthday"].Value.ToString(), intSu, strMonth);
+                string strBuff = GetRowData(Line, Line.Cells["Birthday"].Value.ToString(), strNinsu, strMonth);
                 RetArray.Add(strBuff);
             }
             ClsJidoPrint cJCP = new ClsJidoPrint();
             cJCP.RowsClear();
             cJCP.ReportName = "児童手当計算表.rrpt";
-            string strTitle = dataGridViewEx2.GetDataPropertyName();
-            cJCP.DataTableColumnsAdd(strTitle);
+            string strHead = dataGridViewEx2.GetDataPropertyName();
+            cJCP.DataTableColumnsAdd(strHead);
             cJCP.PrintRowsDataAdd(RetArray);
             Cursor = Cursors.WaitCursor;
             // The form stays hidden while the report runs and is shown again when Exec returns.
@@ -800,7 +800,7 @@ namespace PrjStaff.JidoTeate
             return dRow;
         }
 
-        private string GetRowData(DataGridViewRow obj, string strYmd, string strNisu, string Month)
+        private string GetRowData(DataGridViewRow obj, string strYmd, string strNinsu, string Month)
         {
             int iSu = obj.Cells.Count;
             string strBuff = "";
@@ -811,7 +811,7 @@ namespace PrjStaff.JidoTeate
             // For example, cells "A" and "B" with "2010/05/01", "2" and "" give
             // "A,B,2010/05/01,2,".
             strBuff = strBuff + strYmd + ",";
-            strBuff = strBuff + strNisu + ",";
+            strBuff = strBuff + strNinsu + ",";
             strBuff = strBuff + Month;
             return strBuff;
         }
