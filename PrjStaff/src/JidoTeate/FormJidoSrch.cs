@@ -733,7 +733,6 @@ namespace PrjStaff.JidoTeate
             ArrayList RetArray = new ArrayList();
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
-                string SikyuM06 = Line.Cells["SyokuinNo"].Value.ToString();
                 string strNinsu = Line.Cells["Ninsu"].Value.ToString();
                 string strMonth = "";
                 // Each print line is every cell value followed by the birthday, the Ninsu value
@@ -1103,8 +1102,6 @@ namespace PrjStaff.JidoTeate
             string Fuyo = dRow.Cells["HifuyousyaName"].Value.ToString();
             // Rows added by hand or by CsvLoad are in No3List only after the lists are rebuilt.
             bool chkNo3More = No3List.ChkNo3More(Sem, Fuyo);
-            string strJido = dRow.Cells[31].Value.ToString();
-            int Nenrei = ClsValue.StrToInt(strJido);
             string strTok = dRow.Cells[14].Value.ToString();
             // Only the exact text "有" in column 14 counts as yes; an empty cell counts as no.
             bool Yuu = strTok.Equals("有");
@@ -1127,8 +1124,6 @@ namespace PrjStaff.JidoTeate
             string Sem = dRow.Cells["SyokuinNo"].Value.ToString();
             string Fuyo = dRow.Cells["HifuyousyaName"].Value.ToString();
             bool chkNo3More = No3List.ChkNo3More(Sem, Fuyo);
-            string strJido = dRow.Cells[31].Value.ToString();
-            int Nenrei = ClsValue.StrToInt(strJido);
             string strTok = dRow.Cells[14].Value.ToString();
             bool Yuu = strTok.Equals("有");
             string strWYear = GetYear();
