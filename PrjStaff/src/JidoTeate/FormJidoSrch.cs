@@ -1098,10 +1098,10 @@ namespace PrjStaff.JidoTeate
 
         private DataGridViewRow Calc(DataGridViewRow dRow)
         {
-            string Sem = dRow.Cells["SyokuinNo"].Value.ToString();
+            string SyokuinNo = dRow.Cells["SyokuinNo"].Value.ToString();
             string Fuyo = dRow.Cells["HifuyousyaName"].Value.ToString();
             // Rows added by hand or by CsvLoad are in No3List only after the lists are rebuilt.
-            bool chkNo3More = No3List.ChkNo3More(Sem, Fuyo);
+            bool chkNo3More = No3List.ChkNo3More(SyokuinNo, Fuyo);
             string strTok = dRow.Cells[14].Value.ToString();
             // Only the exact text "有" in column 14 counts as yes; an empty cell counts as no.
             bool Yuu = strTok.Equals("有");
@@ -1121,9 +1121,9 @@ namespace PrjStaff.JidoTeate
 
         private DataGridViewRow CalcB(int Mod, DataGridViewRow dRow)
         {
-            string Sem = dRow.Cells["SyokuinNo"].Value.ToString();
+            string SyokuinNo = dRow.Cells["SyokuinNo"].Value.ToString();
             string Fuyo = dRow.Cells["HifuyousyaName"].Value.ToString();
-            bool chkNo3More = No3List.ChkNo3More(Sem, Fuyo);
+            bool chkNo3More = No3List.ChkNo3More(SyokuinNo, Fuyo);
             string strTok = dRow.Cells[14].Value.ToString();
             bool Yuu = strTok.Equals("有");
             string strWYear = GetYear();
