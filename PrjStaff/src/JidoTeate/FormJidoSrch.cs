@@ -1052,8 +1052,8 @@ namespace PrjStaff.JidoTeate
             string strDay = cYmdC.GetWarekiNendoStr(Day) + "年度";
             statusStrip1.Items[2].Text = strDay;
             // SetJido receives the four-digit Western year.
-            string strWareki = Year.ToString("0000");
-            SetJido(strWareki);
+            string strSeireki = Year.ToString("0000");
+            SetJido(strSeireki);
             // This runs after the AcceptChanges in SetJido, so its corrections are pending changes
             // for the new year.
             ChkDataGridView();
@@ -1086,8 +1086,8 @@ namespace PrjStaff.JidoTeate
             // 表示を変更する
             string strDay = cYmdC.GetWarekiNendoStr(Day) + "年度";
             statusStrip1.Items[2].Text = strDay;
-            string strWareki = Year.ToString("0000");
-            SetJido(strWareki);
+            string strSeireki = Year.ToString("0000");
+            SetJido(strSeireki);
             ChkDataGridView();
             cJidoList.Clear();
             cJidoList.Set(dataGridViewEx2);
