@@ -101,7 +101,7 @@ namespace PrjStaff.JidoTeate
             // 扶養者リストを取得
             ClsFuyouCData cFC = new ClsFuyouCData(appSettings);
             List<ClsFuyouC> DataList = cFC.GetDbData("") ?? new List<ClsFuyouC>();
-            ArrayList l = new ArrayList();
+            ArrayList errList = new ArrayList();
             foreach (DataRow dr in dtDtTableJido.Rows)
             {
                 string Syokuinno = dr.Field<string>("SyokuinNo");
@@ -110,8 +110,8 @@ namespace PrjStaff.JidoTeate
                 string BirthDay = dr.Field<string>("Birthday");
                 // Field<long> throws on DBNull, and the Equals calls below throw on a null string,
                 // so these columns must be filled in every row.
-                long Zokugara = dr.Field<long>("ZokugaraCD");
-                string Zokugara2 = dr.Field<string>("Zokugara");
+                long ZokugaraCD = dr.Field<long>("ZokugaraCD");
+                string Zokugara = dr.Field<string>("Zokugara");
                 long Nenrei = dr.Field<long>("Nenrei");
                 string FuyouO = dr.Field<string>("FuyouTeateUM");
                 string TokusyuO = dr.Field<string>("TokureiKyufuUM");
@@ -122,7 +122,7 @@ namespace PrjStaff.JidoTeate
                 {
                     //   存在しないので エラーリストに追加
                     string strBuff = string.Format("No= {0},職員名={1}, 扶養者={2}", Syokuinno, Syokuin, Fuyo);
-                    l.Add(strBuff);
+                    errList.Add(strBuff);
                     continue;
                 }
                 //   あったなら
@@ -137,12 +137,12 @@ namespace PrjStaff.JidoTeate
                 }
                 // Numbers are compared as text, so "03" in the register differs from 3 and is
                 // rewritten with the parsed value.
-                if (!Zokugara.ToString().Equals(cFD.strDat[7]))
+                if (!ZokugaraCD.ToString().Equals(cFD.strDat[7]))
                 {
                     int Z = ClsValue.StrToInt(cFD.strDat[7]);
                     dr["ZokugaraCD"] = Z;
                 }
-                if (!Zokugara2.Equals(cFD.strDat[8]))
+                if (!Zokugara.Equals(cFD.strDat[8]))
                 {
                     dr["Zokugara"] = cFD.strDat[8];
                 }
@@ -164,12 +164,12 @@ namespace PrjStaff.JidoTeate
             // エラーがあったかどうか？
             // あったなら
             //     リストOUT
-            if (l.Count > 0)
+            if (errList.Count > 0)
             {
                 // A header line goes first. ErrList.csv is a relative path in the current working
                 // directory and is opened in Notepad.
-                l.Insert(0, "扶養者リストにないデータが見つかりました");
-                ClsSystem.PutStringData("ErrList.csv", l);
+                errList.Insert(0, "扶養者リストにないデータが見つかりました");
+                ClsSystem.PutStringData("ErrList.csv", errList);
                 System.Diagnostics.Process.Start("NotePad.exe", "ErrList.csv");
             }
         }
