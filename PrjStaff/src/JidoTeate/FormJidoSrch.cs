@@ -139,8 +139,7 @@ namespace PrjStaff.JidoTeate
                 // rewritten with the parsed value.
                 if (!ZokugaraCD.ToString().Equals(cFD.strDat[7]))
                 {
-                    int Z = ClsValue.StrToInt(cFD.strDat[7]);
-                    dr["ZokugaraCD"] = Z;
+                    dr["ZokugaraCD"] = ClsValue.StrToInt(cFD.strDat[7]);
                 }
                 if (!Zokugara.Equals(cFD.strDat[8]))
                 {
@@ -148,8 +147,7 @@ namespace PrjStaff.JidoTeate
                 }
                 if (!Nenrei.ToString().Equals(cFD.strDat[9]))
                 {
-                    int N = ClsValue.StrToInt(cFD.strDat[9]);
-                    dr["Nenrei"] = N;
+                    dr["Nenrei"] = ClsValue.StrToInt(cFD.strDat[9]);
                 }
                 if (!FuyouO.Equals(cFD.strDat[12]))
                 {
