@@ -52,18 +52,15 @@ namespace PrjStaff.Maintenanse
                 // Any SwMode other than 0 or 1 gets the carried-over leave column list.
                 if (SwMode == 0)
                 {
-                    ArrayList dList0 = GetListJidoTeateDB();
-                    dgvEx1.cDbColumns.SetList(dList0);
+                    dgvEx1.cDbColumns.SetList(GetListJidoTeateDB());
                 }
                 else if (SwMode == 1)
                 {
-                    ArrayList dList1 = GetListKinmuJyokyoDB();
-                    dgvEx1.cDbColumns.SetList(dList1);
+                    dgvEx1.cDbColumns.SetList(GetListKinmuJyokyoDB());
                 }
                 else
                 {
-                    ArrayList dList2 = GetListKurikosiDayDB();
-                    dgvEx1.cDbColumns.SetList(dList2);
+                    dgvEx1.cDbColumns.SetList(GetListKurikosiDayDB());
                 }
             }
 
