@@ -198,7 +198,7 @@ namespace PrjStaff.Maintenanse
         /// loaded table.
         /// </summary>
         private ArrayList GetListKinmuJyokyoDB(){
-            ArrayList dList2 = new ArrayList { 
+            return new ArrayList { 
                 "01,YearWa,\t\t    年(和暦),\t5,Right,\tText,",
                 "02,Year,\t\t        年,\t\t    61,Right,\tInteger,\tKey",
                 "03,Month,\t\t    月,\t\t    29,Right,\tInteger,\tKey",
@@ -229,7 +229,6 @@ namespace PrjStaff.Maintenanse
                 "28,KyusyokuKubun,\t休職区分,\t44,Left,\tText,",
                 "29,TennyuFlg,\t\t転入Flg,\t5,Left,\t\tText,"
                 };
-            return dList2;
         }
         /// <summary>
         /// The second field of each entry is a column name. Load filters on the KoyomiYear column
@@ -237,7 +236,7 @@ namespace PrjStaff.Maintenanse
         /// </summary>
         private ArrayList GetListKurikosiDayDB()
         {
-            ArrayList dList2 = new ArrayList{
+            return new ArrayList{
                 "01,SyokunenKubun,\t職年区分,\t    5,Right,\tText,",
                 "02,SyokuinNo,\t\t職員番号,\t    65,Right,\tText,\t\tKey",
                 "03,SyokuCD,\t\t    職CD,\t\t    50,Right,\tInteger,",
@@ -260,7 +259,6 @@ namespace PrjStaff.Maintenanse
                 "20,PreKurikosiDay,\t前_繰越日数,\t5,Right,\tText,",
                 "21,PreHonnenUsedDay,\t前_本年使用日,\t5,Right,\tText,"
                 };
-            return dList2;
         }
         /// <summary>
         /// The second field of each entry is a column name. Load filters on the Nendo column of the
@@ -268,7 +266,7 @@ namespace PrjStaff.Maintenanse
         /// </summary>
         private ArrayList GetListJidoTeateDB()
         {
-            ArrayList dList2 = new ArrayList  {
+            return new ArrayList  {
                 "01,NendoWa,\t\t    手当年度,\t    5,Right,\tInteger,",
                 "02,Nendo,\t\t    手当年度西暦,\t55,Right,\tInteger,\tKey",
                 "03,SyokuinNo,\t\t職員番号,\t    45,Left,\tText,\t\tKey",
@@ -305,8 +303,6 @@ namespace PrjStaff.Maintenanse
                 "34,M10Ymd,\t\t    １０月期年月日,\t80,Left,\tText,",
                 "35,M02Ymd,\t\t    ２月期年月日,\t80,Left,\tText,"
                 };
-
-            return dList2;
         }
     }
 }
