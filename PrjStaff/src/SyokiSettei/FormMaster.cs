@@ -465,12 +465,12 @@ namespace PrjStaff.SyokiSettei {
               }
               int val = ClsValue.StrToInt(strNew);
               // 同一データチェック
-              int cntSame4 = 0;
-              int cntRow4 = dataGridViewEx1.Rows.Count;
+              int cntSame = 0;
+              int cntRow = dataGridViewEx1.Rows.Count;
               if (dataGridViewEx1.AllowUserToAddRows) {
-                cntRow4--;
+                cntRow--;
               }
-              for (int row = 0; row < cntRow4; row++) {
+              for (int row = 0; row < cntRow; row++) {
                 DataGridViewRow checkRow = dataGridViewEx1.Rows[row];
                 string strCheck = checkRow.Cells[0].Value.ToString();
                 if (row == dataGridViewEx1.CurrentRow.Index) {
@@ -478,10 +478,10 @@ namespace PrjStaff.SyokiSettei {
                 }
                 // Months are compared as integers, so "01" and "1" count as the same month.
                 if (ClsValue.StrToInt(strCheck) == val) {
-                  cntSame4++;
+                  cntSame++;
                 }
               }
-              if (cntSame4 > 1) {
+              if (cntSame > 1) {
                 MessageBox.Show("データが重複しています");
                 e.Cancel = true;
                 return;
@@ -520,33 +520,33 @@ namespace PrjStaff.SyokiSettei {
         case 0:
           strNew = e.FormattedValue.ToString();
           strVal = ClsValue.strVal(strNew);
-          bool ok1 = true;
+          bool ok = true;
           if (strNew.Length == 0 || strVal.Equals("0") || !strNew.Equals(strVal)) {
-            ok1 = false;
+            ok = false;
           }
-          if (ok1 == false) {
+          if (ok == false) {
             MessageBox.Show("不正なデータです");
             e.Cancel = true;
             return;
           }
           
           // 同一データチェック
-          int cntSame1 = 0;
-          int cntRow1 = dataGridViewEx1.Rows.Count;
+          int cntSame = 0;
+          int cntRow = dataGridViewEx1.Rows.Count;
           if (dataGridViewEx1.AllowUserToAddRows) {
-            cntRow1--;
+            cntRow--;
           }
-          for (int row = 0; row < cntRow1; row++) {
+          for (int row = 0; row < cntRow; row++) {
             DataGridViewRow checkRow = dataGridViewEx1.Rows[row];
             string strCheck = checkRow.Cells[0].Value.ToString();
             if (row == dataGridViewEx1.CurrentRow.Index) {
               strCheck = checkRow.Cells[0].EditedFormattedValue.ToString();
             }
             if (strNew.Equals(strCheck)) {
-              cntSame1++;
+              cntSame++;
             }
           }
-          if (cntSame1 > 1) {
+          if (cntSame > 1) {
             MessageBox.Show("データが重複しています");
             e.Cancel = true;
             return;
