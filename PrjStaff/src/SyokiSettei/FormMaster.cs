@@ -318,7 +318,6 @@ namespace PrjStaff.SyokiSettei {
       if (TableNo == 7  || TableNo == 8) {
 
         dataGridViewEx1.ImeMode = ImeMode.Disable;
-        int col2 = e.ColumnIndex;
         return;
       }
       if (TableNo == 9) {
@@ -357,7 +356,6 @@ namespace PrjStaff.SyokiSettei {
           !dataGridView.IsCurrentCellDirty) {
         return;
       }
-      DataGridViewRow Row = dataGridViewEx1.CurrentRow;
       String strNew = "";
       String strVal = "";
       // 職種名
