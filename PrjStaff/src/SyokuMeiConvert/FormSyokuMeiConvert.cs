@@ -76,7 +76,7 @@ namespace PrjStaff.SyokuMeiConvert
             // for a table.
             DisplayCountClear();
             // A row counts as selected only when 選択 holds true; false or DBNull rows are skipped.
-            var q = from _x in dt.AsEnumerable() where (_x["選択"] as bool?) == true select _x;
+            var q = from dr in dt.AsEnumerable() where (dr["選択"] as bool?) == true select dr;
 
             if (q.Count() == 0)
             {
@@ -86,15 +86,15 @@ namespace PrjStaff.SyokuMeiConvert
             }
 
             List<ClsParameter> cList = new List<ClsParameter>();
-            foreach (System.Data.DataRow _x in q)
+            foreach (System.Data.DataRow dr in q)
             {
                 ClsParameter p = new ClsParameter();
-                p.TableName = _x["テーブル名"].ToString();
-                p.TableNameAlias = _x["対象データ"].ToString();
+                p.TableName = dr["テーブル名"].ToString();
+                p.TableNameAlias = dr["対象データ"].ToString();
                 p.ParentForm = this;
                 // index equals the row's position in dt, because CreateList numbers the rows from
                 // 0 in the order they are added. Results are written back by that position below.
-                p.Index = _x.Field<int>("index");
+                p.Index = dr.Field<int>("index");
                 cList.Add(p);
             }
             List<ClsKekka> cKekkaList = new List<ClsKekka>();
@@ -155,12 +155,12 @@ namespace PrjStaff.SyokuMeiConvert
                 }
             }
             this.Cursor = System.Windows.Forms.Cursors.Default;
-            foreach (ClsKekka _x in cKekkaList)
+            foreach (ClsKekka kekka in cKekkaList)
             {
                 // Only tables that were actually run get a count and a result. After a cancel
                 // break, the remaining rows keep their cleared count.
-                dt.Rows[_x.Index]["処理件数"] = _x.Total;
-                dt.Rows[_x.Index]["結果"] = _x.StrKekka;
+                dt.Rows[kekka.Index]["処理件数"] = kekka.Total;
+                dt.Rows[kekka.Index]["結果"] = kekka.StrKekka;
             }
 
             int iErrCount = cKekkaList.Where(x => x.StrKekka == "失敗").Count();
@@ -187,13 +187,13 @@ namespace PrjStaff.SyokuMeiConvert
 
             // On failure or cancel, only the messages of failed tables go to ResultLog.txt;
             // changes made by tables that succeeded are not written to any log.
-            List<string> cList2 = cKekkaList.Where(x => x.StrKekka == "失敗").Select(x => x.LogMsg).ToList();
+            List<string> cErrMsgList = cKekkaList.Where(x => x.StrKekka == "失敗").Select(x => x.LogMsg).ToList();
             ArrayList aResultLog = new ArrayList();
-            foreach (string LogMsg in cList2)
+            foreach (string LogMsg in cErrMsgList)
             {
-                foreach (string LogMsg2 in LogMsg.Split(','))
+                foreach (string LogLine in LogMsg.Split(','))
                 {
-                    aResultLog.Add(LogMsg2);
+                    aResultLog.Add(LogLine);
                 }
             }
             if (aResultLog.Count > 0)
