@@ -847,34 +847,34 @@ namespace PrjStaff.JidoTeate
                         // Numeric positions get 0, position 35 (the CheckBox column) gets false,
                         // and the rest get an empty string. Assigning "" to a numeric column
                         // throws, so these index sets must change whenever the table layout does.
-                        for (int Row = 0; Row < dr.ItemArray.Length; Row++)
+                        for (int Col = 0; Col < dr.ItemArray.Length; Col++)
                         {
                             int Sw = 0;
-                            if (Row == 0 || Row == 1 || Row == 2)
+                            if (Col == 0 || Col == 1 || Col == 2)
                             {
                                 Sw = 1;
                             }
-                            if (Row == 8 || Row == 10 || Row == 11)
+                            if (Col == 8 || Col == 10 || Col == 11)
                             {
                                 Sw = 1;
                             }
-                            if (Row > 14 && Row < 33)
+                            if (Col > 14 && Col < 33)
                             {
                                 Sw = 1;
                             }
                             if (Sw == 1)
                             {
                                 // 数値の設定
-                                dr[Row] = 0;
+                                dr[Col] = 0;
                             }
-                            else if (Row == 35)
+                            else if (Col == 35)
                             {
                                 // チェックボタン
-                                dr[Row] = false;
+                                dr[Col] = false;
                             }
                             else
                             {
-                                dr[Row] = "";
+                                dr[Col] = "";
                             }
                         }
                         // 年度和
