@@ -928,11 +928,11 @@ namespace PrjStaff.JidoTeate
                         // 存在しているので
                         // 情報は更新する
 
-                        string xNen = cYmdC.GetWarekiNendYYStr(strWYear);
+                        string strNendoWa = cYmdC.GetWarekiNendYYStr(strWYear);
                         // 年度和
-                        if (!rRow.Cells["NendoWa"].Value.ToString().Equals(xNen))
+                        if (!rRow.Cells["NendoWa"].Value.ToString().Equals(strNendoWa))
                         {
-                            rRow.Cells["NendoWa"].Value = xNen;
+                            rRow.Cells["NendoWa"].Value = strNendoWa;
                         }
 
                         // 生年月日
