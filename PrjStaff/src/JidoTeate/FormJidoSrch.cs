@@ -101,7 +101,7 @@ namespace PrjStaff.JidoTeate
             // 扶養者リストを取得
             ClsFuyouCData cFC = new ClsFuyouCData(appSettings);
             List<ClsFuyouC> DataList = cFC.GetDbData("") ?? new List<ClsFuyouC>();
-            ArrayList l = new ArrayList();
+            ArrayList errList = new ArrayList();
             foreach (DataRow dr in dtDtTableJido.Rows)
             {
                 string Syokuinno = dr.Field<string>("SyokuinNo");
@@ -110,8 +110,8 @@ namespace PrjStaff.JidoTeate
                 string BirthDay = dr.Field<string>("Birthday");
                 // Field<long> throws on DBNull, and the Equals calls below throw on a null string,
                 // so these columns must be filled in every row.
-                long Zokugara = dr.Field<long>("ZokugaraCD");
-                string Zokugara2 = dr.Field<string>("Zokugara");
+                long ZokugaraCD = dr.Field<long>("ZokugaraCD");
+                string Zokugara = dr.Field<string>("Zokugara");
                 long Nenrei = dr.Field<long>("Nenrei");
                 string FuyouO = dr.Field<string>("FuyouTeateUM");
                 string TokusyuO = dr.Field<string>("TokureiKyufuUM");
@@ -122,7 +122,7 @@ namespace PrjStaff.JidoTeate
                 {
                     //   存在しないので エラーリストに追加
                     string strBuff = string.Format("No= {0},職員名={1}, 扶養者={2}", Syokuinno, Syokuin, Fuyo);
-                    l.Add(strBuff);
+                    errList.Add(strBuff);
                     continue;
                 }
                 //   あったなら
@@ -137,19 +137,17 @@ namespace PrjStaff.JidoTeate
                 }
                 // Numbers are compared as text, so "03" in the register differs from 3 and is
                 // rewritten with the parsed value.
-                if (!Zokugara.ToString().Equals(cFD.strDat[7]))
+                if (!ZokugaraCD.ToString().Equals(cFD.strDat[7]))
                 {
-                    int Z = ClsValue.StrToInt(cFD.strDat[7]);
-                    dr["ZokugaraCD"] = Z;
+                    dr["ZokugaraCD"] = ClsValue.StrToInt(cFD.strDat[7]);
                 }
-                if (!Zokugara2.Equals(cFD.strDat[8]))
+                if (!Zokugara.Equals(cFD.strDat[8]))
                 {
                     dr["Zokugara"] = cFD.strDat[8];
                 }
                 if (!Nenrei.ToString().Equals(cFD.strDat[9]))
                 {
-                    int N = ClsValue.StrToInt(cFD.strDat[9]);
-                    dr["Nenrei"] = N;
+                    dr["Nenrei"] = ClsValue.StrToInt(cFD.strDat[9]);
                 }
                 if (!FuyouO.Equals(cFD.strDat[12]))
                 {
@@ -164,12 +162,12 @@ namespace PrjStaff.JidoTeate
             // エラーがあったかどうか？
             // あったなら
             //     リストOUT
-            if (l.Count > 0)
+            if (errList.Count > 0)
             {
                 // A header line goes first. ErrList.csv is a relative path in the current working
                 // directory and is opened in Notepad.
-                l.Insert(0, "扶養者リストにないデータが見つかりました");
-                ClsSystem.PutStringData("ErrList.csv", l);
+                errList.Insert(0, "扶養者リストにないデータが見つかりました");
+                ClsSystem.PutStringData("ErrList.csv", errList);
                 System.Diagnostics.Process.Start("NotePad.exe", "ErrList.csv");
             }
         }
@@ -386,14 +384,14 @@ namespace PrjStaff.JidoTeate
                 ArrayList al = new ArrayList();
                 decimal DelCnt = 0, InsCtr = 0, SetCnt = 0;
                 string strMsg = "";
-                int su = (int)dtDtTableJido.Rows.Count;
+                int su = dtDtTableJido.Rows.Count;
                 cDbSqlJido.ErrList.Clear();
                 decimal nRet;
                 for (int r = 0; r < su; r++)
                 {
                     string strBuff = "";
                     al.Clear();
-                    int cols = (int)dtDtTableJido.Columns.Count;
+                    int cols = dtDtTableJido.Columns.Count;
                     // Stopping one short of the column count skips the trailing CheckBox column,
                     // so al holds one entry per database column in table order.
                     for (int c = 0; c < (cols - 1); c++)
@@ -542,30 +540,30 @@ namespace PrjStaff.JidoTeate
             {
                 // The first pass registers every row's column 2 value with cNLst, so the second
                 // pass checks each row against data from the whole grid.
-                string BngYear = Line.Cells[2].Value.ToString();
-                cNLst.Set(BngYear);
+                string SyokuinNo = Line.Cells[2].Value.ToString();
+                cNLst.Set(SyokuinNo);
             }
 
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
-                string strBngYear = Line.Cells[2].Value.ToString();
-                string strNinu = Line.Cells[31].Value.ToString();
-                ClsNinzu cNaz = cNLst.GetData(strBngYear);
+                string strSyokuinNo = Line.Cells[2].Value.ToString();
+                string strNinzu = Line.Cells[31].Value.ToString();
+                ClsNinzu cNinzu = cNLst.GetData(strSyokuinNo);
                 // Column 31 is overwritten with the stored Ninzu only when ChkNinzu rejects the
                 // current text. Calc reads this column later.
-                if (!cNaz.ChkNinzu(strNinu))
+                if (!cNinzu.ChkNinzu(strNinzu))
                 {
-                    Line.Cells[31].Value = cNaz.Ninzu.ToString();
+                    Line.Cells[31].Value = cNinzu.Ninzu.ToString();
                 }
             }
 
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
                 string strYear = Line.Cells[0].Value.ToString();
-                string strBngYear = Line.Cells[1].Value.ToString();
+                string strNendo = Line.Cells[1].Value.ToString();
                 // Column 0 is recomputed from column 1 using April 2 of that year, so after this
                 // pass it always agrees with column 1.
-                int nWaYear = cYmdC.GetWarekiNendo(strBngYear + "/04/02");
+                int nWaYear = cYmdC.GetWarekiNendo(strNendo + "/04/02");
                 string strWaYear = nWaYear.ToString();
                 if (!strYear.Equals(strWaYear))
                 {
@@ -604,21 +602,21 @@ namespace PrjStaff.JidoTeate
 
         private string ChkYmd(string strYmd)
         {
-            string rtBirth = strYmd;
+            string rtYmd = strYmd;
             // "0" becomes empty, and an eight-character "yyyyMMdd" gets slashes, so "20230610"
             // gives "2023/06/10". Any other text is returned unchanged.
             if (strYmd == "0")
             {
-                rtBirth = "";
+                rtYmd = "";
             }
             else if (strYmd.Length == 8)
             {
                 string strYear = strYmd.Substring(0, 4);
                 string strMonth = strYmd.Substring(4, 2);
                 string strDay = strYmd.Substring(6, 2);
-                rtBirth = string.Format("{0}/{1}/{2}", strYear, strMonth, strDay);
+                rtYmd = string.Format("{0}/{1}/{2}", strYear, strMonth, strDay);
             }
-            return rtBirth;
+            return rtYmd;
         }
 
         /// <summary>
@@ -733,19 +731,18 @@ namespace PrjStaff.JidoTeate
             ArrayList RetArray = new ArrayList();
             foreach (DataGridViewRow Line in dataGridViewEx2.Rows)
             {
-                string SikyuM06 = Line.Cells["SyokuinNo"].Value.ToString();
-                string intSu = Line.Cells["Ninsu"].Value.ToString();
+                string strNinsu = Line.Cells["Ninsu"].Value.ToString();
                 string strMonth = "";
                 // Each print line is every cell value followed by the birthday, the Ninsu value
                 // and an empty month field.
-                string strBuff = GetRowData(Line, Line.Cells["Birthday"].Value.ToString(), intSu, strMonth);
+                string strBuff = GetRowData(Line, Line.Cells["Birthday"].Value.ToString(), strNinsu, strMonth);
                 RetArray.Add(strBuff);
             }
             ClsJidoPrint cJCP = new ClsJidoPrint();
             cJCP.RowsClear();
             cJCP.ReportName = "児童手当計算表.rrpt";
-            string strTitle = dataGridViewEx2.GetDataPropertyName();
-            cJCP.DataTableColumnsAdd(strTitle);
+            string strHead = dataGridViewEx2.GetDataPropertyName();
+            cJCP.DataTableColumnsAdd(strHead);
             cJCP.PrintRowsDataAdd(RetArray);
             Cursor = Cursors.WaitCursor;
             // The form stays hidden while the report runs and is shown again when Exec returns.
@@ -800,7 +797,7 @@ namespace PrjStaff.JidoTeate
             return dRow;
         }
 
-        private string GetRowData(DataGridViewRow obj, string strYmd, string strNisu, string Month)
+        private string GetRowData(DataGridViewRow obj, string strYmd, string strNinsu, string Month)
         {
             int iSu = obj.Cells.Count;
             string strBuff = "";
@@ -811,7 +808,7 @@ namespace PrjStaff.JidoTeate
             // For example, cells "A" and "B" with "2010/05/01", "2" and "" give
             // "A,B,2010/05/01,2,".
             strBuff = strBuff + strYmd + ",";
-            strBuff = strBuff + strNisu + ",";
+            strBuff = strBuff + strNinsu + ",";
             strBuff = strBuff + Month;
             return strBuff;
         }
@@ -850,34 +847,34 @@ namespace PrjStaff.JidoTeate
                         // Numeric positions get 0, position 35 (the CheckBox column) gets false,
                         // and the rest get an empty string. Assigning "" to a numeric column
                         // throws, so these index sets must change whenever the table layout does.
-                        for (int Row = 0; Row < dr.ItemArray.Length; Row++)
+                        for (int Col = 0; Col < dr.ItemArray.Length; Col++)
                         {
                             int Sw = 0;
-                            if (Row == 0 || Row == 1 || Row == 2)
+                            if (Col == 0 || Col == 1 || Col == 2)
                             {
                                 Sw = 1;
                             }
-                            if (Row == 8 || Row == 10 || Row == 11)
+                            if (Col == 8 || Col == 10 || Col == 11)
                             {
                                 Sw = 1;
                             }
-                            if (Row > 14 && Row < 33)
+                            if (Col > 14 && Col < 33)
                             {
                                 Sw = 1;
                             }
                             if (Sw == 1)
                             {
                                 // 数値の設定
-                                dr[Row] = 0;
+                                dr[Col] = 0;
                             }
-                            else if (Row == 35)
+                            else if (Col == 35)
                             {
                                 // チェックボタン
-                                dr[Row] = false;
+                                dr[Col] = false;
                             }
                             else
                             {
-                                dr[Row] = "";
+                                dr[Col] = "";
                             }
                         }
                         // 年度和
@@ -931,11 +928,11 @@ namespace PrjStaff.JidoTeate
                         // 存在しているので
                         // 情報は更新する
 
-                        string xNen = cYmdC.GetWarekiNendYYStr(strWYear);
+                        string strNendoWa = cYmdC.GetWarekiNendYYStr(strWYear);
                         // 年度和
-                        if (!rRow.Cells["NendoWa"].Value.ToString().Equals(xNen))
+                        if (!rRow.Cells["NendoWa"].Value.ToString().Equals(strNendoWa))
                         {
-                            rRow.Cells["NendoWa"].Value = xNen;
+                            rRow.Cells["NendoWa"].Value = strNendoWa;
                         }
 
                         // 生年月日
@@ -1053,8 +1050,8 @@ namespace PrjStaff.JidoTeate
             string strDay = cYmdC.GetWarekiNendoStr(Day) + "年度";
             statusStrip1.Items[2].Text = strDay;
             // SetJido receives the four-digit Western year.
-            string strWareki = Year.ToString("0000");
-            SetJido(strWareki);
+            string strSeireki = Year.ToString("0000");
+            SetJido(strSeireki);
             // This runs after the AcceptChanges in SetJido, so its corrections are pending changes
             // for the new year.
             ChkDataGridView();
@@ -1087,8 +1084,8 @@ namespace PrjStaff.JidoTeate
             // 表示を変更する
             string strDay = cYmdC.GetWarekiNendoStr(Day) + "年度";
             statusStrip1.Items[2].Text = strDay;
-            string strWareki = Year.ToString("0000");
-            SetJido(strWareki);
+            string strSeireki = Year.ToString("0000");
+            SetJido(strSeireki);
             ChkDataGridView();
             cJidoList.Clear();
             cJidoList.Set(dataGridViewEx2);
@@ -1099,12 +1096,10 @@ namespace PrjStaff.JidoTeate
 
         private DataGridViewRow Calc(DataGridViewRow dRow)
         {
-            string Sem = dRow.Cells["SyokuinNo"].Value.ToString();
+            string SyokuinNo = dRow.Cells["SyokuinNo"].Value.ToString();
             string Fuyo = dRow.Cells["HifuyousyaName"].Value.ToString();
             // Rows added by hand or by CsvLoad are in No3List only after the lists are rebuilt.
-            bool chkNo3More = No3List.ChkNo3More(Sem, Fuyo);
-            string strJido = dRow.Cells[31].Value.ToString();
-            int Nenrei = ClsValue.StrToInt(strJido);
+            bool chkNo3More = No3List.ChkNo3More(SyokuinNo, Fuyo);
             string strTok = dRow.Cells[14].Value.ToString();
             // Only the exact text "有" in column 14 counts as yes; an empty cell counts as no.
             bool Yuu = strTok.Equals("有");
@@ -1124,11 +1119,9 @@ namespace PrjStaff.JidoTeate
 
         private DataGridViewRow CalcB(int Mod, DataGridViewRow dRow)
         {
-            string Sem = dRow.Cells["SyokuinNo"].Value.ToString();
+            string SyokuinNo = dRow.Cells["SyokuinNo"].Value.ToString();
             string Fuyo = dRow.Cells["HifuyousyaName"].Value.ToString();
-            bool chkNo3More = No3List.ChkNo3More(Sem, Fuyo);
-            string strJido = dRow.Cells[31].Value.ToString();
-            int Nenrei = ClsValue.StrToInt(strJido);
+            bool chkNo3More = No3List.ChkNo3More(SyokuinNo, Fuyo);
             string strTok = dRow.Cells[14].Value.ToString();
             bool Yuu = strTok.Equals("有");
             string strWYear = GetYear();
