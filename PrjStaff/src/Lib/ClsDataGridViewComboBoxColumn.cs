@@ -4,7 +4,7 @@ using System.Collections;
 namespace PrjStaff.Lib
 {
 	/// <summary>
-	/// ClsDataGridViewComboBoxColumn の概存の説明です。
+	/// ClsDataGridViewComboBoxColumn の概要の説明です。
 	/// </summary>
 	public class ClsDataGridViewComboBoxColumn
 	{

@@ -7,7 +7,7 @@ using RenvaRel.SYS;
 namespace PrjStaff.Lib
 {
 	/// <summary>
-	/// ClsDataGridViewRowList の概存の説明です。
+	/// ClsDataGridViewRowList の概要の説明です。
 	/// </summary>
 	public class ClsDataGridViewRowList:ArrayList
 	{

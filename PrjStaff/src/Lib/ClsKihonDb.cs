@@ -7,7 +7,7 @@ using PrjStaff.Ini;
 namespace PrjStaff.Lib
 {
 	/// <summary>
-	/// ClsKihonDb の概存の説明です。
+	/// ClsKihonDb の概要の説明です。
 	/// </summary>
 	public class ClsKihonDb
 	{

@@ -9,7 +9,7 @@ using PrjStaff.Ini;
 namespace PrjStaff.Lib
 {
 	/// <summary>
-	/// ClsKinmuC の概存の説明です。
+	/// ClsKinmuC の概要の説明です。
 	/// </summary>
 	public class ClsKinmuC
 	{

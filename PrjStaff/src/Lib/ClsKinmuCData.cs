@@ -9,7 +9,7 @@ using RenvaRel.YMD;
 namespace PrjStaff.Lib
 {
 	/// <summary>
-	/// ClsKinmuCData の概存の説明です。
+	/// ClsKinmuCData の概要の説明です。
 	/// </summary>
 	public class ClsKinmuCData
 	{

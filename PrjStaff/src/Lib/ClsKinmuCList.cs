@@ -5,7 +5,7 @@ using RenvaRel.SYS;
 namespace PrjStaff.Lib
 {
 	/// <summary>
-	/// ClsKinmuCList の概存の説明です。
+	/// ClsKinmuCList の概要の説明です。
 	/// </summary>
 	public class ClsKinmuCList:ArrayList
 	{
