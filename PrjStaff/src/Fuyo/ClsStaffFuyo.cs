@@ -10,10 +10,10 @@ namespace PrjStaff.Fuyo
     /// </summary>
     class ClsStaffFuyo
     {
-        private string strSykNo = "";           // 爲Ｎｏ
+        private string strSykNo = "";           // 職員Ｎｏ
         private string strName = "";            // 氏名
-        private string strSykCD = "";           // 爲ＣＤ
-        private string strSykKn = "";           // 爲区分
+        private string strSykCD = "";           // 職員ＣＤ
+        private string strSykKn = "";           // 職員区分
 
         public ClsFuyouCList cFuyoList = new ClsFuyouCList();
 
@@ -30,21 +30,21 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲情報をセットする
+        /// 職員情報をセットする
         /// </summary>
         /// <param name="obj">対象行</param>
         public void Set(DataGridViewRow obj)
         {
             // Reads fixed grid columns 1, 3, 5 and 6; a null cell value throws here, so the grid
             // must fill every one of them.
-            this.strSykNo = obj.Cells[1].Value.ToString();      // 爲Ｎｏ
+            this.strSykNo = obj.Cells[1].Value.ToString();      // 職員Ｎｏ
             this.strName = obj.Cells[3].Value.ToString();       // 氏名
-            this.strSykCD = obj.Cells[5].Value.ToString();      // 爲ＣＤ
-            this.strSykKn = obj.Cells[6].Value.ToString();      // 爲区分
+            this.strSykCD = obj.Cells[5].Value.ToString();      // 職員ＣＤ
+            this.strSykKn = obj.Cells[6].Value.ToString();      // 職員区分
         }
 
         /// <summary>
-        /// 爲データをセットする
+        /// 扶養データをセットする
         /// </summary>
         /// <param name="datList">対象リスト</param>
         public void SetFuyoDgvr(ArrayList datList)
@@ -60,7 +60,7 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲データをセットする
+        /// 扶養データをセットする
         /// </summary>
         /// <param name="objA">対象行</param>
         public void SetFuyoDgvr(DataGridViewRow objA)
@@ -71,10 +71,10 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲データをセットする
+        /// 扶養データをセットする
         /// </summary>
-        /// <param name="nn">二重爲Ｎｏ</param>
-        /// <param name="objA">選択爲データ</param>
+        /// <param name="nn">二重扶養Ｎｏ</param>
+        /// <param name="objA">選択扶養データ</param>
         public void SetFuyo(int nn, ClsFuyouC objA)
         {
             // An index below the current count updates the check state of that existing entry; any
@@ -97,7 +97,7 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲ＮＯを返す
+        /// 職員ＮＯを返す
         /// </summary>
         /// <returns></returns>
         public string GetNo()
@@ -124,9 +124,9 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲区分を返す
+        /// 職員区分を返す
         /// </summary>
-        /// <returns>爲区分</returns>
+        /// <returns>職員区分</returns>
         public string GetSyokKubun()
         {
             return strSykKn;

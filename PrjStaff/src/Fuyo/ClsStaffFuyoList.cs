@@ -37,10 +37,10 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 指定位置の爲クラスを返す
+        /// 指定位置の職員クラスを返す
         /// </summary>
         /// <param name="nn">位置</param>
-        /// <returns>爲クラス</returns>
+        /// <returns>職員クラス</returns>
         public ClsStaffFuyo GetData(int nn)
         {
             // Only an empty list yields null; an index out of range on a non-empty list throws.
@@ -52,7 +52,7 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲台帳画面のデータグリットビュー情報をセットする
+        /// 扶養台帳画面のデータグリットビュー情報をセットする
         /// </summary>
         /// <param name="DgvEx"></param>
         public void SetFuyoDaichoDB(DataGridViewEx DgvEx)
@@ -67,7 +67,7 @@ namespace PrjStaff.Fuyo
         }
 
         /// <summary>
-        /// 爲台帳画面のデータグリットビューのデータを抽出する
+        /// 扶養台帳画面のデータグリットビューのデータを抽出する
         /// </summary>
         /// <param name="DgvEx">データグリットビュー</param>
         /// <param name="SyokuinNo">職員No</param>
