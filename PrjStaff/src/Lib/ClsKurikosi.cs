@@ -40,11 +40,11 @@ namespace PrjStaff.Lib {
         {
             int DatCnt = str.Length;
             if (DatCnt > 30) DatCnt = 30;
-            String S;
-            int iDIF;
-            int Yrs;
-            int Y1;
-            int Y2;
+            String strSaiyouYMD;
+            int iKinmuYear;
+            int iHonnenUsedDay;
+            int iPreUsedDay;
+            int iKurikosiDay;
             for (int i = 0; i < DatCnt; i++)
             {
                 strDat[i] = str[i];
@@ -59,24 +59,24 @@ namespace PrjStaff.Lib {
             strDat[7] = cWagoList.GetSeirekiB(strDat[7]);//5J
 
             //勤続年数計算
-            S = strDat[5];
-            String S2;
+            strSaiyouYMD = strDat[5];
+            String strKijunYMD;
             // Service years are counted up to 1 April of the year in index 7.
-            S2 = strDat[7] + "/04/01";
-            iDIF = cYmd.GetElapsedYears(S, S2);
-            strDat[8] = iDIF.ToString();
+            strKijunYMD = strDat[7] + "/04/01";
+            iKinmuYear = cYmd.GetElapsedYears(strSaiyouYMD, strKijunYMD);
+            strDat[8] = iKinmuYear.ToString();
 
             //前回繰越日数計算
-            int DatY = ClsValue.StrToInt( strDat[10] );
-            Y1 = ClsValue.StrToInt(strDat[11]);
-            Y2 = ClsValue.StrToInt(strDat[12]);
-            Yrs = ClsValue.StrToInt(strDat[13]);
+            int iPreYearDay = ClsValue.StrToInt( strDat[10] );
+            iPreUsedDay = ClsValue.StrToInt(strDat[11]);
+            iKurikosiDay = ClsValue.StrToInt(strDat[12]);
+            iHonnenUsedDay = ClsValue.StrToInt(strDat[13]);
             // Index 12 becomes index 10 minus index 11, capped at 20; index 13 is 20 plus that.
-            Y2 = DatY - Y1;
-            if (Y2 > 20) Y2 = 20;
-            strDat[12] = Y2.ToString();///前回使用日数を上回る場合は２０日とする
-            Yrs = 20 + Y2;
-            strDat[13] = Yrs.ToString();
+            iKurikosiDay = iPreYearDay - iPreUsedDay;
+            if (iKurikosiDay > 20) iKurikosiDay = 20;
+            strDat[12] = iKurikosiDay.ToString();///前回使用日数を上回る場合は２０日とする
+            iHonnenUsedDay = 20 + iKurikosiDay;
+            strDat[13] = iHonnenUsedDay.ToString();
         }
         #region データ(子)をセット
         /// <summary>
