@@ -37,11 +37,11 @@ namespace PrjStaff.Fuyo
         }
         public void Set(string[] str)
         {
-            int DataMax = str.Length;
+            int iMax = str.Length;
             // Input longer than 24 items is cut to 24; slots beyond a shorter input keep their old
             // values.
-            if (DataMax > ClsFuyouC.DataMax) DataMax = ClsFuyouC.DataMax;
-            for (int i=0; i<DataMax; i++) {
+            if (iMax > DataMax) iMax = DataMax;
+            for (int i=0; i<iMax; i++) {
                 strDat[i] = str[i];
             }
         }
