@@ -91,49 +91,49 @@ namespace PrjStaff.Lib
 		private List<ClsKinmuC> SetDataToProperty()
 		{
 			List<ClsKinmuC> retDataList = null;
-			int i = cDbSql.pTable.Rows.Count;
+			int count = cDbSql.pTable.Rows.Count;
 			// No rows gives null, not an empty list.
-			if(i==0)return retDataList;
+			if(count==0)return retDataList;
 			retDataList = new List<ClsKinmuC>();
-			for ( int j =0; j<i; j++ )
+			for ( int i =0; i<count; i++ )
 			{
 			
-			ClsKinmuC KinmuCData = new ClsKinmuC();
+			ClsKinmuC cls = new ClsKinmuC();
 			// Slots 0 to 28 follow the SELECT column order; slots 29 and 30 stay null.
-			KinmuCData.strDat[0]= cDbSql.pTable.Rows[j].Field<string>("YearWa");
+			cls.strDat[0]= cDbSql.pTable.Rows[i].Field<string>("YearWa");
 			// Year, Month and No hold numbers, so they are turned into text rather than read as string.
-			KinmuCData.strDat[1]= cDbSql.pTable.Rows[j]["Year"].ToString();
-			KinmuCData.strDat[2]= cDbSql.pTable.Rows[j]["Month"].ToString();
-			KinmuCData.strDat[3]= cDbSql.pTable.Rows[j]["No"].ToString();
+			cls.strDat[1]= cDbSql.pTable.Rows[i]["Year"].ToString();
+			cls.strDat[2]= cDbSql.pTable.Rows[i]["Month"].ToString();
+			cls.strDat[3]= cDbSql.pTable.Rows[i]["No"].ToString();
 			// SyokuCD is read as a 64-bit integer, so a text value would throw here; ifnull gives
 			// 0 for a NULL.
-			KinmuCData.strDat[4]= cDbSql.pTable.Rows[j].Field<Int64>("SyokuCD").ToString();
-			KinmuCData.strDat[5]= cDbSql.pTable.Rows[j].Field<string>("SyokunenKubun");
-			KinmuCData.strDat[6]= cDbSql.pTable.Rows[j].Field<string>("SyokuNo");
-			KinmuCData.strDat[7]= cDbSql.pTable.Rows[j].Field<string>("SyokuMei");
-			KinmuCData.strDat[8]= cDbSql.pTable.Rows[j].Field<string>("SyokuinName");
-			KinmuCData.strDat[9]= cDbSql.pTable.Rows[j].Field<string>("SyutuNitisu");
-			KinmuCData.strDat[10]= cDbSql.pTable.Rows[j].Field<string>("Syukkinsu");
-			KinmuCData.strDat[11]= cDbSql.pTable.Rows[j].Field<string>("Syucyosu");
-			KinmuCData.strDat[12]= cDbSql.pTable.Rows[j].Field<string>("KensyuDay");
-			KinmuCData.strDat[13]= cDbSql.pTable.Rows[j].Field<string>("KensyuHour");
-			KinmuCData.strDat[14]= cDbSql.pTable.Rows[j].Field<string>("NenkyuDay");
-			KinmuCData.strDat[15]= cDbSql.pTable.Rows[j].Field<string>("NenkyuHour");
-			KinmuCData.strDat[16]= cDbSql.pTable.Rows[j].Field<string>("NenkyuMin");
-			KinmuCData.strDat[17]= cDbSql.pTable.Rows[j].Field<string>("KosaiDay");
-			KinmuCData.strDat[18]= cDbSql.pTable.Rows[j].Field<string>("KosaiHour");
-			KinmuCData.strDat[19]= cDbSql.pTable.Rows[j].Field<string>("SyobyoDay");
-			KinmuCData.strDat[20]= cDbSql.pTable.Rows[j].Field<string>("SyobyoHour");
-			KinmuCData.strDat[21]= cDbSql.pTable.Rows[j].Field<string>("EtcHolidayDay");
-			KinmuCData.strDat[22]= cDbSql.pTable.Rows[j].Field<string>("EtcHolidayHour");
-			KinmuCData.strDat[23]= cDbSql.pTable.Rows[j].Field<string>("KekkinDay");
-			KinmuCData.strDat[24]= cDbSql.pTable.Rows[j].Field<string>("KekkinHour");
-			KinmuCData.strDat[25]= cDbSql.pTable.Rows[j].Field<string>("JosanDay");
-			KinmuCData.strDat[26]= cDbSql.pTable.Rows[j].Field<string>("Flg");
-			KinmuCData.strDat[27]= cDbSql.pTable.Rows[j].Field<string>("KyusyokuKubun");
-			KinmuCData.strDat[28]= cDbSql.pTable.Rows[j].Field<string>("TennyuFlg");
+			cls.strDat[4]= cDbSql.pTable.Rows[i].Field<Int64>("SyokuCD").ToString();
+			cls.strDat[5]= cDbSql.pTable.Rows[i].Field<string>("SyokunenKubun");
+			cls.strDat[6]= cDbSql.pTable.Rows[i].Field<string>("SyokuNo");
+			cls.strDat[7]= cDbSql.pTable.Rows[i].Field<string>("SyokuMei");
+			cls.strDat[8]= cDbSql.pTable.Rows[i].Field<string>("SyokuinName");
+			cls.strDat[9]= cDbSql.pTable.Rows[i].Field<string>("SyutuNitisu");
+			cls.strDat[10]= cDbSql.pTable.Rows[i].Field<string>("Syukkinsu");
+			cls.strDat[11]= cDbSql.pTable.Rows[i].Field<string>("Syucyosu");
+			cls.strDat[12]= cDbSql.pTable.Rows[i].Field<string>("KensyuDay");
+			cls.strDat[13]= cDbSql.pTable.Rows[i].Field<string>("KensyuHour");
+			cls.strDat[14]= cDbSql.pTable.Rows[i].Field<string>("NenkyuDay");
+			cls.strDat[15]= cDbSql.pTable.Rows[i].Field<string>("NenkyuHour");
+			cls.strDat[16]= cDbSql.pTable.Rows[i].Field<string>("NenkyuMin");
+			cls.strDat[17]= cDbSql.pTable.Rows[i].Field<string>("KosaiDay");
+			cls.strDat[18]= cDbSql.pTable.Rows[i].Field<string>("KosaiHour");
+			cls.strDat[19]= cDbSql.pTable.Rows[i].Field<string>("SyobyoDay");
+			cls.strDat[20]= cDbSql.pTable.Rows[i].Field<string>("SyobyoHour");
+			cls.strDat[21]= cDbSql.pTable.Rows[i].Field<string>("EtcHolidayDay");
+			cls.strDat[22]= cDbSql.pTable.Rows[i].Field<string>("EtcHolidayHour");
+			cls.strDat[23]= cDbSql.pTable.Rows[i].Field<string>("KekkinDay");
+			cls.strDat[24]= cDbSql.pTable.Rows[i].Field<string>("KekkinHour");
+			cls.strDat[25]= cDbSql.pTable.Rows[i].Field<string>("JosanDay");
+			cls.strDat[26]= cDbSql.pTable.Rows[i].Field<string>("Flg");
+			cls.strDat[27]= cDbSql.pTable.Rows[i].Field<string>("KyusyokuKubun");
+			cls.strDat[28]= cDbSql.pTable.Rows[i].Field<string>("TennyuFlg");
 
-			retDataList.Add(KinmuCData);
+			retDataList.Add(cls);
 			}
 			return retDataList;
 
