@@ -11,9 +11,8 @@ namespace PrjStaff.Lib
 		}
 		public void Set(string str)
 		{
-			string[] arr = str.Split(',');
 			// Expects "name,width,align"; with fewer fields the getters throw.
-			strD=arr;
+			strD=str.Split(',');
 		}
 		public string GetName()
 		{

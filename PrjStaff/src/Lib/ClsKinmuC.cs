@@ -29,10 +29,9 @@ namespace PrjStaff.Lib
 			}
 		}
 		public void Set(string str){
-			string[] s = str.Split(',');
 			// Replaces the whole array, so its length becomes the number of comma fields and may
 			// be less than 31, which ChkChanged then indexes past.
-			strDat = s;
+			strDat = str.Split(',');
 		}
 		public void Set( string[] str ){
 			int iMax = str.Length;
@@ -47,11 +46,10 @@ namespace PrjStaff.Lib
 		public void Set(System.Windows.Forms.DataGridViewRow DgvDat){
 			int iCellCount = DgvDat.Cells.Count;
 			int iMax = strDat.Length;
-			int i = iCellCount;
 			// Copies only as many cells as both the row and the array hold.
-			if( i>iMax ) i = iMax;
-			for(int j=0;j<i;j++){
-				strDat[j] = DgvDat.Cells[j].Value.ToString();
+			if( iCellCount>iMax ) iCellCount = iMax;
+			for(int i=0;i<iCellCount;i++){
+				strDat[i] = DgvDat.Cells[i].Value.ToString();
 			}
 		}
 		public DataGridViewRow SetDgvDat( int Sw, DataGridViewRow DgvDat ){

@@ -25,10 +25,9 @@ namespace PrjStaff.Tuukin
         public void Set(DataGridViewEx dgv)
         {
             // Rows are read in grid order, so list index n matches grid row n.
-            DataGridView dgv1 = (DataGridView)dgv;
-            if (dgv1.Rows.Count > 0)
+            if (dgv.Rows.Count > 0)
             {
-                foreach (DataGridViewRow row in dgv1.Rows)
+                foreach (DataGridViewRow row in dgv.Rows)
                 {
                     // 格納エリア
                     ClsStaffTuukin obj = new ClsStaffTuukin();
