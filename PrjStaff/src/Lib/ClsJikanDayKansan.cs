@@ -139,9 +139,8 @@ namespace PrjStaff.Lib {
                 return dHour + (dMinute / 60);//時間を返す
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            string sMsg = ex.Message;
             MessageBox.Show("データベース検索中にエラーが発生しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
             // Both a query error and a missing row return 0, so 0 cannot tell "not set" from
             // "failed".

@@ -34,7 +34,7 @@ namespace PrjStaff.Lib
 			{
 				// This uses the main data source; the school details in ClsKihonDb come from a
 				// separate one.
-				Conn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();;
+				Conn.ConnectionString = "Data Source=" + _appSettings.GetDataSource();
 				
 				string strSql = "";
 				strSql += "Select";
