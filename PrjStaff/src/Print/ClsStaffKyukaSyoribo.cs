@@ -88,25 +88,25 @@ namespace PrjStaff.Print
                     {
                         for (int n = 0; n < 6; n++)
                         {
-                            ClsSyukkinboDataList dtList = (ClsSyukkinboDataList)DatList[n];
+                            ClsSyukkinboDataList cList = (ClsSyukkinboDataList)DatList[n];
                             DataRow dr = Dt.NewRow();
 
-                            int ctf = 0;
-                            foreach (ClsSyukkinboData dt in dtList)
+                            int iCol = 0;
+                            foreach (ClsSyukkinboData d in cList)
                             {
                                 // The fourth field of each list is parsed as a date for the
                                 // DateTime column; an unparsable string throws FormatException.
-                                if (ctf == 3)
+                                if (iCol == 3)
                                 {
-                                    dr[dt.strName] = DateTime.Parse(dt.strData);
+                                    dr[d.strName] = DateTime.Parse(d.strData);
                                 }
                                 else
                                 {
                                     // Each strName must match a column added by
                                     // DataTableColumnsAdd, or the assignment throws.
-                                    dr[dt.strName] = dt.strData;
+                                    dr[d.strName] = d.strData;
                                 }
-                                ctf++;
+                                iCol++;
                             }
 
                             // Cell positions here are one lower than in the single-argument

@@ -91,25 +91,25 @@ namespace PrjStaff.Print
                     {
                         for (int n = 0; n < 6; n++)
                         {
-                            ClsSyukkinboDataList dtList = (ClsSyukkinboDataList)DatList[n];
+                            ClsSyukkinboDataList cList = (ClsSyukkinboDataList)DatList[n];
                             DataRow dr = Dt.NewRow();
 
-                            int ctf = 0;
-                            foreach (ClsSyukkinboData dt in dtList)
+                            int iCol = 0;
+                            foreach (ClsSyukkinboData d in cList)
                             {
                                 // Only the fourth field goes into the DateTime column, so the
                                 // field order in each list matters.
-                                if (ctf == 3)
+                                if (iCol == 3)
                                 {
-                                    dr[dt.strName] = DateTime.Parse(dt.strData);
+                                    dr[d.strName] = DateTime.Parse(d.strData);
                                 }
                                 else
                                 {
                                     // strName must be an existing column such as Date05, or an
                                     // ArgumentException is thrown.
-                                    dr[dt.strName] = dt.strData;
+                                    dr[d.strName] = d.strData;
                                 }
-                                ctf++;
+                                iCol++;
                             }
 
                             // Reads cells 4, 3 and 5 while the single-argument overload reads 3, 2
