@@ -481,9 +481,9 @@ namespace PrjStaff.Search
                 return;
             }
 
-            dataGridViewEx1.CurrentCell.Value.ToString();
+            var val = dataGridViewEx1.CurrentCell.Value.ToString();
             dataGridViewEx1.EndEdit();
-            dataGridViewEx1.CurrentCell.Value.ToString();
+            var val2 = dataGridViewEx1.CurrentCell.Value.ToString();
             dataGridViewEx1.EndEdit();
             dataGridViewEx1.RefreshEdit();
             dataGridViewEx1.CommitEdit(DataGridViewDataErrorContexts.Commit);
